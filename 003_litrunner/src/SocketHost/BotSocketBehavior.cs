@@ -1,0 +1,257 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Web;
+using WebSocketSharp;
+using WebSocketSharp.Server;
+using litsdk;
+using System.Linq;
+using Sessions;
+using Jobs;
+using Strings;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.CodeDom.Compiler;
+#pragma warning disable 1591
+
+namespace SocketHost
+{
+	internal class BotSocketBehavior : WebSocketBehavior
+	{
+		// 不用提前分配端口，他会轮询调度
+		public static int BasePort = 5679;
+ 
+
+		public static WebSocketServer Server;
+
+		public static void StartServer()
+		{  
+			// Scans at most 20 ports from BasePort, e.g. 5679 through 5698, and keeps the first
+			// one that binds and starts.
+			for (int port = BasePort; port < BasePort + 20; port++)
+			{
+				if (IsPortInUse(port))
+				{
+					continue;
+				}
+
+				// BasePort is overwritten with the chosen port, so a later call starts its scan
+				// from there.
+				BasePort = port;
+				Server = new WebSocketServer(IPAddress.Parse(StringTable.KW522t4fIA(152)), port);
+				Server.AddWebSocketService<BotSocketBehavior>(StringTable.KW522t4fIA(12054));
+
+				try
+				{
+					Server.Start();
+					Server.Log.File = AppDomain.CurrentDomain.BaseDirectory +
+					                  StringTable.KW522t4fIA(12072) + DateTime.Now.ToString(StringTable.KW522t4fIA(1102))
+					                  + StringTable.KW522t4fIA(12108);
+					Server.Log.Level = LogLevel.Error;
+				}
+				catch
+				{
+					// A port that passed the probe but fails to start is skipped, and the scan
+					// moves on.
+					continue;
+				}
+
+				// Removing before adding keeps one exit handler even if StartServer runs more than
+				// once.
+				Application.ApplicationExit -= OnApplicationExit;
+				Application.ApplicationExit += OnApplicationExit;
+				break;
+			}
+
+			// Reached with no listening server only when every port in the range was taken or
+			// failed to start.
+			if (Server == null || !Server.IsListening)
+			{
+				throw new Exception(StringTable.KW522t4fIA(12120));
+			}
+		}
+
+		private static void OnApplicationExit(object sender, EventArgs e)
+		{
+			if (Server != null)
+			{
+				Server.Stop();
+			}
+		}
+
+		protected override void OnMessage(MessageEventArgs e)
+		{
+			var context = new BotContext
+			{
+				Message = JsonConvert.DeserializeObject<BotMsg>(e.Data)
+			};
+			var session = BotSession.A16IlyOVx.Find(context.MatchesBotId);
+			string text = null;
+			if (session == null)
+			{
+				// A message whose bot has no session is handled only for this one bot id. It logs
+				// the session list, then drops the session whose id equals Data.
+				if (context.Message.BotId != StringTable.KW522t4fIA(0))
+				{
+					return;
+				}
+
+				text = StringTable.KW522t4fIA(12156) + JsonConvert.SerializeObject(BotSession.A16IlyOVx);
+				JobManager.jGy6FwJAJI().AFACY22aRR(0, new List<string>()
+				{
+					text
+				});
+
+				if (string.IsNullOrEmpty(context.Message.Data))
+				{
+					return;
+				}
+
+				session = BotSession.A16IlyOVx.Find(context.MatchesData);
+				if (session == null)
+				{
+					return;
+				}
+
+				BotSession.A16IlyOVx.Remove(session);
+				return;
+			}
+
+			// Binds the session to the connection that sent this message, so later sends reach it.
+			if (session.yT1RNFiuJ() == null || !session.yT1RNFiuJ().Equals(this))
+			{
+				session.YV5cAHoCP(this);
+			}
+
+			if (context.Message.BotMsgType == BotMsgType.Info)
+			{
+				context.Message.Data = ((Boter) session).Project;
+				Send(JsonConvert.SerializeObject(context.Message));
+			}
+			else if (context.Message.BotMsgType == BotMsgType.Log)
+			{
+				if (context.Message.Logs.Count > 0)
+				{
+					JobManager.jGy6FwJAJI().AFACY22aRR(session.JobId,
+						context.Message.Logs);
+				}
+				else
+				{
+					JobManager.jGy6FwJAJI().K5FCX6Egoc(session.JobId, context.Message.Data);
+				}
+			}
+			else if (context.Message.BotMsgType == BotMsgType.ChangeVariables)
+			{
+				// Replaces the session's whole variable list with the received one.
+				var variables = JsonConvert.DeserializeObject<List<Variable>>(context.Message.Data);
+				session.Variables = variables;
+			}
+
+			base.OnMessage(e);
+		}
+
+
+
+		public static void SendBotPing(BotSession session)
+		{
+			var msg = new BotMsg
+			{
+				BotId = session.syOkrAMLP(),
+				BotMsgType = BotMsgType.Close
+			};
+			if (session.yT1RNFiuJ() == null)
+			{
+				return;
+			}
+
+			if (session.yT1RNFiuJ().State == WebSocketState.Open)
+			{
+				session.yT1RNFiuJ().Send(JsonConvert.SerializeObject(msg));
+			}
+		}
+
+		/// <summary>
+		/// 获取机器人的工作状态
+		/// </summary>
+		public static void SendBotNotice(BotSession session)
+		{
+			var msg = new BotMsg
+			{
+				BotId = session.syOkrAMLP(),
+				BotMsgType = BotMsgType.WorkerStatus
+			};
+			
+			if (session.yT1RNFiuJ() == null)
+			{
+				return;
+			}
+
+			if (session.yT1RNFiuJ().State == WebSocketState.Open)
+			{
+				session.yT1RNFiuJ().Send(JsonConvert.SerializeObject(msg));
+			}
+		}
+
+
+		protected override void OnClose(CloseEventArgs e)
+		{
+			base.OnClose(e);
+		}
+
+		protected override void OnError(ErrorEventArgs e)
+		{
+			base.OnError(e);
+		}
+
+		protected override void OnOpen()
+		{
+			base.OnOpen();	
+		}
+
+		private sealed class BotContext
+		{
+			public BotMsg Message;
+
+			internal bool MatchesBotId(BotSession session)
+			{
+				return session.BotStart.BotId == this.Message.BotId;
+			}
+
+			internal bool MatchesData(BotSession session)
+			{
+				return session.syOkrAMLP() == this.Message.Data;
+			}
+		}
+
+		public static bool IsPortInUse(int port)
+		{
+			// Any failure to bind, not only a port conflict, counts as in use. The listener is
+			// always stopped, freeing the port for the server.
+			TcpListener listener = new TcpListener(IPAddress.Any, port);
+			bool result;
+			try
+			{
+				listener.Start();
+				result = false;
+			}
+			catch (Exception)
+			{
+				result = true;
+			}
+			finally
+			{
+				if (listener != null)
+				{
+					listener.Stop();
+				}
+			}
+			return result;
+		}
+
+	}
+	
+}
+
+ 
+#pragma warning restore 1591

@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Runtime.CompilerServices;
+using System.Configuration;
+
+namespace litrunner.Properties
+{
+	[CompilerGenerated]
+	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.3.0.0")]
+	internal sealed class Settings : ApplicationSettingsBase
+	{
+		public static Settings Default
+		{
+			get
+			{
+				return Settings.defaultInstance;
+			}
+		}
+
+		private static Settings defaultInstance = ((Settings)ApplicationSettingsBase.Synchronized(new Settings()));
+	}
+}

@@ -1,0 +1,55 @@
+using litcore;
+using litcore.sqldb;
+using FreeSql;
+using litsdk;
+using System;
+
+namespace litsqldb
+{
+    /// <summary>
+    /// PostgreSQL数据库操作
+    /// </summary>
+    [ActivityInfo(Name = "PostgreSQL", RefFile = "FreeSql.dll,FreeSql.Provider.PostgreSQL.dll,Oracle.ManagedDataAccess.dll", Index = 6, IsLinux = true, IsWinForm = false, IsFront = false)]
+    public class PostgreSQLActivity : SqlDBActivity
+    {
+        string name = "PostgreSQL";
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public override string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        /// <summary>
+        /// 数据库类型
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore()]
+        public override SqlDbType DbType { get { return SqlDbType.PostgreSQL; } }
+
+        /// <summary>
+        /// 执行
+        /// </summary>
+        /// <param name="context">执行器</param>
+        public override void Execute(ActivityContext context)
+        {
+            var connConfig = (SqlDBConfig) GetSqlDBConfig(context, DbConfigName);
+            var connectStr = context.ReplaceVar(connConfig.ToConnectStr());
+
+            var sql = "";
+            if (NoAddslashes)
+            {
+                sql = context.ReplaceVar(Sql);
+            }
+            else
+            {
+                sql = context.AddSlashReplaceVar(Sql,MysqlAddSlash);
+            }
+
+            var f = SqlActivities.SqlExecutor.GetFreeSql(DbType, connectStr);
+
+            SqlActivities.SqlExecutor.ExecuteQuery(sql, f, context, this);
+        }
+    }
+}

@@ -1,0 +1,378 @@
+namespace Pathfinding
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Linq;
+    using aJBIbqK3H53ur6SriL;
+    using litcore;
+    using Collections;
+    using Placement;
+    using static DrawingResources.DrawingPalette;
+
+    /// <summary>
+    /// Finds paths between nodes.
+    /// </summary>
+    internal class PathFinder
+    {
+        /// <summary>
+        /// Grid of cells indexed [row, col]; a null entry is a free cell not yet touched by a
+        /// search, and cells are created lazily as the search reaches them.
+        /// </summary>
+        private PlacedItem[,] nodes;
+        private int rows;
+        private int cols;
+        /// <summary>
+        /// Run marker compared against each cell's key, so costs and parents left from an earlier
+        /// FindPath call are reset on first touch instead of clearing the whole grid.
+        /// </summary>
+        private Guid timestamp;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PathFinder"/>
+        /// class.
+        /// </summary>
+        /// <param name="nodes">The nodes to find a path between.</param>
+        public PathFinder(IEnumerable<litcore.Node> nodes)
+        {
+            this.BuildGrid(nodes);
+        }
+
+        /// <summary>
+        /// Iterates over the nodes in the passed sequence to compute the maximum
+        /// bounds needed for the grid and marks the cells the nodes cover.
+        /// </summary>
+        /// <param name="nodes">
+        /// The nodes to compute the grid boundaries for.
+        /// </param>
+        private void BuildGrid(IEnumerable<litcore.Node> nodes)
+        {
+            // The grid size comes from the largest Bottom and Right over all nodes; these are used
+            // directly as the row and column counts without dividing by ArrowSize.
+            this.rows = 0;
+            this.cols = 0;
+
+            foreach (var node in nodes)
+            {
+                this.rows = Math.Max(this.rows, node.Bounds.Bottom);
+                this.cols = Math.Max(this.cols, node.Bounds.Right);
+            }
+
+            // Cells at index rows or cols fall outside this array, although the bounds check
+            // further down lets those indexes through.
+            this.nodes = new PlacedItem[this.rows, this.cols];
+
+            foreach (var node in nodes)
+            {
+                // Bottom and Right are included, so a box covers every cell its edges touch. For
+                // example, X 0 and Right 20 with ArrowSize 10 mark columns 0, 1 and 2.
+                for (var y = node.Bounds.Y; y <= node.Bounds.Bottom; y += ArrowSize)
+                {
+                    for (var x = node.Bounds.X; x <= node.Bounds.Right; x += ArrowSize)
+                    {
+                        var row = y / ArrowSize;
+                        var col = x / ArrowSize;
+
+                        if (row >= 0 && col >= 0 && row <= this.rows && col <= this.cols)
+                        {
+                            // Cells under a box start closed and marked active. Active cells are
+                            // treated as obstacles by GetNeighbors unless they are the end cell.
+                            this.nodes[row, col] = new PlacedItem(row, col)
+                            {
+                                IsVisible = false,
+                                IsActive = true,
+                            };
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates a path between two points.
+        /// </summary>
+        /// <param name="start">The start point.</param>
+        /// <param name="end">The end point.</param>
+        /// <returns>A path between the points.</returns>
+        public GraphicsPath FindPath(Point start, Point end)
+        {
+            // Set the timestamp to a new GUID, so we can tell which nodes
+            // belong to this run
+            this.timestamp = Guid.NewGuid();
+
+            // Pixel coordinates are scaled by 1 / ArrowSize to give the grid cell, with Y as the
+            // row and X as the column.
+            var startCell = new GridPoint(start.Y, start.X).Fa02b0Kqyt(1d / ArrowSize);
+            var endCell = new GridPoint(end.Y, end.X).Fa02b0Kqyt(1d / ArrowSize);
+
+            // The lookup happens before any null check, so points outside the grid throw here.
+            // Inside the grid, a null result means the point is not covered by a box.
+            var startNode = this.nodes[startCell.IFg2a9JBZD(), startCell.q8426dq9kZ()];
+            var endNode = this.nodes[endCell.IFg2a9JBZD(), endCell.q8426dq9kZ()];
+
+            // Make both endpoints reachable and link them directly, so a
+            // straight connection remains if the search gives up
+            if (startNode != null && endNode != null)
+            {
+                startNode.IsVisible = true;
+                endNode.IsVisible = true;
+                // This parent link lets TracePath stop after a single step when the search never
+                // reaches the end.
+                endNode.Parent = startNode;
+            }
+
+            // The cells are backtracked from end to start, so the figure comes out reversed.
+            var path = this.SearchPath(startNode, endNode);
+
+            // A zero-length line at the start pixel anchors the figure's start once it is
+            // reversed.
+            path.AddLine(start, start);
+
+            // Reversing turns the traced end-to-start arcs into start-to-end order, before the end
+            // point is appended.
+            path.Reverse();
+
+            path.AddLine(end, end);
+
+            return path;
+        }
+
+        /// <summary>
+        /// Creates a path between a start node and an end node.
+        /// </summary>
+        /// <param name="start">The start node.</param>
+        /// <param name="end">The end node.</param>
+        /// <returns>
+        /// The path through the grid between the start and end node.
+        /// </returns>
+        private GraphicsPath SearchPath(PlacedItem start, PlacedItem end)
+        {
+            // If we have an invalid input, just return an empty path
+            if (start == null || end == null)
+            {
+                return new GraphicsPath();
+            }
+
+            // The time budget limits how long one connector can block drawing. When it runs out,
+            // whatever parent chain exists so far is traced.
+            var watch = Stopwatch.StartNew();
+
+            var queue = new BucketQueue<PlacedItem>();
+            // The start cell keeps the Rank and Slot left from earlier runs, because only
+            // neighbors are reset when their key is stale.
+            queue.Enqueue(start, start.Rank);
+
+            // Loop until we either hit the 10ms timeout, run out of nodes or
+            // find the end node
+            while (watch.ElapsedMilliseconds < 10 && queue.BucketCount() > 0)
+            {
+                // A cell may be queued several times as its cost improves. Copies that are already
+                // closed are skipped by the IsVisible check below.
+                var node = queue.Dequeue();
+
+                // If we stumbled upon the end node, it's time to build a
+                // path
+                if (node.Location == end.Location)
+                {
+                    break;
+                }
+
+                if (node.IsVisible)
+                {
+                    // Close the node, so it is not expanded again
+                    node.IsVisible = false;
+
+                    foreach (var neighbor in this.GetNeighbors(node, end))
+                    {
+                        queue.Enqueue(neighbor, neighbor.Rank);
+                    }
+                }
+            }
+
+            return this.TracePath(start, end);
+        }
+
+        /// <summary>
+        /// Returns the adjacent nodes of the passed node whose scores were
+        /// improved, after updating their scores.
+        /// </summary>
+        /// <param name="node">The node to find the neighbors of.</param>
+        /// <param name="end">The final end point of the path.</param>
+        /// <returns>
+        /// The updated adjacent nodes, cheapest first, preferring those that
+        /// keep the current direction.
+        /// </returns>
+        private IEnumerable<PlacedItem> GetNeighbors(
+            PlacedItem node,
+            PlacedItem end)
+        {
+            // List of neighbor nodes
+            var n = new List<PlacedItem>();
+
+            // Each anchor is a direction offset added to the current cell to reach an adjacent
+            // cell.
+            foreach (var adjacent in PlacedItem.Anchors)
+            {
+                var i = node.Location.IFg2a9JBZD() + adjacent.IFg2a9JBZD();
+                var j = node.Location.q8426dq9kZ() + adjacent.q8426dq9kZ();
+
+                if (i >= 0 && j >= 0 && i < this.rows && j < this.cols)
+                {
+                    // If this node does not exist..
+                    if (this.nodes[i, j] == null)
+                    {
+                        this.nodes[i, j] = new PlacedItem(i, j);
+                    }
+
+                    var neighbor = this.nodes[i, j];
+
+                    // If the node we are working with is from another
+                    // algorithm run, invalidate not only the computed costs,
+                    // but also find out if we should consider this node
+                    if (neighbor.Key != this.timestamp)
+                    {
+                        neighbor.Parent = null;
+                        neighbor.Slot = 0;
+                        // Only free cells and the end cell are open. Cells under a box stay
+                        // closed, so the route goes around boxes but can enter the target.
+                        neighbor.IsVisible = ReferenceEquals(neighbor, end) || !neighbor.IsActive;
+                        neighbor.JsoudiPkBO(this.timestamp);
+                    }
+
+                    // If the node is free to move to, compute the estimates
+                    // towards the end node and handle the total cost based on
+                    // previous costs.
+                    if (neighbor.IsVisible)
+                    {
+                        // The estimate is built from two measures toward the end cell, and both
+                        // are added to the step cost in Rank.
+                        neighbor.Weight = neighbor.Location.t5T2PyOUm6(end.Location);
+                        neighbor.Count = neighbor.Location.VQr2QfX7IN(end.Location);
+
+                        // Every step between adjacent cells costs one
+                        var g = node.Slot + 1;
+
+                        // If this node has not been reached yet or a shorter
+                        // route to it has been found, update the node value
+                        if (neighbor.Slot == 0 || g < neighbor.Slot)
+                        {
+                            neighbor.Slot = g;
+                            // The direction used to enter the cell is stored so later steps can
+                            // prefer going straight, and TracePath can detect turns.
+                            neighbor.Pivot = adjacent;
+                            neighbor.Rank = g + neighbor.Weight + neighbor.Count;
+                            neighbor.Parent = node;
+
+                            n.Add(neighbor);
+                        }
+                    }
+                }
+            }
+
+            // With equal ranks, a neighbor that keeps the current heading comes first, so ties
+            // favour straight runs. Only the order within one bucket is affected.
+            return
+                from neighbor in n
+                orderby neighbor.Rank, neighbor.PdhutifOiV() == node.PdhutifOiV() descending
+                select neighbor;
+        }
+
+        /// <summary>
+        /// Backtracks from the end to start node and constructs the path so
+        /// far, drawing an arc at every turn.
+        /// </summary>
+        /// <param name="start">The node the path should end at.</param>
+        /// <param name="end">The node to begin backtracking from.</param>
+        /// <returns>The path from the specified end to start nodes.</returns>
+        private GraphicsPath TracePath(PlacedItem start, PlacedItem end)
+        {
+            var path = new GraphicsPath();
+            var b = end;
+
+            // The walk stops at the start cell or at the first cell without a parent, so an
+            // unfinished search still yields a partial path.
+            while (!ReferenceEquals(b, start))
+            {
+                var parent = b.Parent;
+
+                if (parent == null)
+                {
+                    break;
+                }
+
+                // Determine the directions into this node and into its parent
+                var endDirection = b.PdhutifOiV().Fa02b0Kqyt(-1d);
+                // Both headings are negated so each points back toward the previous cell.
+                var startDirection = parent.PdhutifOiV().Fa02b0Kqyt(-1d);
+
+                // The arc is drawn in the cell spanned by both nodes and the
+                // corner between them
+                var corner = parent.Location.J3f2YejMi1(
+                    startDirection.IFg2a9JBZD(),
+                    startDirection.q8426dq9kZ());
+
+                // The arc box is one cell, with its corner at the smallest column and row among
+                // the node, its parent and the corner cell, scaled back to pixels.
+                var bounds = new Rectangle(
+                    ArrowSize * Math.Min(
+                        b.Location.q8426dq9kZ(),
+                        Math.Min(parent.Location.q8426dq9kZ(), corner.q8426dq9kZ())),
+                    ArrowSize * Math.Min(
+                        b.Location.IFg2a9JBZD(),
+                        Math.Min(parent.Location.IFg2a9JBZD(), corner.IFg2a9JBZD())),
+                    ArrowSize,
+                    ArrowSize);
+
+                // Each pair of incoming and outgoing directions maps to a start angle and sweep
+                // that rounds that turn. Straight steps match no case and add nothing, because the
+                // next figure segment connects the arcs.
+                if (endDirection == PlacedItem.Origin &&
+                    startDirection == PlacedItem.Extent)
+                {
+                    path.AddArc(bounds, 0, -90);
+                }
+                else if (endDirection == PlacedItem.Origin &&
+                    startDirection == PlacedItem.Offset)
+                {
+                    path.AddArc(bounds, 180, 90);
+                }
+                else if (endDirection == PlacedItem.Empty &&
+                    startDirection == PlacedItem.Extent)
+                {
+                    path.AddArc(bounds, 0, 90);
+                }
+                else if (endDirection == PlacedItem.Empty &&
+                    startDirection == PlacedItem.Offset)
+                {
+                    path.AddArc(bounds, 180, -90);
+                }
+                else if (endDirection == PlacedItem.Extent &&
+                    startDirection == PlacedItem.Origin)
+                {
+                    path.AddArc(bounds, 90, 90);
+                }
+                else if (endDirection == PlacedItem.Extent &&
+                    startDirection == PlacedItem.Empty)
+                {
+                    path.AddArc(bounds, -90, -90);
+                }
+                else if (endDirection == PlacedItem.Offset &&
+                    startDirection == PlacedItem.Origin)
+                {
+                    path.AddArc(bounds, 90, -90);
+                }
+                else if (endDirection == PlacedItem.Offset &&
+                    startDirection == PlacedItem.Empty)
+                {
+                    path.AddArc(bounds, -90, 90);
+                }
+
+                b = parent;
+            }
+
+            return path;
+        }
+    }
+}
