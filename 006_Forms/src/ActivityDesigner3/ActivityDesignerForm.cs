@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using litsdk;
 using litcore;
 using litcore.activity;
-using AboutDialogApp;
+using ProductInfo;
 
 
 namespace ActivityDesigner3

@@ -6,7 +6,7 @@ namespace Pathfinding
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Linq;
-    using aJBIbqK3H53ur6SriL;
+    using Geometry;
     using litcore;
     using Collections;
     using Placement;
@@ -104,13 +104,13 @@ namespace Pathfinding
 
             // Pixel coordinates are scaled by 1 / ArrowSize to give the grid cell, with Y as the
             // row and X as the column.
-            var startCell = new GridPoint(start.Y, start.X).Fa02b0Kqyt(1d / ArrowSize);
-            var endCell = new GridPoint(end.Y, end.X).Fa02b0Kqyt(1d / ArrowSize);
+            var startCell = new GridPoint(start.Y, start.X).Scale(1d / ArrowSize);
+            var endCell = new GridPoint(end.Y, end.X).Scale(1d / ArrowSize);
 
             // The lookup happens before any null check, so points outside the grid throw here.
             // Inside the grid, a null result means the point is not covered by a box.
-            var startNode = this.nodes[startCell.IFg2a9JBZD(), startCell.q8426dq9kZ()];
-            var endNode = this.nodes[endCell.IFg2a9JBZD(), endCell.q8426dq9kZ()];
+            var startNode = this.nodes[startCell.GetXCoord(), startCell.GetYCoord()];
+            var endNode = this.nodes[endCell.GetXCoord(), endCell.GetYCoord()];
 
             // Make both endpoints reachable and link them directly, so a
             // straight connection remains if the search gives up
@@ -215,8 +215,8 @@ namespace Pathfinding
             // cell.
             foreach (var adjacent in PlacedItem.Anchors)
             {
-                var i = node.Location.IFg2a9JBZD() + adjacent.IFg2a9JBZD();
-                var j = node.Location.q8426dq9kZ() + adjacent.q8426dq9kZ();
+                var i = node.Location.GetXCoord() + adjacent.GetXCoord();
+                var j = node.Location.GetYCoord() + adjacent.GetYCoord();
 
                 if (i >= 0 && j >= 0 && i < this.rows && j < this.cols)
                 {
@@ -238,7 +238,7 @@ namespace Pathfinding
                         // Only free cells and the end cell are open. Cells under a box stay
                         // closed, so the route goes around boxes but can enter the target.
                         neighbor.IsVisible = ReferenceEquals(neighbor, end) || !neighbor.IsActive;
-                        neighbor.JsoudiPkBO(this.timestamp);
+                        neighbor.Key = this.timestamp;
                     }
 
                     // If the node is free to move to, compute the estimates
@@ -248,8 +248,8 @@ namespace Pathfinding
                     {
                         // The estimate is built from two measures toward the end cell, and both
                         // are added to the step cost in Rank.
-                        neighbor.Weight = neighbor.Location.t5T2PyOUm6(end.Location);
-                        neighbor.Count = neighbor.Location.VQr2QfX7IN(end.Location);
+                        neighbor.Weight = neighbor.Location.DistanceX(end.Location);
+                        neighbor.Count = neighbor.Location.DistanceY(end.Location);
 
                         // Every step between adjacent cells costs one
                         var g = node.Slot + 1;
@@ -275,7 +275,7 @@ namespace Pathfinding
             // favour straight runs. Only the order within one bucket is affected.
             return
                 from neighbor in n
-                orderby neighbor.Rank, neighbor.PdhutifOiV() == node.PdhutifOiV() descending
+                orderby neighbor.Rank, neighbor.Pivot == node.Pivot descending
                 select neighbor;
         }
 
@@ -303,25 +303,25 @@ namespace Pathfinding
                 }
 
                 // Determine the directions into this node and into its parent
-                var endDirection = b.PdhutifOiV().Fa02b0Kqyt(-1d);
+                var endDirection = b.Pivot.Scale(-1d);
                 // Both headings are negated so each points back toward the previous cell.
-                var startDirection = parent.PdhutifOiV().Fa02b0Kqyt(-1d);
+                var startDirection = parent.Pivot.Scale(-1d);
 
                 // The arc is drawn in the cell spanned by both nodes and the
                 // corner between them
-                var corner = parent.Location.J3f2YejMi1(
-                    startDirection.IFg2a9JBZD(),
-                    startDirection.q8426dq9kZ());
+                var corner = parent.Location.Translate(
+                    startDirection.GetXCoord(),
+                    startDirection.GetYCoord());
 
                 // The arc box is one cell, with its corner at the smallest column and row among
                 // the node, its parent and the corner cell, scaled back to pixels.
                 var bounds = new Rectangle(
                     ArrowSize * Math.Min(
-                        b.Location.q8426dq9kZ(),
-                        Math.Min(parent.Location.q8426dq9kZ(), corner.q8426dq9kZ())),
+                        b.Location.GetYCoord(),
+                        Math.Min(parent.Location.GetYCoord(), corner.GetYCoord())),
                     ArrowSize * Math.Min(
-                        b.Location.IFg2a9JBZD(),
-                        Math.Min(parent.Location.IFg2a9JBZD(), corner.IFg2a9JBZD())),
+                        b.Location.GetXCoord(),
+                        Math.Min(parent.Location.GetXCoord(), corner.GetXCoord())),
                     ArrowSize,
                     ArrowSize);
 

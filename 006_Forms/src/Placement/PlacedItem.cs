@@ -8,14 +8,15 @@ namespace Placement
     /// </summary>
     internal class PlacedItem
     {
-        public static readonly aJBIbqK3H53ur6SriL.GridPoint Origin;
-        public static readonly aJBIbqK3H53ur6SriL.GridPoint Empty;
-        public static readonly aJBIbqK3H53ur6SriL.GridPoint Extent;
-        public static readonly aJBIbqK3H53ur6SriL.GridPoint Offset;
-        public static readonly aJBIbqK3H53ur6SriL.GridPoint[] Anchors;
+        // The four unit steps as (row, column): up, down, left, right.
+        public static readonly Geometry.GridPoint Origin = new Geometry.GridPoint(-1, 0);
+        public static readonly Geometry.GridPoint Empty = new Geometry.GridPoint(1, 0);
+        public static readonly Geometry.GridPoint Extent = new Geometry.GridPoint(0, -1);
+        public static readonly Geometry.GridPoint Offset = new Geometry.GridPoint(0, 1);
+        public static readonly Geometry.GridPoint[] Anchors = { Origin, Empty, Extent, Offset };
 
-        private aJBIbqK3H53ur6SriL.GridPoint location;
-        private aJBIbqK3H53ur6SriL.GridPoint pivot;
+        private Geometry.GridPoint location;
+        private Geometry.GridPoint pivot;
         private Guid key;
         private PlacedItem parent;
         private int rank;
@@ -34,7 +35,7 @@ namespace Placement
             // The shared helpers are set up before any property is assigned. This runs on every
             // construction, not just the first.
             Initialize();
-            this.Location = new aJBIbqK3H53ur6SriL.GridPoint(x, y);
+            this.Location = new Geometry.GridPoint(x, y);
             this.IsActive = false;
             this.IsVisible = true;
         }
@@ -44,10 +45,10 @@ namespace Placement
             // The format string comes from the resource table. It receives four arguments in fixed
             // order: the two location values, then IsActive, then IsVisible. Changing that order
             // must match the placeholders in the stored text.
-            return string.Format(StringResources.StringTable.iJJv37ax8o(9530), new object[] { this.Location.IFg2a9JBZD(), this.Location.q8426dq9kZ(), this.IsActive, this.IsVisible });
+            return string.Format(StringResources.StringTable.iJJv37ax8o(9530), new object[] { this.Location.GetXCoord(), this.Location.GetYCoord(), this.IsActive, this.IsVisible });
         }
 
-        public aJBIbqK3H53ur6SriL.GridPoint Location
+        public Geometry.GridPoint Location
         {
             get
             {
@@ -59,7 +60,7 @@ namespace Placement
             }
         }
 
-        public aJBIbqK3H53ur6SriL.GridPoint Pivot
+        public Geometry.GridPoint Pivot
         {
             get
             {

@@ -48,7 +48,7 @@ namespace ProductInfo
 
     private void lnkHidden_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      new AboutDialogApp.AboutForm().ShowDialog();
+      new AboutForm().ShowDialog();
     }
 
     private void lblDescription_DoubleClick(object sender, EventArgs e)
@@ -68,7 +68,7 @@ namespace ProductInfo
     {
       --this.clickCountdown;
       if (this.clickCountdown <= 0)
-        new AboutDialogApp.AboutForm().ShowDialog();
+        new AboutForm().ShowDialog();
     }
 
     /// <summary>

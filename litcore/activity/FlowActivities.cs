@@ -1,0 +1,67 @@
+using litsdk;
+
+namespace litcore.activity
+{
+    /// <summary>
+    /// 判断步骤的基类，工具箱在名称后加 [Decision]
+    /// </summary>
+    public abstract class DecisionActivity : Activity
+    {
+    }
+
+    /// <summary>
+    /// 循环开始
+    /// </summary>
+    public class LoopStartActivity : Activity
+    {
+        public override string Name { get; set; } = "Loop";
+    }
+
+    /// <summary>
+    /// 顺序
+    /// </summary>
+    public class SequenceActivity : Activity
+    {
+        public override string Name { get; set; } = "Sequence";
+    }
+
+    /// <summary>
+    /// 等待
+    /// </summary>
+    public class SleepActivity : Activity
+    {
+        public override string Name { get; set; } = "Sleep";
+    }
+
+    /// <summary>
+    /// 捕获错误
+    /// </summary>
+    public class ErrorCatchActivity : Activity
+    {
+        public override string Name { get; set; } = "Catch Error";
+    }
+
+    /// <summary>
+    /// 调用项目
+    /// </summary>
+    public class ProjectActivity : Activity
+    {
+        public override string Name { get; set; } = "Project";
+    }
+
+    /// <summary>
+    /// 结束
+    /// </summary>
+    public class EndActivity : Activity
+    {
+        public override string Name { get; set; } = "End";
+    }
+
+    /// <summary>
+    /// HTTP 请求
+    /// </summary>
+    public class HttpRequestActivity : Activity
+    {
+        public override string Name { get; set; } = "Http Requests";
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace tests
+{
+    /// <summary>
+    /// Runs Windows Forms code on one UI thread with a message loop, as the programs do.
+    /// </summary>
+    public static class Ui
+    {
+        static Control marshal;
+
+        static Control Marshal()
+        {
+            if (marshal != null) return marshal;
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                var c = new Control();
+                c.CreateControl();
+                IntPtr h = c.Handle;
+                marshal = c;
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            return marshal;
+        }
+
+        public static T Run<T>(Func<T> f)
+        {
+            T result = default(T);
+            Exception error = null;
+            Marshal().Invoke(new MethodInvoker(() =>
+            {
+                try { result = f(); }
+                catch (Exception e) { error = e; }
+            }));
+            if (error != null) throw new Exception(error.Message, error);
+            return result;
+        }
+
+        public static void Run(Action a)
+        {
+            Run(() => { a(); return 0; });
+        }
+
+        /// <summary>
+        /// Starts a (modal) call on the UI thread without waiting for it.
+        /// </summary>
+        public static void Post(Action a)
+        {
+            Marshal().BeginInvoke(a);
+        }
+
+        /// <summary>
+        /// Waits until the condition, checked on the UI thread, holds.
+        /// </summary>
+        public static T WaitFor<T>(Func<T> f, int ms = 10000) where T : class
+        {
+            var until = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < until)
+            {
+                T r = Run(f);
+                if (r != null) return r;
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("UI condition not met");
+        }
+
+        public static bool WaitUntil(Func<bool> f, int ms = 10000)
+        {
+            return WaitFor(() => f() ? "" : null, ms) != null;
+        }
+
+        /// <summary>
+        /// A field of an object by name, private ones too.
+        /// </summary>
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+                if (f != null) return (T)f.GetValue(o);
+                PropertyInfo p = t.GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+                if (p != null) return (T)p.GetValue(o);
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Calls a method of an object by name, private ones too.
+        /// </summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(o.GetType().Name, name);
+        }
+    }
+}
