@@ -52,6 +52,16 @@ namespace ActivityDesigner
         /// The thread of a single-step run; null when none runs.
         /// </summary>
         private Thread ni4ZPLeKwr;
+        /// <summary>
+        /// The open project and its file (null until saved).
+        /// </summary>
+        internal litcore.Project project = new litcore.Project();
+        internal string projectFile;
+        /// <summary>
+        /// The selected node on the canvas.
+        /// </summary>
+        internal litcore.Node selectedNode;
+
         private ToolStripButton tJdZXTJs22 { get { return fourthToolButton; } }
         private ToolStripButton HpsZdYPMnA { get { return pauseToolButton; } }
         private ToolStripButton R3WZqsG0OX { get { return stopToolButton; } }
@@ -110,6 +120,21 @@ namespace ActivityDesigner
             leftPanel.Controls.Add(ActivityDesigner3.ActivityDesignerForm.GetDesignerPanel());
             litsdk.API.WriteLog = WriteLog;
             litsdk.API.GetMainForm = () => this;
+            litsdk.API.GetDesignActivityContext = () => project.GetContext();
+            litsdk.API.GetDesignActivity = fullName => project.Nodes.ConvertAll(n => n.Activity).FindAll(a => a.GetType().FullName == fullName);
+            OpenProject(new litcore.Project(), null);
+        }
+
+        /// <summary>
+        /// Makes the project the open one.
+        /// </summary>
+        internal void OpenProject(litcore.Project project, string file)
+        {
+            this.project = project;
+            projectFile = file;
+            selectedNode = null;
+            Text = StringResources.StringTable.Get(16996) + (file == null ? "" : " - " + System.IO.Path.GetFileName(file));
+            designPanel.Invalidate();
         }
 
         private void ActivityDesignerForm_FormClosing(object sender, FormClosingEventArgs e)
