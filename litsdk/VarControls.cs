@@ -132,8 +132,6 @@ namespace litsdk
             combo.Text = text;
         }
 
-        public List<string> Items { get { return combo.Items.Cast<string>().ToList(); } }
-
         public string VarName
         {
             get { return combo.Text.Trim(); }
@@ -164,7 +162,7 @@ namespace litsdk
             text.Click += (s, e) => ShowList();
             checkedList.CheckOnClick = true;
             checkedList.BorderStyle = BorderStyle.None;
-            checkedList.ItemCheck += (s, e) => BeginInvoke(new MethodInvoker(TakeChecked));
+            checkedList.ItemCheck += CheckedList_ItemCheck;
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(new ToolStripControlHost(checkedList) { Padding = Padding.Empty, AutoSize = false });
             Controls.Add(text);
@@ -200,9 +198,11 @@ namespace litsdk
             dropDown.Show(this, new Point(0, Height));
         }
 
-        void TakeChecked()
+        void CheckedList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            varNames = checkedList.CheckedItems.Cast<string>().ToList();
+            string name = (string)checkedList.Items[e.Index];
+            varNames.Remove(name);
+            if (e.NewValue == CheckState.Checked) varNames.Add(name);
             text.Text = string.Join(", ", varNames);
         }
 
@@ -218,16 +218,6 @@ namespace litsdk
                 text.Text = string.Join(", ", varNames);
                 Reload();
             }
-        }
-
-        /// <summary>
-        /// 勾选或取消一个列出的变量
-        /// </summary>
-        public void SetChecked(string name, bool check)
-        {
-            int i = checkedList.Items.IndexOf(name);
-            if (i >= 0) checkedList.SetItemChecked(i, check);
-            TakeChecked();
         }
     }
 }
