@@ -162,15 +162,22 @@ namespace tests
         public void VariablesAndProjectPropertiesDialogsEditTheProject()
         {
             var project = Ui.Run(() => Editors.Designer().project);
+            var dialog = Ui.ShowModal(() => new VariableNameDialogs.VariablesDialog(project));
             Ui.Run(() =>
             {
-                using (var dialog = new VariableNameDialogs.VariablesDialog(project))
+                foreach (var v in new[] { "count|1|5", "text|0|hi", "gone|0|" })
                 {
-                    dialog.grid.Rows.Add("count", "整数", "5");
-                    dialog.grid.Rows.Add("text", "文本", "hi");
-                    Ui.Call(dialog, "OkButton_Click", null, EventArgs.Empty);
+                    string[] f = v.Split('|');
+                    dialog.nameBox.Text = f[0];
+                    dialog.typeBox.SelectedIndex = int.Parse(f[1]);
+                    dialog.initBox.Text = f[2];
+                    dialog.addButton.PerformClick();
                 }
+                dialog.list.Items[2].Selected = true;
+                dialog.removeButton.PerformClick();
+                dialog.okButton.PerformClick();
             });
+            Ui.WaitUntil(() => !dialog.Visible);
             Assert.Equal(new[] { "count:5", "text:hi" }, project.Variables.Select(v => v.Name + ":" + v.ToString()));
             Ui.Run(() =>
             {

@@ -62,6 +62,17 @@ namespace tests
         }
 
         /// <summary>
+        /// Shows the form modally, as the program does, and waits until it is on screen.
+        /// </summary>
+        public static T ShowModal<T>(Func<T> create) where T : Form
+        {
+            T form = Run(create);
+            Post(() => form.ShowDialog());
+            WaitUntil(() => form.Visible);
+            return form;
+        }
+
+        /// <summary>
         /// Waits until the condition, checked on the UI thread, holds.
         /// </summary>
         public static T WaitFor<T>(Func<T> f, int ms = 10000) where T : class
