@@ -8,6 +8,17 @@ namespace ExcelReadUI
     {
         private ReadActivity readActivity;
 
+        public ExcelReadEditor()
+        {
+            InitializeComponent();
+            insertVarRowStart.ShowVarName(true, false, true, textBoxRowStart);
+            insertVarColStart.ShowVarName(true, false, true, textBoxColStart);
+            insertVarRowEnd.ShowVarName(true, false, true, textBoxRowEnd);
+            insertVarColEnd.ShowVarName(true, false, true, textBoxColEnd);
+            PrepareComboBox(comboBoxExcelName);
+            SaveActivity = SaveReadActivity;
+        }
+
         public override string ActivityType => StringResources.StringTable.j4r2aovKf2(13356);
 
         public override void SetActivity(Activity activity)
@@ -109,7 +120,7 @@ namespace ExcelReadUI
             ExcelActivityUi.ActivityComboFiller.PopulateExcelNames((System.Windows.Forms.ComboBox)comboBox);
         }
 
-        private void SaveActivity()
+        private void SaveReadActivity()
         {
             this.readActivity.Name = this.tbActivityName.Text;
             this.readActivity.SaveVarName = this.selectVarName.VarName;

@@ -13,6 +13,14 @@ namespace SheetActivityUI
 
         private System.ComponentModel.IContainer components = null;
 
+        public SheetActivityEditor()
+        {
+            InitializeComponent();
+            insVarname.ShowVarName(true, false, true, tbSheetName);
+            ExcelActivityUi.ActivityComboFiller.PopulateExcelNames(tbExcelName);
+            SaveActivity = Save;
+        }
+
         public override string ActivityType
         {
             get { return "op_sheet"; }

@@ -15,6 +15,16 @@ namespace ActivityDesigner
         {
             // General steps
             { typeof(litcore.activity.LogActivity), typeof(App.LogActivityUI.LogActivityEditor) },
+
+            // Excel steps
+            { typeof(litexcel.OpenActivity), typeof(ExcelActivities.OpenExcelActivityUI) },
+            { typeof(litexcel.SheetActivity), typeof(SheetActivityUI.SheetActivityEditor) },
+            { typeof(litexcel.ReadActivity), typeof(ExcelReadUI.ExcelReadEditor) },
+            { typeof(litexcel.WriteActivity), typeof(Litexcel.WriteEditor.WriteActivityEditor) },
+            { typeof(litexcel.DeleteRowActivity), typeof(App.DeleteRows.DeleteRowActivityEditor) },
+            { typeof(litexcel.ExcelInfoActivity), typeof(App.ExcelInfo.ExcelInfoEditor) },
+            { typeof(litexcel.SaveActivity), typeof(App.ExcelSave.SaveExcelActivityUI) },
+            { typeof(litexcel.ExcelToTableActivity), typeof(ExcelToTableActivities.ExcelToTableDesigner) },
         };
 
         /// <summary>

@@ -24,6 +24,15 @@ namespace App.DeleteRows
         private System.Windows.Forms.Panel pnlRows;
         private System.Windows.Forms.Label lblVarTip;
 
+        public DeleteRowActivityEditor()
+        {
+            InitializeComponent();
+            ivnRowStart.ShowVarName(true, false, true, tbRowStart);
+            ivnRowEnd.ShowVarName(true, false, true, tbRowEnd);
+            ExcelActivityUi.ActivityComboFiller.PopulateExcelNames(cbExcelName);
+            SaveActivity = UpdateActivity;
+        }
+
         public override string ActivityType
         {
             get
@@ -68,7 +77,7 @@ namespace App.DeleteRows
         /// </summary>
         private void rbDeleteType_CheckedChanged(object sender, EventArgs e)
         {
-            this.pnlRows.Visible = this.rbAllRows.Checked;
+            this.pnlRows.Visible = !this.rbAllRows.Checked;
         }
         protected override void Dispose(bool disposing)
         {

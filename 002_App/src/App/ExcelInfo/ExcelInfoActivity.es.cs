@@ -23,7 +23,7 @@ namespace App.ExcelInfo
         private Label label5;
         public ExcelInfoEditor()
         {
-            Bootstrapper.Initialize();
+            App.Startup.Bootstrapper.Initialize();
             InitializeComponent();
             // Filled before SetActivity can run, so the saved name is set against a populated
             // list.
