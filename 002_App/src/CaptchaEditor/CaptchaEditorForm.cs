@@ -98,7 +98,7 @@ namespace CaptchaEditor
                 // Empty entries are dropped, so "a,,b" gives two names, and text of only commas
                 // gives an empty list that the check below rejects.
                 model.MustVars = this.txtMustVars.Text.Trim().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                model.ChoiceVars = this.txtChoiceVars.Text.Trim().Split(new char[] { ',' }).ToList();
+                model.ChoiceVars = this.txtChoiceVars.Text.Trim().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                 if (string.IsNullOrEmpty(model.Name))
                 {
                     throw new Exception(StringResources.StringTable.j4r2aovKf2(15582));

@@ -40,6 +40,17 @@ namespace FtpActivityEditor
 		private System.Windows.Forms.RadioButton rbWebdav;
 		private litsdk.InsertVarName ivnSelectDir;
 
+		public FtpConfigPanel()
+		{
+			InitializeComponent();
+			ShowInsertVarName(ivnServer, true, false, true, tbServer);
+			ShowInsertVarName(ivnPort, true, false, true, tbPort);
+			ShowInsertVarName(ivnUserName, true, false, true, tbUserName);
+			ShowInsertVarName(ivnPassword, true, false, true, tbPassword);
+			ShowInsertVarName(ivnSelectDir, true, false, true, tbSelectDir);
+			SaveActivity = SaveFtpActivity;
+		}
+
 		private void rbType_CheckedChanged(object sender, EventArgs e)
 		{
 			if (rbFtp.Checked)
@@ -438,7 +449,7 @@ namespace FtpActivityEditor
 
 		#endregion
 
-		private void SaveActivity()
+		private void SaveFtpActivity()
 		{
 			activity.Name = tbActivityName.Text.Trim();
 			// With no radio checked, FtpType keeps its previous value.

@@ -25,6 +25,15 @@ namespace ActivityDesigner
             { typeof(litexcel.ExcelInfoActivity), typeof(App.ExcelInfo.ExcelInfoEditor) },
             { typeof(litexcel.SaveActivity), typeof(App.ExcelSave.SaveExcelActivityUI) },
             { typeof(litexcel.ExcelToTableActivity), typeof(ExcelToTableActivities.ExcelToTableDesigner) },
+
+            // FTP steps
+            { typeof(litftp.FtpActivity), typeof(FtpActivityEditor.FtpConfigPanel) },
+
+            // MongoDB steps
+            { typeof(litnosql.MongoDBActivity), typeof(MongoDbActivities.MongoDbActivityEditor) },
+
+            // Redis steps
+            { typeof(litredis.RedisActivity), typeof(RedisActivityUi.RedisActivityEditor) },
         };
 
         /// <summary>
