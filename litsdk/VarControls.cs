@@ -150,6 +150,7 @@ namespace litsdk
         readonly ToolStripDropDown dropDown = new ToolStripDropDown();
         List<string> varNames = new List<string>();
         bool str = true, list = true, num = true, table = true;
+        bool reloading;
 
         public SelectMultVarName()
         {
@@ -184,11 +185,13 @@ namespace litsdk
 
         void Reload()
         {
+            reloading = true;
             checkedList.Items.Clear();
-            foreach (string name in VarFilter.Names(str, list, num, table).Union(varNames))
+            foreach (string name in VarFilter.Names(str, list, num, table).Union(varNames).ToList())
             {
                 checkedList.Items.Add(name, varNames.Contains(name));
             }
+            reloading = false;
         }
 
         void ShowList()
@@ -200,6 +203,7 @@ namespace litsdk
 
         void CheckedList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
+            if (reloading) return;
             string name = (string)checkedList.Items[e.Index];
             varNames.Remove(name);
             if (e.NewValue == CheckState.Checked) varNames.Add(name);

@@ -452,6 +452,7 @@ namespace ActivityDesigner
 
         private void CaptchaProfilesCommand()
         {
+            CaptchaEditor.CaptchaProfiles.Show(this);
         }
 
         private void RunCommand()
