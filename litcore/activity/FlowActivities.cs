@@ -56,12 +56,4 @@ namespace litcore.activity
     {
         public override string Name { get; set; } = "End";
     }
-
-    /// <summary>
-    /// HTTP 请求
-    /// </summary>
-    public class HttpRequestActivity : Activity
-    {
-        public override string Name { get; set; } = "Http Requests";
-    }
 }

@@ -15,6 +15,8 @@ namespace ActivityDesigner
         {
             // General steps
             { typeof(litcore.activity.LogActivity), typeof(App.LogActivityUI.LogActivityEditor) },
+            // HTTP request step
+            { typeof(litcore.activity.HttpRequestActivity), typeof(Forms.Options.ControlAccessors) },
         };
 
         /// <summary>

@@ -217,6 +217,8 @@ namespace Forms.Options {
                 File.WriteAllText((string)a, (string)c, (Encoding)e);
             }
             internal static object StartProcess(object a) {
+                // Mono opens no document through the shell, so there the desktop's opener does.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) return System.Diagnostics.Process.Start("xdg-open", "\"" + a + "\"");
                 return System.Diagnostics.Process.Start((string)a);
             }
             /// <summary>

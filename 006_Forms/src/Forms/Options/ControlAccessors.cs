@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using litcore.flow;
 using litcore.activity;
 using litsdk;
 using litcore;
