@@ -79,11 +79,12 @@ namespace tests
         /// </summary>
         static DialogResult Save(CaptchaEditorForm form)
         {
+            bool clicked = false;
             Ui.Run(() => form.Show());
-            Ui.Post(() => F<Button>(form, "btnSave").PerformClick());
-            var box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+            Ui.Post(() => { F<Button>(form, "btnSave").PerformClick(); clicked = true; });
+            var box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
             Ui.Run(() => box.Close());
-            Ui.WaitUntil(() => !box.Visible);
+            Ui.WaitUntil(() => clicked);
             return Ui.Run(() => { form.Close(); return form.DialogResult; });
         }
 

@@ -34,6 +34,9 @@ namespace ActivityDesigner
 
             // Redis steps
             { typeof(litredis.RedisActivity), typeof(RedisActivityUi.RedisActivityEditor) },
+
+            // HTTP request step
+            { typeof(litcore.activity.HttpRequestActivity), typeof(Forms.Options.ControlAccessors) },
         };
 
         /// <summary>
