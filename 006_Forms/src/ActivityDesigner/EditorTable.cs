@@ -15,6 +15,22 @@ namespace ActivityDesigner
         {
             // General steps
             { typeof(litcore.activity.LogActivity), typeof(App.LogActivityUI.LogActivityEditor) },
+            // Browser and desktop steps
+            { typeof(litcore.iecef.Exist), typeof(ActivityEditor.ExistActivityEditor) },
+            { typeof(litcore.iecef.Commond), typeof(ActivityEditor2.ActivityEditorForm) },
+            { typeof(litcore.activity.FormActivity), typeof(ActivityForms.FormActivityEditor) },
+            { typeof(litcore.iecef.FormState), typeof(ActivityShowForms.ActivityShowForm) },
+            { typeof(litcore.iecef.ClickDown), typeof(ClickDownUi.ClickDownEditor) },
+            { typeof(litcore.iecef.Cookies), typeof(CookieActivityUi.CookieActivityEditor) },
+            { typeof(litcore.iecef.Mouse), typeof(MouseActivities.MouseActivityEditor) },
+            { typeof(litcore.iecef.Navigate), typeof(NavigateActivityUI.NavigateActivityEditor) },
+            { typeof(litcore.iecef.RunJs), typeof(RunJsPlugin.RunJsEditor) },
+            { typeof(litcore.iecef.ScreenShot), typeof(ScreenShotActivities.ScreenShotActivityPanel) },
+            { typeof(litcore.iecef.Scroll), typeof(ScrollActivityUI.ScrollActivityForm) },
+            { typeof(litcore.iecef.Slide), typeof(SlideEditing.SlideEditorControl) },
+            { typeof(litcore.iecef.Sniffer), typeof(SnifferActivityUI.SnifferActivityPanel) },
+            { typeof(litcore.iecef.SwitchTab), typeof(SwitchTabUI.SwitchTabEditor) },
+            { typeof(litcore.iecef.XPath), typeof(XPathActivityDialogs.XPathActivityForm) },
         };
 
         /// <summary>

@@ -3,11 +3,8 @@ using System;
 using System.Windows.Forms;
 
 using litcore.ictype;
-using litwsdk;
 using litsdk.Dialog;
 using litcore.file;
-using litwcore;
-using litcore.param;
 using CookieActivityUi;
 
 namespace CookieActivityUi
@@ -101,8 +98,7 @@ namespace CookieActivityUi
         {
             var e = new SaveFileDialog();
 
-            // Despite its name, DefaultExt is given the text file filter string.
-            e.DefaultExt = LitDialog.FileTypeToFilter(FileType.Text);
+            e.Filter = LitDialog.FileTypeToFilter(FileType.Text);
 
             if (e.ShowDialog() == DialogResult.OK)
             {
@@ -125,7 +121,7 @@ namespace CookieActivityUi
                 return;
             }
 
-            if (rbSaveCookieToVariable.Checked || rbAddCookieFromVariable.Checked || rbLoadCookieFromVariable.Checked)
+            if (rbSaveCookieToVariable.Checked || rbSetGetCookieFromVariable.Checked || rbAddCookieFromVariable.Checked || rbLoadCookieFromVariable.Checked)
             {
                 Panel1.Visible = false;
 

@@ -92,10 +92,10 @@ namespace ScreenShotActivities
         }
 
         /// <summary>
-        /// Both capture buttons share this handler. The XPath box is editable only for a
-        /// target-window capture and greyed out for an element-area capture.
+        /// Both capture buttons share this handler. The XPath box is editable only for an
+        /// element-area capture and greyed out for a target-window capture.
         /// </summary>
-        private void CaptureType_CheckedChanged(object sender, EventArgs e) => this.tbXPath.Enabled = rbTargetWindow.Checked;
+        private void CaptureType_CheckedChanged(object sender, EventArgs e) => this.tbXPath.Enabled = rbElementArea.Checked;
 
         protected override void Dispose(bool disposing)
         {

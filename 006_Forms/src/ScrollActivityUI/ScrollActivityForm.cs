@@ -26,6 +26,7 @@ namespace ScrollActivityUI
         {
             Support.StaticHelpers.Initialize();
             InitializeComponent();
+            ivScrollBy.ShowVarName(true, false, true, tbScrollBy);
             // Runs after InitializeComponent so that every radio button in Panel1 exists and gets
             // the visibility handler.
             foreach (Control c in (Control.ControlCollection)GetControls(scActivityUI.Panel1))

@@ -94,6 +94,15 @@ namespace XPathActivityDialogs
             cbAttribute.Text = xpath.Attribute;
         }
 
+        /// <summary>
+        /// The three type buttons share this handler. A frame belongs to a web page, so the frame
+        /// box is greyed out for a UIA (desktop) XPath.
+        /// </summary>
+        private void XPathType_CheckedChanged(object sender, EventArgs e)
+        {
+            tbFrameName.Enabled = !rbUiaXPath.Checked;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
