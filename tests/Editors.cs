@@ -52,6 +52,14 @@ namespace tests
         }
 
         /// <summary>
+        /// The variable names a picker lists.
+        /// </summary>
+        public static string[] Items(this SelectVarName picker)
+        {
+            return Ui.Get<ComboBox>(picker, "combo").Items.Cast<string>().ToArray();
+        }
+
+        /// <summary>
         /// A control of the editor by its field name.
         /// </summary>
         public static T Field<T>(this IActivityView editor, string name)
