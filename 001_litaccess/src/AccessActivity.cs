@@ -1,4 +1,3 @@
-using FreeSql.Internal;
 using litsdk;
 using System;
 using System.Data;

@@ -1,4 +1,5 @@
 using System;using System.Data;
+using SqlDbType=litcore.sqldb.SqlDbType;
 using Newtonsoft.Json;
 using litcore.sqldb;
 using litsdk;
@@ -9,9 +10,10 @@ public override void Execute(ActivityContext context){SqlDBConfig config=GetSqlD
 var connstr=context.ReplaceVar(config.ToConnectStr());string sql;if(NoAddslashes){sql=context.ReplaceVar(Sql);}else{sql=context.AddSlashReplaceVar(Sql,MysqlAddSlash);}
 IFreeSql ifreesql=SqlExecutor.GetFreeSql(this.DbType,connstr);SqlExecutor.ExecuteQuery(sql,ifreesql,context,this);}}}
 namespace SqlActivities{using FreeSql;using litsdk;using System;using System.Collections.Generic;using System.Data;
+using SqlDbType=litcore.sqldb.SqlDbType;
 using System.Threading;using litcore.sqldb;internal class SqlExecutor{static Dictionary<string,IFreeSql> Clients;
 static object SyncRoot;public static void ExecuteQuery(string sql, IFreeSql freesql, ActivityContext context, SqlDBActivity activity){
-string log="";try{if(sql.StartsWith("load",StringComparison.OrdinalIgnoreCase)){DataSet ds=new DataSet();
+string log="";try{if(sql.StartsWith("select",StringComparison.OrdinalIgnoreCase)){DataSet ds=new DataSet();
 try{ds=freesql.Ado.ExecuteDataSet(sql,null);}catch{Thread.Sleep(1000);ds=freesql.Ado.ExecuteDataSet(sql,null);}
 if(context.ContainsStr(activity.SaveVarName)){
 if(ds.Tables[0].Rows.Count>0){object value=ds.Tables[0].Rows[0][0];string text;if(value!=DBNull.Value){text=value.ToString();}else{text="";}

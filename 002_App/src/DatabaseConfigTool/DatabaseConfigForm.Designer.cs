@@ -82,7 +82,7 @@ namespace DatabaseConfigTool
             // 
             comboBoxDbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             comboBoxDbType.FormattingEnabled = true;
-            comboBoxDbType.Items.AddRange(new object[] { "MySql", "Firebird", "PostgreSQL", "MsAccess", "Oracle", "SqlServer", "Sqlite" });
+            comboBoxDbType.Items.AddRange(new object[] { "MySql", "SqlServer", "PostgreSQL", "Oracle", "Dameng", "ShenTong", "KingbaseES" });
             comboBoxDbType.Location = new System.Drawing.Point(602, 55);
             comboBoxDbType.Name = "comboBoxDbType";
             comboBoxDbType.Size = new System.Drawing.Size(223, 20);
@@ -281,7 +281,7 @@ namespace DatabaseConfigTool
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(463, 256);
+            ClientSize = new System.Drawing.Size(840, 256);
             Controls.Add(textBoxPort);
             Controls.Add(InsertVarNamePort);
             Controls.Add(comboBoxCharSet);

@@ -15,6 +15,9 @@ namespace ActivityDesigner
         {
             // General steps
             { typeof(litcore.activity.LogActivity), typeof(App.LogActivityUI.LogActivityEditor) },
+
+            // SQL steps
+            { typeof(litcore.sqldb.SqlDBActivity), typeof(SqlActivityPlugin.SqlActivityEditor) },
         };
 
         /// <summary>
