@@ -54,6 +54,9 @@ namespace ActivityDesigner
             { typeof(litcore.iecef.Sniffer), typeof(SnifferActivityUI.SnifferActivityPanel) },
             { typeof(litcore.iecef.SwitchTab), typeof(SwitchTabUI.SwitchTabEditor) },
             { typeof(litcore.iecef.XPath), typeof(XPathActivityDialogs.XPathActivityForm) },
+
+            // SQL steps
+            { typeof(litcore.sqldb.SqlDBActivity), typeof(SqlActivityPlugin.SqlActivityEditor) },
         };
 
         /// <summary>
