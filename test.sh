@@ -8,4 +8,5 @@ missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done
 if [ -n "$missing" ]; then
   apt-get update -q && apt-get install -y -q $missing
 fi
+tests/mail-servers.sh
 xvfb-run -a dotnet test lit.sln

@@ -15,6 +15,10 @@ namespace ActivityDesigner
         {
             // General steps
             { typeof(litcore.activity.LogActivity), typeof(App.LogActivityUI.LogActivityEditor) },
+
+            // Mail steps
+            { typeof(litmail.SendMailActivity), typeof(SendMailPlugin.SendMailActivityEditor) },
+            { typeof(litmail.ReceiveMailActivity), typeof(MailActivityUi.ReceiveMailActivityEditor) },
         };
 
         /// <summary>
