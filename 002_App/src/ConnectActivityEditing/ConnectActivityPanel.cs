@@ -12,6 +12,18 @@ namespace ConnectActivityEditing
 	{
 		private ConnectActivity connectActivity; //类型断言并保存数据 转换为本UI类型
 
+		public ConnectActivityPanel()
+		{
+			InitializeComponent();
+			ivHost.ShowVarName(true, false, false, tbHost);
+			ivPort.ShowVarName(true, false, false, tbPort);
+			ivDeviceName.ShowVarName(true, false, false, tbDeviceName);
+			ivPlatformVersion.ShowVarName(true, false, false, tbPlatformVersion);
+			ivAppPackage.ShowVarName(true, false, false, tbAppPackage);
+			ivAppActivity.ShowVarName(true, false, false, tbAppActivity);
+			base.SaveActivity = SaveActivity;
+		}
+
 		//获取当前UI类可以设置的活动类
 		public override string ActivityType
 		{
@@ -70,7 +82,7 @@ namespace ConnectActivityEditing
 		//选中地址
 		private void llCopyHost_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			tbHost.Text = llCopyHost.Text;
+			tbHost.Text = lblDefaultHost.Text;
 		}
 
 		//进行链接

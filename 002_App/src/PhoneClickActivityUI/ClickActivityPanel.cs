@@ -19,7 +19,7 @@ namespace PhoneClickActivityUI
 			{
 				this.tbPosX
 			});
-			this.insertVarNameX.ShowVarName(true, false, true, new TextBox[]
+			this.insertVarNameY.ShowVarName(true, false, true, new TextBox[]
 			{
 				this.tbPosY
 			});

@@ -83,6 +83,40 @@ namespace PhoneSlides
             }
         }
 
+        public override void SetActivity(Activity activity)
+        {
+            this.slideActivity = activity as SlideActivity;
+            this.cbPhoneConfig.Text = this.slideActivity.PhoneConfigName;
+            this.rbFullScreen.Checked = this.slideActivity.FullScreen;
+            this.rbElement.Checked = !this.slideActivity.FullScreen;
+            this.rbDirect.Checked = this.slideActivity.Direct;
+            this.rbCoordinates.Checked = !this.slideActivity.Direct;
+            this.elementEditor.SetElementType(this.slideActivity.ElementBy);
+            this.elementEditor.SetElementData(this.slideActivity.ElementData);
+            switch (this.slideActivity.SlideType)
+            {
+                case SlideType.Camera:
+                    this.rbCamera.Checked = true;
+                    break;
+                case SlideType.Drag:
+                    this.rbDrag.Checked = true;
+                    break;
+                case SlideType.Point:
+                    this.rbPoint.Checked = true;
+                    break;
+                case SlideType.Swap:
+                    this.rbSwap.Checked = true;
+                    break;
+            }
+            this.nudStartOffset.Value = this.slideActivity.StartOffset;
+            this.nudSleep.Value = this.slideActivity.Sleep;
+            this.tbStartX.Text = this.slideActivity.StartX;
+            this.tbStartY.Text = this.slideActivity.StartY;
+            this.tbEndX.Text = this.slideActivity.EndX;
+            this.tbEndY.Text = this.slideActivity.EndY;
+            this.tbActivityName.Text = this.slideActivity.Name;
+        }
+
         /// <summary>
         /// Only the checked side acts. The pair sits alone in pnlArea, so unchecking one raises the
         /// other's handler, and that handler does the toggle.

@@ -65,7 +65,7 @@ namespace litphone
 
         private void Save()
         {
-            this.Name = tbActivityName.Text;
+            this.activity.Name = tbActivityName.Text;
            
             if (rbMouse.Checked)
             {

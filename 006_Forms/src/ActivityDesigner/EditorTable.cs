@@ -19,6 +19,16 @@ namespace ActivityDesigner
             // Mail steps
             { typeof(litmail.SendMailActivity), typeof(SendMailPlugin.SendMailActivityEditor) },
             { typeof(litmail.ReceiveMailActivity), typeof(MailActivityUi.ReceiveMailActivityEditor) },
+
+            // Phone steps
+            { typeof(litphone.ConnectActivity), typeof(ConnectActivityEditing.ConnectActivityPanel) },
+            { typeof(litphone.FileTransferActivity), typeof(FileTransferUI.PhoneFileTransferPanel) },
+            { typeof(litphone.StartActivity), typeof(PhoneActivities.StartActivityUI) },
+            { typeof(litphone.ClickActivity), typeof(PhoneClickActivityUI.ClickActivityPanel) },
+            { typeof(litphone.InfoActivity), typeof(PhoneInfo.Activities.PhoneInfoPage) },
+            { typeof(litphone.SlideActivity), typeof(PhoneSlides.SlideSettingsView) },
+            { typeof(litphone.ScreenShotActivity), typeof(ScreenShotPlugin.ScreenShotSettingsPanel) },
+            { typeof(litphone.SysKeyCode), typeof(litphone.SysKeyCodeUI) },
         };
 
         /// <summary>

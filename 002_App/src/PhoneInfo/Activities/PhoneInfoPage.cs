@@ -87,6 +87,29 @@ namespace PhoneInfo.Activities
 
         public override string ActivityType => StringTable.j4r2aovKf2(6440);
 
+        public override void SetActivity(litsdk.Activity activity)
+        {
+            this.activity = activity as InfoActivity;
+            this.cbPhoneConfig.Text = this.activity.PhoneConfigName;
+            this.svnSaveVar.VarName = this.activity.SaveVarName;
+            this.tbActivityName.Text = this.activity.Name;
+            switch (this.activity.InfoType)
+            {
+                case InfoType.Mail:
+                    this.rbMail.Checked = true;
+                    break;
+                case InfoType.Tell:
+                    this.rbTell.Checked = true;
+                    break;
+                case InfoType.Contact:
+                    this.rbContact.Checked = true;
+                    break;
+                case InfoType.Sms:
+                    this.rbSms.Checked = true;
+                    break;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
