@@ -57,6 +57,20 @@ namespace ActivityDesigner
 
             // SQL steps
             { typeof(litcore.sqldb.SqlDBActivity), typeof(SqlActivityPlugin.SqlActivityEditor) },
+
+            // Mail steps
+            { typeof(litmail.SendMailActivity), typeof(SendMailPlugin.SendMailActivityEditor) },
+            { typeof(litmail.ReceiveMailActivity), typeof(MailActivityUi.ReceiveMailActivityEditor) },
+
+            // Phone steps
+            { typeof(litphone.ConnectActivity), typeof(ConnectActivityEditing.ConnectActivityPanel) },
+            { typeof(litphone.FileTransferActivity), typeof(FileTransferUI.PhoneFileTransferPanel) },
+            { typeof(litphone.StartActivity), typeof(PhoneActivities.StartActivityUI) },
+            { typeof(litphone.ClickActivity), typeof(PhoneClickActivityUI.ClickActivityPanel) },
+            { typeof(litphone.InfoActivity), typeof(PhoneInfo.Activities.PhoneInfoPage) },
+            { typeof(litphone.SlideActivity), typeof(PhoneSlides.SlideSettingsView) },
+            { typeof(litphone.ScreenShotActivity), typeof(ScreenShotPlugin.ScreenShotSettingsPanel) },
+            { typeof(litphone.SysKeyCode), typeof(litphone.SysKeyCodeUI) },
         };
 
         /// <summary>
