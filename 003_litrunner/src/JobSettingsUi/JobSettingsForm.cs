@@ -145,10 +145,10 @@ namespace JobSettingsUi
         private void JobSettingsForm_Load(object sender, EventArgs e)
         {
             string[] files;
-            string str = AppDomain.CurrentDomain.BaseDirectory + "\\projects\\";
+            string str = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "projects");
             if (Directory.Exists(str))
             {
-                files = Directory.GetFiles(str, "*.prc");
+                files = Directory.GetFiles(str, "*.prj");
                 for (int i = 0; i < files.Length; i++)
                 {
                     string str1 = Path.GetFileNameWithoutExtension(files[i]);
@@ -184,13 +184,13 @@ namespace JobSettingsUi
         {
             Label labelVar;
             TextBox textBoxVar;
-            string path = string.Concat(new string[] { AppDomain.CurrentDomain.BaseDirectory, "\\projects\\", this.comboProject.Text, ".prc" });
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "projects", this.comboProject.Text + ".prj");
             List<Control> controls = new List<Control>();
             // Matches are collected first, because removing from Controls while enumerating it
             // breaks the enumeration.
             foreach (Control control in this.Controls)
             {
-                if (!control.Name.Contains("VarKey"))
+                if (!control.Name.Contains("VarKey") && !control.Name.StartsWith("TextBoxVars"))
                 {
                     continue;
                 }
@@ -233,7 +233,7 @@ namespace JobSettingsUi
                 labelVar.Location = new Point(31, 69 + 38 * (i + 1));
                 // Width is about 6 px per byte of the text in the default code page, plus 5: 4
                 // bytes give 29 px.
-                labelVar.Size = new Size(Encoding.Default.GetBytes(labelVar.Text.ToCharArray()).Length * 6 + 5, 12);
+                labelVar.Size = new Size(Encoding.Default.GetBytes(labelVar.Text.ToCharArray()).Length * 6 + 5, labelVar.PreferredHeight);
                 // Wider labels are shifted left so their right edge stays at X 84, like the 53 px
                 // fixed labels: width 65 moves X to 19.
                 if (labelVar.Size.Width > 53)

@@ -9,12 +9,15 @@ using System.Web;
 using litsdk;
 using litcore;
 using litbuild;
+#if HTTP_API
 using Sessions;
+#endif
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Strings;
 
 namespace litrunner {
+#if HTTP_API // The server part joins the build with "Runner: HTTP API"; until then only Job is compiled.
 	public class HttpApiServer : HttpServer
 	{
 		public static List<Boter> Boters = new List<Boter>();
@@ -314,6 +317,7 @@ namespace litrunner {
 			p.outputStream.Write(resp);
 		}
 	}
+#endif
     public class Job {
 		private String _project;
 		private int _runtimes;

@@ -16,6 +16,19 @@ namespace litrunner.Properties
 			}
 		}
 
+		/// <summary>
+		/// The port of the runner's HTTP API.
+		/// </summary>
+		[ApplicationScopedSetting]
+		[DefaultSettingValue("8088")]
+		public int HttpApiPort
+		{
+			get
+			{
+				return (int)this["HttpApiPort"];
+			}
+		}
+
 		private static Settings defaultInstance = ((Settings)ApplicationSettingsBase.Synchronized(new Settings()));
 	}
 }

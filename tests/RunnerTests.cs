@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Jobs;
+using JobSettingsUi;
+using litbuild;
+using litcore;
+using litrunner;
+using litsdk;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace tests
+{
+    public class RunnerTests
+    {
+        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>
+        /// Saves a project, as the designer does, in the runner's projects folder, with each
+        /// variable as a start variable.
+        /// </summary>
+        static void SaveProject(string name, params Variable[] vars)
+        {
+            var project = new Project();
+            project.Variables.AddRange(vars);
+            project.StartVars.AddRange(vars.Select(v => v.Name));
+            Directory.CreateDirectory(Path.Combine(Dir, "projects"));
+            File.WriteAllText(Path.Combine(Dir, "projects", name + ".prj"), project.ToJson());
+        }
+
+        internal static T Open<T>(Action open) where T : Form
+        {
+            Ui.Post(open);
+            return Ui.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+        }
+
+        /// <summary>
+        /// Waits for a message box, closes it and returns its text.
+        /// </summary>
+        internal static string CloseMessageBox()
+        {
+            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+            return Ui.Run(() => { string text = Ui.Get<string>(box, "msgbox_text"); box.Close(); return text; });
+        }
+
+        static TextBox VarBox(Form form, string name)
+        {
+            return form.Controls.OfType<TextBox>().Single(b => name.Equals(b.Tag));
+        }
+
+        static void Ok(Form form)
+        {
+            Ui.Run(() => Ui.Get<Button>(form, "buttonOk").PerformClick());
+            Ui.WaitUntil(() => !form.Visible);
+        }
+
+        [Fact]
+        public void JobMadeInSettingsIsListedAfterRestartAndRefusesNonNumber()
+        {
+            SaveProject("rt_job", new Variable { Name = "who", VariableType = VariableType.文本, InitStrValue = "x" },
+                new Variable { Name = "count", VariableType = VariableType.整数, InitIntValue = 3 });
+            File.Delete(Path.Combine(Dir, "jobs.json"));
+            MainForm main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
+            var form = Open<JobSettingsForm>(() => Ui.Get<ToolStripButton>(main, "newJobButton").PerformClick());
+            Ui.Run(() =>
+            {
+                Ui.Get<ComboBox>(form, "comboProject").Text = "rt_job";
+                Assert.Equal("x", VarBox(form, "who").Text);
+                Assert.Equal("3", VarBox(form, "count").Text);
+                // Each start variable's label is tall enough for its font, or Mono draws nothing.
+                Assert.All(form.Controls.OfType<Label>().Where(l => l.Name.StartsWith("VarKey")), l => Assert.True(l.Height >= l.PreferredHeight, l.Text));
+                Ui.Get<TextBox>(form, "textBoxPage").Text = "page one";
+                VarBox(form, "who").Text = "alice";
+                VarBox(form, "count").Text = "many";
+            });
+            Ui.Post(() => Ui.Get<Button>(form, "buttonOk").PerformClick());
+            Assert.Equal("变量count必须是数字。", CloseMessageBox());
+            Assert.True(Ui.Run(() => form.Visible));
+            Ui.Run(() => VarBox(form, "count").Text = "7");
+            Ok(form);
+            Ui.Run(() => main.Close());
+
+            main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
+            ListView list = Ui.Get<ListView>(main, "jobListView");
+            Assert.Equal(new[] { "1", "page one", "rt_job" }, Ui.Run(() => list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text).ToArray()));
+            Ui.Run(() => list.Items[0].Selected = true);
+            form = Open<JobSettingsForm>(() => Ui.Get<ToolStripButton>(main, "settingsButton").PerformClick());
+            Assert.Equal(new[] { "page one", "rt_job", "alice", "7" }, Ui.Run(() => new[] { Ui.Get<TextBox>(form, "textBoxPage").Text,
+                Ui.Get<ComboBox>(form, "comboProject").Text, VarBox(form, "who").Text, VarBox(form, "count").Text }));
+            Ui.Run(() => { form.Close(); main.Close(); });
+        }
+
+        [Fact]
+        public void ChangingProjectDropsTheOldStartVariables()
+        {
+            SaveProject("rt_a", new Variable { Name = "a1", InitStrValue = "old" });
+            SaveProject("rt_b", new Variable { Name = "b1", InitStrValue = "new" });
+            IJob job = JobManager.NewJob();
+            var form = Open<JobSettingsForm>(() => new JobSettingsForm(job).ShowDialog());
+            Ui.Run(() =>
+            {
+                Ui.Get<ComboBox>(form, "comboProject").Text = "rt_a";
+                Ui.Get<ComboBox>(form, "comboProject").Text = "rt_b";
+                Ui.Get<TextBox>(form, "textBoxPage").Text = "p";
+            });
+            Ok(form);
+            Assert.Equal(new[] { "b1" }, JsonConvert.DeserializeObject<Job>(job.JsonData).StartVars.Keys);
+        }
+    }
+}
