@@ -2,13 +2,16 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Authentication;
 using Jobs;
 using JobSettingsUi;
 using litbuild;
 using litcore;
 using litrunner;
 using litsdk;
+using LoginClient;
 using Newtonsoft.Json;
+using Registration;
 using Xunit;
 
 namespace tests
@@ -107,6 +110,65 @@ namespace tests
             });
             Ok(form);
             Assert.Equal(new[] { "b1" }, JsonConvert.DeserializeObject<Job>(job.JsonData).StartVars.Keys);
+        }
+    
+        [Fact]
+        public void LoginFromMainWindowFillsSavedUserAndReportsFailure()
+        {
+            LoginSettings saved = LoginSettings.Load();
+            string file = Ui.Get<string>(saved, "configFilePath");
+            try
+            {
+                saved.UserName = "bob";
+                saved.Password = "pw";
+                saved.AutoLogin = true;
+                saved.Save();
+                MainForm main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
+                Ui.Post(() => Ui.Get<ToolStripButton>(main, "loginButton").PerformClick());
+                // Both flags are set, so the form signs in as it loads, and reports the failure.
+                Assert.NotEmpty(CloseMessageBox());
+                var login = Ui.WaitFor(() => Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible));
+                Assert.Equal(new[] { "bob", "pw" }, Ui.Run(() => new[] { Ui.Get<TextBox>(login, "userNameTextBox").Text, Ui.Get<TextBox>(login, "passwordTextBox").Text }));
+
+                Ui.Run(() => Ui.Get<TextBox>(login, "userNameTextBox").Text = " ");
+                Ui.Post(() => Ui.Get<Button>(login, "loginButton").PerformClick());
+                Assert.Equal("3262", CloseMessageBox());
+
+                Ui.Run(() => Ui.Get<TextBox>(login, "userNameTextBox").Text = "carol");
+                Ui.Post(() => Ui.Get<Button>(login, "loginButton").PerformClick());
+                Assert.NotEmpty(CloseMessageBox());
+                Assert.Equal("bob", LoginSettings.Load().UserName);
+                Ui.Run(() => { login.Close(); main.Close(); });
+            }
+            finally
+            {
+                // The sign-in address is a hidden string, so the upload lands in a file of that name.
+                File.Delete(file);
+                File.Delete("11638");
+            }
+        }
+
+        [Fact]
+        public void RegistrationRefusesShortNameAndUnequalPasswords()
+        {
+            var login = Open<LoginForm>(() => new LoginForm(LoginSettings.Load()).ShowDialog());
+            var form = Open<CredentialsForm>(() => Ui.Call(login, "SettingsLink_LinkClicked", null, null));
+            Func<string, string, string, string> register = (user, password, again) =>
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Get<TextBox>(form, "txt_user_name").Text = user;
+                    Ui.Get<TextBox>(form, "txt_password").Text = password;
+                    Ui.Get<TextBox>(form, "txt_password_again").Text = again;
+                });
+                Ui.Post(() => Ui.Get<Button>(form, "btn_ok").PerformClick());
+                return CloseMessageBox();
+            };
+            Assert.Equal("8924", register("abc", "pw", "pw"));
+            Assert.Equal("8948", register("abcd", "pw", "px"));
+            Ui.Run(() => form.Close());
+            Ui.WaitUntil(() => !form.Visible);
+            Ui.Run(() => login.Close());
         }
     }
 }

@@ -3,9 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Authentication;
 using Jobs;
 using JobSettingsUi;
 using litbuild;
+using LoginClient;
 using Newtonsoft.Json;
 
 namespace litrunner
@@ -123,6 +125,17 @@ namespace litrunner
             }
         }
 
+        /// <summary>
+        /// Opens the sign-in with the saved settings.
+        /// </summary>
+        private void LoginButton_Click(object sender, EventArgs e)
+        {
+            using (LoginForm form = new LoginForm(LoginSettings.Load()))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
         private void InitializeComponent()
         {
             this.toolStrip = new ToolStrip();
@@ -132,7 +145,7 @@ namespace litrunner
             this.stopButton = new ToolStripButton("停止", Properties.Resources.停止);
             this.settingsButton = new ToolStripButton("调度", Properties.Resources.调度, this.SettingsButton_Click);
             this.folderButton = new ToolStripButton("项目目录", Properties.Resources.opened_folder, this.FolderButton_Click);
-            this.loginButton = new ToolStripButton("登录", Properties.Resources.login);
+            this.loginButton = new ToolStripButton("登录", Properties.Resources.login, this.LoginButton_Click);
             this.splitContainer = new SplitContainer();
             this.jobListView = new ListView();
             this.logTextBox = new TextBox();
@@ -171,7 +184,7 @@ namespace litrunner
             this.ClientSize = new System.Drawing.Size(800, 560);
             this.Controls.Add(this.splitContainer);
             this.Controls.Add(this.toolStrip);
-            this.Icon = Properties.Resources.litrunner;
+            this.Icon = API.RunnerIcon;
             this.Name = "MainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "litrunner";
