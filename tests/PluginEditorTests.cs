@@ -82,8 +82,7 @@ namespace tests
             bool clicked = false;
             Ui.Run(() => form.Show());
             Ui.Post(() => { F<Button>(form, "btnSave").PerformClick(); clicked = true; });
-            var box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
-            Ui.Run(() => box.Close());
+            Ui.CloseMessageBox();
             Ui.WaitUntil(() => clicked);
             return Ui.Run(() => { form.Close(); return form.DialogResult; });
         }

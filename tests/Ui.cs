@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +71,17 @@ namespace tests
             Post(() => form.ShowDialog());
             WaitUntil(() => form.Visible);
             return form;
+        }
+
+        /// <summary>
+        /// Waits for a message box on screen, closes it and returns its text.
+        /// </summary>
+        public static string CloseMessageBox()
+        {
+            Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
+            string text = Run(() => { string t = Get<string>(box, "msgbox_text"); box.Close(); return t; });
+            WaitUntil(() => !box.Visible);
+            return text;
         }
 
         /// <summary>
