@@ -164,7 +164,7 @@ namespace litsdk
             text.Click += (s, e) => ShowList();
             checkedList.CheckOnClick = true;
             checkedList.BorderStyle = BorderStyle.None;
-            checkedList.ItemCheck += (s, e) => BeginInvoke(new MethodInvoker(TakeChecked));
+            checkedList.ItemCheck += (s, e) => { if (IsHandleCreated) BeginInvoke(new MethodInvoker(TakeChecked)); };
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(new ToolStripControlHost(checkedList) { Padding = Padding.Empty, AutoSize = false });
             Controls.Add(text);

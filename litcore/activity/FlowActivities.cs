@@ -1,3 +1,4 @@
+using litcore.type;
 using litsdk;
 
 namespace litcore.activity
@@ -15,6 +16,12 @@ namespace litcore.activity
     public class LoopStartActivity : Activity
     {
         public override string Name { get; set; } = "Loop";
+        public LoopType LoopType { get; set; }
+        public int Number { get; set; } = 1;
+        public string ListVarName { get; set; } = "";
+        public string SaveVarName { get; set; } = "";
+        public string IntVarName { get; set; } = "";
+        public string TableVarName { get; set; } = "";
     }
 
     /// <summary>
@@ -47,6 +54,10 @@ namespace litcore.activity
     public class ProjectActivity : Activity
     {
         public override string Name { get; set; } = "Project";
+        public string FilePath { get; set; } = "";
+        public string Bak { get; set; } = "";
+        public bool UseAsyn { get; set; }
+        public int ThreadNum { get; set; } = 1;
     }
 
     /// <summary>

@@ -15,6 +15,21 @@ namespace ActivityDesigner
         {
             // General steps
             { typeof(litcore.activity.LogActivity), typeof(App.LogActivityUI.LogActivityEditor) },
+            { typeof(litcore.activity.IntActivity), typeof(IntActivityEditor.IntActivityPanel) },
+            { typeof(litcore.activity.LogicDecideActivity), typeof(LogicDecideEditorUI.LogicDecideEditor) },
+            { typeof(litcore.activity.LoopStartActivity), typeof(LoopStartActivityEditors.LoopStartEditor) },
+            { typeof(litcore.activity.StrLogicActivity), typeof(StrLogicEditor.StringLogicEditor) },
+            { typeof(litcore.activity.StrReplaceActivity), typeof(StrReplaceUI.StrReplaceEditor) },
+            { typeof(litcore.activity.ReSetVarActivity), typeof(SetVarNameUI.SetVarNameView) },
+            { typeof(litcore.activity.TrimListActivity), typeof(TrimListUI.TrimListForm) },
+            { typeof(litcore.activity.ConvertActivity), typeof(ConvertActivityUI.ConvertActivityView) },
+            { typeof(litcore.activity.TextEncodeActivity), typeof(EncodeActivityUi.TextEncodeEditor) },
+            { typeof(litcore.activity.CSVActivity), typeof(CsvActivityPanel.CsvActivityEditor) },
+            { typeof(litcore.activity.GetFileListActivity), typeof(FileListActivityUI.GetFileListActivityEditor) },
+            { typeof(litcore.activity.IOResExistsActivity), typeof(FilePathActivities.FilePathActivityEditor) },
+            { typeof(litcore.activity.ProjectActivity), typeof(ProjectActivityEditor.ProjectActivityPanel) },
+            { typeof(litcore.activity.GetResourceActivity), typeof(ResourceActivityEditor.GetResourceActivityPanel) },
+            { typeof(litcore.activity.TableActivity), typeof(belbetia.UI.TableActivityUI) },
         };
 
         /// <summary>

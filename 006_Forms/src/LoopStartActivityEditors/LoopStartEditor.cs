@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using litcore;
-using litsdk.event_arg;
 
 namespace LoopStartActivityEditors
 {

@@ -74,6 +74,8 @@ namespace ResourceActivityEditor
             };
             svnSaveVar.ShowVarName(false, true, false, false);
             svnHtmlVar.ShowVarName(true, false, false, false);
+            ivnContains.ShowVarName(true, false, true, tbContains);
+            ivnNotContains.ShowVarName(true, false, true, tbNotContains);
         }
 
         public override void SetActivity(Activity a)

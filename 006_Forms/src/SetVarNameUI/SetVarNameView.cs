@@ -20,7 +20,7 @@ namespace SetVarNameUI
             // SetActivity must run before it.
             SaveActivity = () =>
             {
-                activity.ActivityName = tbActivityName.Text.Trim();
+                activity.Name = tbActivityName.Text.Trim();
                 activity.SaveVarName = svnSaveVar.VarName;
                 activity.SetVarValue = tbVarValue.Text;
 

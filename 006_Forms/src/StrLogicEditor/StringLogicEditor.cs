@@ -84,9 +84,8 @@ namespace StrLogicEditor
 		
 		private void RegexRadio_CheckedChanged(object sender, EventArgs e)
 		{
-			// The pattern box follows only rbRegex; NotRegexMatch leaves it hidden even though a
-			// pattern is still saved for it.
-			tbRegexPattern.Visible = rbRegex.Checked;
+			// The pattern box is shown for both Regex and NotRegexMatch.
+			tbRegexPattern.Visible = rbRegex.Checked || rbNotRegexMatch.Checked;
 		}
 		
 		protected override void Dispose(bool disposing)
@@ -214,6 +213,7 @@ namespace StrLogicEditor
 			this.rbNotRegexMatch.TabIndex = 2;
 			this.rbNotRegexMatch.TabStop = true;
 			this.rbNotRegexMatch.Text = StringResources.StringTable.GetString(27260);
+			this.rbNotRegexMatch.CheckedChanged += new System.EventHandler(this.RegexRadio_CheckedChanged);
 			this.rbNotRegexMatch.UseVisualStyleBackColor = true;
 			// 
 			// rbNotStartWith

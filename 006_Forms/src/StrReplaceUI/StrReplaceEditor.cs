@@ -22,6 +22,16 @@ namespace StrReplaceUI
         private InsertVarName varNew;
         private System.Windows.Forms.LinkLabel lk_ClearOld;
 
+        public StrReplaceEditor()
+        {
+            InitializeComponent();
+            tb_varName.ShowVarName(true, false, false, false);
+            cb_saveTo.ShowVarName(true, false, false, false);
+            varOld.ShowVarName(true, false, true, tb_old);
+            varNew.ShowVarName(true, false, true, tb_new);
+            SaveActivity = Save;
+        }
+
         public override void SetActivity(Activity a)
         {
             // The step passed in must be a StrReplaceActivity, because the field reads below
