@@ -60,6 +60,16 @@ namespace tests
         }
 
         /// <summary>
+        /// Ticks or clears a listed variable of a multi-picker, as a click does.
+        /// </summary>
+        public static void SetChecked(this SelectMultVarName picker, string name, bool check)
+        {
+            picker.VarNames = picker.VarNames;
+            var list = Ui.Get<CheckedListBox>(picker, "checkedList");
+            list.SetItemChecked(list.Items.IndexOf(name), check);
+        }
+
+        /// <summary>
         /// A control of the editor by its field name.
         /// </summary>
         public static T Field<T>(this IActivityView editor, string name)
