@@ -283,7 +283,7 @@ namespace ActivityDesigner
             {
                 Rectangle r = node.Bounds;
                 g.FillRectangle(DrawingPalette.ShadowBrush, new Rectangle(r.X + 3, r.Y + 3, r.Width, r.Height));
-                g.FillRectangle(node == CfmZQWg5uh.CurrentNode ? DrawingPalette.HighlightBrush : line.BackgroundBrush, r);
+                g.FillRectangle(line.BackgroundBrush, r);
                 g.DrawRectangle(node == selectedNode ? DrawingPalette.SelectedPen : line.LinePen, r);
                 g.DrawString(node.Activity.Name, line.TextFont, line.TextBrush, r, line.TextFormat);
                 g.FillEllipse(line.FillBrush, Handle(node));
@@ -455,20 +455,79 @@ namespace ActivityDesigner
             CaptchaEditor.CaptchaProfiles.Show(this);
         }
 
-        private void RunCommand()
+        /// <summary>
+        /// The running (or paused) flow, if any.
+        /// </summary>
+        internal BotRunner bot;
+
+        /// <summary>
+        /// Runs the whole flow on a worker thread, or continues it when paused. A step that fails
+        /// validation is selected and its error logged, and nothing runs.
+        /// </summary>
+        internal void RunCommand()
         {
+            if (bot != null && bot.State == litsdk.BotState.Paused)
+            {
+                bot.Continue();
+                return;
+            }
+            if (bot != null && bot.State == litsdk.BotState.Running || ni4ZPLeKwr != null) return;
+            BotRunner runner = new BotRunner(project);
+            runner.InitAction();
+            Node failed = null;
+            string error = runner.Validate(ref failed);
+            if (error != null)
+            {
+                selectedNode = failed;
+                designPanel.Invalidate();
+                WriteLog(failed.Activity.Name + ": " + error);
+                return;
+            }
+            bot = runner;
+            BotStateHandler handler = new BotStateHandler { Bot = runner, MainForm = this };
+            runner.StateChanged += (s, e) => BeginInvoke(new EventHandler(handler.UpdateBotButtons), s, e);
+            LayoutStorage.LayoutState.LastLocation = Location;
+            LayoutStorage.LayoutState.LastSize = Size;
+            LayoutStorage.LayoutState.IsPositionSaved = true;
+            WindowState = FormWindowState.Minimized;
+            runner.Start(project.Nodes.Find(n => !project.Nodes.Exists(new PortFinder { TargetNode = n }.HasPortTo)));
         }
 
         private void PauseCommand()
         {
+            bot?.Pause();
         }
 
+        /// <summary>
+        /// Stops the flow before its next step, or aborts the single step that runs.
+        /// </summary>
         private void StopCommand()
         {
+            bot?.Stop();
+            Thread step = ni4ZPLeKwr;
+            if (step != null)
+            {
+                CfmZQWg5uh.ctsStop?.Cancel();
+                step.Abort();
+            }
         }
 
+        /// <summary>
+        /// Runs the selected step alone with the design's variables.
+        /// </summary>
         private void RunSelectedStepCommand()
         {
+            if (selectedNode == null || ni4ZPLeKwr != null || bot != null && bot.State != litsdk.BotState.Idle && bot.State != litsdk.BotState.Stopped) return;
+            if (!(selectedNode.Activity is litsdk.ProcessActivity process))
+            {
+                WriteLog(selectedNode.Activity.Name + ": this step does not run on its own.");
+                return;
+            }
+            ActivityRunner runner = new ActivityRunner { Process = process, Owner = this, CurrentNode = selectedNode, ShouldActivate = true };
+            CfmZQWg5uh.CurrentNode = selectedNode;
+            tJdZXTJs22.Enabled = false;
+            ni4ZPLeKwr = new Thread(runner.Run) { IsBackground = true };
+            ni4ZPLeKwr.Start();
         }
 
         private bool showWinForm = true, showFront = true, showLinux = true;
