@@ -171,7 +171,7 @@ namespace ActivityBrowser
 					{
 						Stream stream = item.Open();
 						byte[] array2 = new byte[item.Length];
-						string text = AppDomain.CurrentDomain.BaseDirectory + item.Name;
+						string text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, item.Name);
 						int offset = 0;
 						while (offset < array2.Length)
 						{

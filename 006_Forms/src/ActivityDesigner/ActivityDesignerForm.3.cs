@@ -448,6 +448,9 @@ namespace ActivityDesigner
 
         private void ActivityStoreCommand()
         {
+            ActivityBrowser.MainForm store = ActivityBrowser.MainForm.GetInstance();
+            if (!store.Visible) store.Show(this);
+            store.Activate();
         }
 
         private void CaptchaProfilesCommand()

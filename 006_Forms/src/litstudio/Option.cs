@@ -17,6 +17,11 @@ namespace litstudio
         /// </summary>
         public bool AutoSave { get; set; }
 
+        /// <summary>
+        /// Address of the activity store's JSON list.
+        /// </summary>
+        public string StoreUrl { get; set; }
+
         static Option Load()
         {
             try
