@@ -27,7 +27,7 @@ namespace litsdk
     /// </summary>
     public class InsertVarName : UserControl
     {
-        readonly Button button = new Button();
+        readonly Label button = new Label();
         readonly ContextMenuStrip menu = new ContextMenuStrip();
         TextBox[] targets = new TextBox[0];
         TextBox lastTarget;
@@ -36,7 +36,9 @@ namespace litsdk
         public InsertVarName()
         {
             button.Dock = DockStyle.Fill;
-            button.FlatStyle = FlatStyle.Flat;
+            button.BorderStyle = BorderStyle.FixedSingle;
+            button.TextAlign = ContentAlignment.MiddleCenter;
+            button.Cursor = Cursors.Hand;
             button.Text = "$";
             button.Font = new Font(Font.FontFamily, 7f);
             button.Click += (s, e) => ShowMenu();
