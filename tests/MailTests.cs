@@ -149,8 +149,7 @@ namespace tests
                     Ui.Get<Button>(dialog, "saveButton").PerformClick();
                     dialog.Close();
                 });
-                Ui.WaitUntil(() => dialog.IsDisposed || !dialog.Visible);
-                Assert.Contains(type.Name, Ui.Run(() => editor.Field<ComboBox>(combo).Items.Cast<string>().ToList()));
+                Ui.WaitUntil(() => editor.Field<ComboBox>(combo).Items.Cast<string>().Contains(type.Name));
                 Ui.Run(() => editor.Dispose());
             }
         }
@@ -166,7 +165,7 @@ namespace tests
         /// </summary>
         public static string Close(int ms = 10000)
         {
-            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"), ms);
+            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), ms);
             string text = Ui.Get<string>(box, "msgbox_text");
             box.Invoke(new MethodInvoker(box.Close));
             Ui.WaitUntil(() => !Application.OpenForms.Cast<Form>().Contains(box));
