@@ -101,7 +101,7 @@ namespace BotJobs
         {
             this.SetStatus(JobStatus.doing);
             this.infoChange(this.job.JobId, KW522t4fIA(11398));
-            string fileName = AppDomain.CurrentDomain.BaseDirectory + KW522t4fIA(1466) + this.jobData.Project + KW522t4fIA(1546);
+            string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, KW522t4fIA(1466), this.jobData.Project + KW522t4fIA(1546));
             if (File.Exists(fileName))
             {
                 this.project = Project.GetProject(File.ReadAllText(fileName, Encoding.UTF8));

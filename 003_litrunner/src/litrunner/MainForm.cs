@@ -1,14 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Authentication;
+using BotJobs;
 using Jobs;
 using JobSettingsUi;
 using litbuild;
+using litworks;
 using LoginClient;
 using Newtonsoft.Json;
+using SocketHost;
 
 namespace litrunner
 {
@@ -39,12 +43,25 @@ namespace litrunner
 
         private TextBox logTextBox;
 
+        /// <summary>
+        /// The worker of each job started since the runner started, by job id.
+        /// </summary>
+        private readonly Dictionary<int, SpiderJobWorker> workers = new Dictionary<int, SpiderJobWorker>();
+
         public MainForm()
         {
             this.InitializeComponent();
             JobManager.Load();
             JobManager.jGy6FwJAJI().Log = this.WriteLog;
             this.ShowJobs();
+            try
+            {
+                BotSocketBehavior.StartServer();
+            }
+            catch (Exception ex)
+            {
+                this.WriteLog(0, ex.Message);
+            }
         }
 
         /// <summary>
@@ -70,10 +87,29 @@ namespace litrunner
             foreach (IJob job in JobManager.JobList.Values.OrderBy(j => j.JobId))
             {
                 Job settings = string.IsNullOrEmpty(job.JsonData) ? null : JsonConvert.DeserializeObject<Job>(job.JsonData);
-                ListViewItem item = new ListViewItem(new string[] { job.JobId.ToString(), job.JobName, settings?.Project, "" });
+                ListViewItem item = new ListViewItem(new string[] { job.JobId.ToString(), job.JobName, settings?.Project, this.workers.TryGetValue(job.JobId, out SpiderJobWorker worker) ? worker.GetJobStatus().ToString() : "" });
                 item.Tag = job;
                 item.Selected = job == selected;
                 this.jobListView.Items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Shows a job's status in the list; its worker calls it from its own thread too.
+        /// </summary>
+        private void ShowStatus(int jobId, JobStatus status)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<int, JobStatus>(this.ShowStatus), jobId, status);
+                return;
+            }
+            foreach (ListViewItem item in this.jobListView.Items)
+            {
+                if (((IJob)item.Tag).JobId == jobId)
+                {
+                    item.SubItems[3].Text = status.ToString();
+                }
             }
         }
 
@@ -101,6 +137,48 @@ namespace litrunner
         private void NewJobButton_Click(object sender, EventArgs e)
         {
             this.EditJob(JobManager.NewJob());
+        }
+
+        /// <summary>
+        /// Continues the selected job when it is paused, else starts it with a new worker unless
+        /// it is running.
+        /// </summary>
+        private void StartButton_Click(object sender, EventArgs e)
+        {
+            IJob job = this.SelectedJob();
+            if (job == null)
+            {
+                return;
+            }
+            if (this.workers.TryGetValue(job.JobId, out SpiderJobWorker worker) && worker.GetJobStatus() != JobStatus.donothing)
+            {
+                if (worker.GetJobStatus() == JobStatus.praused)
+                {
+                    worker.ContinueJob();
+                }
+                return;
+            }
+            worker = new SpiderJobWorker(job);
+            worker.JobStatusChange = this.ShowStatus;
+            worker.InfoChange = this.WriteLog;
+            this.workers[job.JobId] = worker;
+            worker.StartJob();
+        }
+
+        private void PauseButton_Click(object sender, EventArgs e)
+        {
+            if (this.SelectedJob() != null && this.workers.TryGetValue(this.SelectedJob().JobId, out SpiderJobWorker worker) && worker.GetJobStatus() == JobStatus.doing)
+            {
+                worker.PauseJob();
+            }
+        }
+
+        private void StopButton_Click(object sender, EventArgs e)
+        {
+            if (this.SelectedJob() != null && this.workers.TryGetValue(this.SelectedJob().JobId, out SpiderJobWorker worker) && worker.GetJobStatus() != JobStatus.donothing)
+            {
+                worker.StopJob();
+            }
         }
 
         private void SettingsButton_Click(object sender, EventArgs e)
@@ -140,9 +218,9 @@ namespace litrunner
         {
             this.toolStrip = new ToolStrip();
             this.newJobButton = new ToolStripButton("新建", Properties.Resources.新建, this.NewJobButton_Click);
-            this.startButton = new ToolStripButton("开始", Properties.Resources.开始);
-            this.pauseButton = new ToolStripButton("暂停", Properties.Resources.暂停);
-            this.stopButton = new ToolStripButton("停止", Properties.Resources.停止);
+            this.startButton = new ToolStripButton("开始", Properties.Resources.开始, this.StartButton_Click);
+            this.pauseButton = new ToolStripButton("暂停", Properties.Resources.暂停, this.PauseButton_Click);
+            this.stopButton = new ToolStripButton("停止", Properties.Resources.停止, this.StopButton_Click);
             this.settingsButton = new ToolStripButton("调度", Properties.Resources.调度, this.SettingsButton_Click);
             this.folderButton = new ToolStripButton("项目目录", Properties.Resources.opened_folder, this.FolderButton_Click);
             this.loginButton = new ToolStripButton("登录", Properties.Resources.login, this.LoginButton_Click);
@@ -153,11 +231,6 @@ namespace litrunner
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();
             this.SuspendLayout();
-            // Start, pause and stop run the selected job through its worker; they are off until
-            // the worker joins the runner.
-            this.startButton.Enabled = false;
-            this.pauseButton.Enabled = false;
-            this.stopButton.Enabled = false;
             this.toolStrip.Items.AddRange(new ToolStripItem[] { this.newJobButton, this.startButton, this.pauseButton, this.stopButton, this.settingsButton, this.folderButton, this.loginButton });
             this.toolStrip.Name = "toolStrip";
             this.jobListView.Columns.Add("编号", 60);
