@@ -9,15 +9,13 @@ using System.Web;
 using litsdk;
 using litcore;
 using litbuild;
-#if HTTP_API
+using Jobs;
 using Sessions;
-#endif
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Strings;
 
 namespace litrunner {
-#if HTTP_API // The server part joins the build with "Runner: HTTP API"; until then only Job is compiled.
 	public class HttpApiServer : HttpServer
 	{
 		public static List<Boter> Boters = new List<Boter>();
@@ -46,7 +44,7 @@ namespace litrunner {
 			{
 				lock (lock_obj)
 				{
-					String prjFile = AppDomain.CurrentDomain.BaseDirectory + ps.frs8d + job.Project + ".prj";
+					String prjFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ps.frs8d, job.Project + ".prj");
 					if (!File.Exists(prjFile))
 					{
 						rsp.error = lang.nmeE2893c0beW + prjFile;
@@ -160,7 +158,7 @@ namespace litrunner {
 			watcher.Created += Watcher_Changed;
 			watcher.Changed += new FileSystemEventHandler(Watcher_Changed);
 			watcher.Deleted += new FileSystemEventHandler(Watcher_Changed);
-			watcher.Path = AppDomain.CurrentDomain.BaseDirectory + ps.frs8d;
+			watcher.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ps.frs8d);
 			watcher.EnableRaisingEvents = true;
 		}
 
@@ -317,7 +315,6 @@ namespace litrunner {
 			p.outputStream.Write(resp);
 		}
 	}
-#endif
     public class Job {
 		private String _project;
 		private int _runtimes;

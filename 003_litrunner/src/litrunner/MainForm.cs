@@ -62,6 +62,16 @@ namespace litrunner
             {
                 this.WriteLog(0, ex.Message);
             }
+            HttpApiServer.SetLog = this.WriteLog;
+            try
+            {
+                new HttpApiServer(Properties.Settings.Default.HttpApiPort).Start();
+                HttpApiServer.WatchProjectFiles();
+            }
+            catch (Exception ex)
+            {
+                this.WriteLog(0, ex.Message);
+            }
         }
 
         /// <summary>
