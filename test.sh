@@ -17,4 +17,5 @@ psql_su() { su postgres -c "psql -qtAc \"$1\""; }
 [ "$(psql_su "SELECT 1 FROM pg_roles WHERE rolname='lit'")" = 1 ] || psql_su "CREATE USER lit PASSWORD 'lit'"
 [ "$(psql_su "SELECT 1 FROM pg_database WHERE datname='littest'")" = 1 ] || psql_su "CREATE DATABASE littest OWNER lit"
 tests/mail-servers.sh
-xvfb-run -a dotnet test lit.sln --blame-hang-timeout 5m
+dotnet build lit.sln
+xvfb-run -a dotnet test lit.sln --no-build --blame-hang-timeout 5m

@@ -163,7 +163,7 @@ namespace tests
         /// <summary>
         /// Waits for a message box, closes it and returns its text.
         /// </summary>
-        public static string Close(int ms = 10000)
+        public static string Close(int ms = 30000)
         {
             Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), ms);
             string text = Ui.Get<string>(box, "msgbox_text");

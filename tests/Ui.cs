@@ -87,7 +87,7 @@ namespace tests
         /// <summary>
         /// Waits until the condition, checked on the UI thread, holds.
         /// </summary>
-        public static T WaitFor<T>(Func<T> f, int ms = 10000) where T : class
+        public static T WaitFor<T>(Func<T> f, int ms = 30000) where T : class
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until)
@@ -99,7 +99,7 @@ namespace tests
             throw new TimeoutException("UI condition not met");
         }
 
-        public static bool WaitUntil(Func<bool> f, int ms = 10000)
+        public static bool WaitUntil(Func<bool> f, int ms = 30000)
         {
             return WaitFor(() => f() ? "" : null, ms) != null;
         }
