@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using ActivityStoreLoading;
@@ -18,15 +17,6 @@ namespace tests
     {
         const string NowStep = "litclock.NowActivity";
 
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         /// <summary>
         /// Serves stubs/store (the list and the zips the build makes) as `python3 -m http.server`
         /// does for a user, but inside the test on a free port, so nothing is left running.
@@ -34,7 +24,7 @@ namespace tests
         sealed class StubStore : IDisposable
         {
             readonly HttpListener listener = new HttpListener();
-            public readonly string Url = "http://127.0.0.1:" + FreePort() + "/";
+            public readonly string Url = "http://127.0.0.1:" + Ui.FreePort() + "/";
 
             public StubStore()
             {
@@ -115,7 +105,7 @@ namespace tests
             {
                 litstudio.Option.option.StoreUrl = null;
                 Assert.Empty(ActivityStoreLoader.LoadStores());
-                litstudio.Option.option.StoreUrl = "http://127.0.0.1:" + FreePort() + "/stores.json";
+                litstudio.Option.option.StoreUrl = "http://127.0.0.1:" + Ui.FreePort() + "/stores.json";
                 Assert.Empty(ActivityStoreLoader.LoadStores());
                 Assert.Equal(2, log.Count);
             }

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using litcore.activity;
@@ -23,7 +22,7 @@ namespace tests
         sealed class EchoServer : IDisposable
         {
             readonly HttpListener listener = new HttpListener();
-            public readonly string Url = "http://127.0.0.1:" + FreePort() + "/";
+            public readonly string Url = "http://127.0.0.1:" + Ui.FreePort() + "/";
             public NameValueCollection Headers;
 
             public EchoServer()
@@ -49,15 +48,6 @@ namespace tests
             }
 
             public void Dispose() { listener.Close(); }
-        }
-
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         /// <summary>
@@ -178,7 +168,7 @@ namespace tests
             string message = null;
             Editors.Edit(new HttpRequestActivity(), editor =>
             {
-                F<TextBox>(editor, "addressTextBox").Text = "http://127.0.0.1:" + FreePort() + "/";
+                F<TextBox>(editor, "addressTextBox").Text = "http://127.0.0.1:" + Ui.FreePort() + "/";
                 Run(editor, () =>
                 {
                     // The run shows its error in a message box on its own thread.

@@ -43,7 +43,7 @@ namespace tests
             Button test = Ui.Get<Button>(dialog, "testButton");
             Ui.WaitUntil(() => test.Enabled);
             Ui.Run(() => test.PerformClick());
-            return MessageBoxes.Close(30000);
+            return Ui.CloseMessageBox(30000);
         }
 
         [Fact]
@@ -152,24 +152,6 @@ namespace tests
                 Ui.WaitUntil(() => editor.Field<ComboBox>(combo).Items.Cast<string>().Contains(type.Name));
                 Ui.Run(() => editor.Dispose());
             }
-        }
-    }
-
-    /// <summary>
-    /// Message boxes, which Mono shows as forms of its own.
-    /// </summary>
-    internal static class MessageBoxes
-    {
-        /// <summary>
-        /// Waits for a message box, closes it and returns its text.
-        /// </summary>
-        public static string Close(int ms = 10000)
-        {
-            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), ms);
-            string text = Ui.Get<string>(box, "msgbox_text");
-            box.Invoke(new MethodInvoker(box.Close));
-            Ui.WaitUntil(() => !Application.OpenForms.Cast<Form>().Contains(box));
-            return text;
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using ElementEditor;
@@ -24,15 +23,6 @@ namespace tests
             project.Nodes.Add(new Node { Activity = new ConnectActivity { ConfigName = "p1", Host = host1 } });
             project.Nodes.Add(new Node { Activity = new ConnectActivity { ConfigName = "p2", Host = host2 } });
             return project;
-        }
-
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         [Fact]
@@ -59,7 +49,7 @@ namespace tests
         [Fact]
         public void StartAppEditorListsConnectorsAndReadsTheForegroundApp()
         {
-            int port = FreePort();
+            int port = Ui.FreePort();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             var server = Process.Start(new ProcessStartInfo("python3", $"stubs/appium/appium_server.py --port {port} --package com.shop --activity .Cart")
@@ -67,7 +57,7 @@ namespace tests
             server.BeginErrorReadLine();
             try
             {
-                Design($"http://127.0.0.1:{port}/wd/hub/", $"http://127.0.0.1:{FreePort()}/wd/hub/");
+                Design($"http://127.0.0.1:{port}/wd/hub/", $"http://127.0.0.1:{Ui.FreePort()}/wd/hub/");
                 var step = new StartActivity { PhoneConfigName = "p1", Sleep = 5 };
                 Ui.WaitUntil(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
                 Editors.Edit(step, editor =>
@@ -86,7 +76,7 @@ namespace tests
                 var other = Ui.Run(() => new PhoneActivities.StartActivityUI());
                 Ui.Run(() => other.SetActivity(new StartActivity { PhoneConfigName = "p2" }));
                 Ui.Post(() => Ui.Call(other, "linkLabel1_LinkClicked", null, null));
-                Assert.Equal("连接获取设备信息，设置手机配置是否有误", MessageBoxes.Close());
+                Assert.Equal("连接获取设备信息，设置手机配置是否有误", Ui.CloseMessageBox());
                 Ui.Run(() => other.Dispose());
             }
             finally

@@ -165,10 +165,10 @@ namespace tests
                     Get<Button>("button1").PerformClick();
                 });
                 Assert.Equal(SqlDbType.Oracle, SqlDBActivity.GetSqlDBConfig(context, "ora").DbType);
-                Assert.Equal("数据库连接成功", CloseMessageBox());
+                Assert.Equal("数据库连接成功", Ui.CloseMessageBox(30000));
                 Ui.WaitUntil(() => Get<Button>("button1").Enabled);
                 Ui.Run(() => { Get<TextBox>("textBoxPassword").Text = "wrong"; Get<Button>("button1").PerformClick(); });
-                Assert.Equal("数据库连接失败", CloseMessageBox());
+                Assert.Equal("数据库连接失败", Ui.CloseMessageBox(30000));
             }
             finally
             {
@@ -185,18 +185,6 @@ namespace tests
             box("textBoxUserName").Text = c.UserName;
             box("textBoxPassword").Text = c.Password;
             box("textBoxDBName").Text = c.DBName;
-        }
-
-        /// <summary>
-        /// Waits for the message box that the connection test shows on its own thread, closes it
-        /// and gives its text.
-        /// </summary>
-        static string CloseMessageBox()
-        {
-            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"), 30000);
-            string text = Ui.Get<string>(box, "msgbox_text");
-            box.Invoke(new Action(box.Close));
-            return text;
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -74,14 +76,28 @@ namespace tests
         }
 
         /// <summary>
-        /// Waits for a message box on screen, closes it and returns its text.
+        /// Waits for a message box on screen (Mono shows it as a form of its own, on the thread
+        /// that asked for it), closes it on that thread and returns its text.
         /// </summary>
-        public static string CloseMessageBox()
+        public static string CloseMessageBox(int ms = 10000)
         {
-            Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
-            string text = Run(() => { string t = Get<string>(box, "msgbox_text"); box.Close(); return t; });
-            WaitUntil(() => !box.Visible);
+            Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), ms);
+            string text = Get<string>(box, "msgbox_text");
+            box.Invoke(new MethodInvoker(box.Close));
+            WaitUntil(() => !Application.OpenForms.Cast<Form>().Contains(box));
             return text;
+        }
+
+        /// <summary>
+        /// A port on 127.0.0.1 that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         /// <summary>
