@@ -98,21 +98,11 @@ namespace litsdk
     }
 
     /// <summary>
-    /// 选择一个变量；不在列表中的名称也会保留
+    /// 列出设计中某几类变量的选择控件
     /// </summary>
-    public class SelectVarName : UserControl
+    public abstract class VarNamePicker : UserControl
     {
-        readonly ComboBox combo = new ComboBox();
         bool str = true, list = true, num = true, table = true;
-
-        public SelectVarName()
-        {
-            combo.Dock = DockStyle.Fill;
-            combo.DropDownStyle = ComboBoxStyle.DropDown;
-            combo.DropDown += (s, e) => Reload();
-            Controls.Add(combo);
-            Size = new Size(162, 23);
-        }
 
         /// <summary>
         /// 列出的变量类型：文本、列表、整数、表
@@ -126,11 +116,38 @@ namespace litsdk
             Reload();
         }
 
-        void Reload()
+        /// <summary>
+        /// 列出的变量名
+        /// </summary>
+        protected List<string> Names()
+        {
+            return VarFilter.Names(str, list, num, table);
+        }
+
+        protected abstract void Reload();
+    }
+
+    /// <summary>
+    /// 选择一个变量；不在列表中的名称也会保留
+    /// </summary>
+    public class SelectVarName : VarNamePicker
+    {
+        readonly ComboBox combo = new ComboBox();
+
+        public SelectVarName()
+        {
+            combo.Dock = DockStyle.Fill;
+            combo.DropDownStyle = ComboBoxStyle.DropDown;
+            combo.DropDown += (s, e) => Reload();
+            Controls.Add(combo);
+            Size = new Size(162, 23);
+        }
+
+        protected override void Reload()
         {
             string text = combo.Text;
             combo.Items.Clear();
-            combo.Items.AddRange(VarFilter.Names(str, list, num, table).ToArray());
+            combo.Items.AddRange(Names().ToArray());
             combo.Text = text;
         }
 
@@ -144,14 +161,13 @@ namespace litsdk
     /// <summary>
     /// 选择多个变量：显示选中的名称，下拉为带复选框的列表
     /// </summary>
-    public class SelectMultVarName : UserControl
+    public class SelectMultVarName : VarNamePicker
     {
         readonly TextBox text = new TextBox();
         readonly Button button = new Button();
         readonly CheckedListBox checkedList = new CheckedListBox();
         readonly ToolStripDropDown dropDown = new ToolStripDropDown();
         List<string> varNames = new List<string>();
-        bool str = true, list = true, num = true, table = true;
         bool reloading;
 
         public SelectMultVarName()
@@ -173,23 +189,11 @@ namespace litsdk
             Size = new Size(287, 23);
         }
 
-        /// <summary>
-        /// 列出的变量类型：文本、列表、整数、表
-        /// </summary>
-        public void ShowVarName(bool str, bool list, bool num, bool table)
-        {
-            this.str = str;
-            this.list = list;
-            this.num = num;
-            this.table = table;
-            Reload();
-        }
-
-        void Reload()
+        protected override void Reload()
         {
             reloading = true;
             checkedList.Items.Clear();
-            foreach (string name in VarFilter.Names(str, list, num, table).Union(varNames).ToList())
+            foreach (string name in Names().Union(varNames).ToList())
             {
                 checkedList.Items.Add(name, varNames.Contains(name));
             }
