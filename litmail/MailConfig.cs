@@ -59,10 +59,7 @@ namespace litmail
         /// </summary>
         public static void SetMailConfig(ActivityContext context, MailConfig config)
         {
-            List<MailConfig> configs = GetMailConfigs(context);
-            int index = configs.FindIndex(c => c.Name == config.Name);
-            if (index > -1) configs[index] = config;
-            else configs.Add(config);
+            context.SetConfig("MailConfig", config, c => c.Name);
         }
 
         /// <summary>

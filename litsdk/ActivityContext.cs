@@ -30,6 +30,17 @@ namespace litsdk
             return typed;
         }
 
+        /// <summary>
+        /// 保存一个配置：替换列表中同名的配置，没有时添加
+        /// </summary>
+        public void SetConfig<T>(string kind, T config, Func<T, string> nameOf)
+        {
+            List<T> configs = GetConfigs<T>(kind);
+            int index = configs.FindIndex(c => nameOf(c) == nameOf(config));
+            if (index > -1) configs[index] = config;
+            else configs.Add(config);
+        }
+
         Variable Find(string name, VariableType type)
         {
             return Variables.Find(v => v.Name == name && v.VariableType == type);

@@ -68,10 +68,7 @@ namespace litcore.sqldb
         /// </summary>
         public static void SetSqlDBConfig(ActivityContext context, SqlDBConfig config)
         {
-            List<SqlDBConfig> configs = GetSqlDBConfigs(context);
-            int index = configs.FindIndex(c => c.Name == config.Name);
-            if (index > -1) configs[index] = config;
-            else configs.Add(config);
+            context.SetConfig(nameof(SqlDBConfig), config, c => c.Name);
         }
 
         /// <summary>
