@@ -153,8 +153,7 @@ namespace tests
             string file = TempFile();
             File.WriteAllText(file, "not a project");
             Ui.Post(() => form.OpenFile(file));
-            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form && f.Text == form.Text));
-            Ui.Run(() => box.Close());
+            Assert.Contains(file, Ui.CloseMessageBox());
             Assert.Same(before, Ui.Run(() => form.project));
         }
 
