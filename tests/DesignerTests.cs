@@ -191,5 +191,21 @@ namespace tests
             Assert.Equal(new[] { "count" }, project.StartVars);
             Assert.Equal("about", project.Notes);
         }
+
+        [Fact]
+        public void PlatformFilterMenuShowsTheToolboxsFiltersAfterAStoreInstallResetsThem()
+        {
+            var form = Editors.Designer();
+            Ui.Run(() =>
+            {
+                var winForm = Ui.Get<ToolStripMenuItem>(form, "thirdSubMenuItem1");
+                Ui.Call(form, "ThirdSubMenuItem1_Click", null, EventArgs.Empty);
+                Ui.Call(form, "ThirdSubMenu_DropDownOpening", null, EventArgs.Empty);
+                Assert.False(winForm.Checked);
+                ActivityDesigner3.ActivityDesignerForm.Instance.RefreshActivities();
+                Ui.Call(form, "ThirdSubMenu_DropDownOpening", null, EventArgs.Empty);
+                Assert.True(winForm.Checked);
+            });
+        }
     }
 }

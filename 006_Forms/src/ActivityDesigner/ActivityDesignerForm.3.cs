@@ -533,23 +533,22 @@ namespace ActivityDesigner
             ni4ZPLeKwr.Start();
         }
 
-        private bool showWinForm = true, showFront = true, showLinux = true;
+        /// <summary>
+        /// The toolbox keeps the platform filters (a store install resets them); the menu shows and
+        /// toggles its flags.
+        /// </summary>
+        private static ActivityDesigner3.ActivityDesignerForm Toolbox { get { return ActivityDesigner3.ActivityDesignerForm.Instance; } }
 
         private void ThirdSubMenu_DropDownOpening(object sender, EventArgs e)
         {
-            thirdSubMenuItem1.Checked = showWinForm;
-            thirdSubMenuItem2.Checked = showFront;
-            thirdSubMenuItem3.Checked = showLinux;
+            thirdSubMenuItem1.Checked = Toolbox.showWinForm;
+            thirdSubMenuItem2.Checked = Toolbox.showFront;
+            thirdSubMenuItem3.Checked = Toolbox.showLinux;
         }
 
-        private void ReloadToolbox()
-        {
-            ActivityDesigner3.ActivityDesignerForm.Instance.ReloadWithOptions(showWinForm, showFront, showLinux);
-        }
-
-        private void ThirdSubMenuItem1_Click(object sender, EventArgs e) { showWinForm = !showWinForm; ReloadToolbox(); }
-        private void ThirdSubMenuItem2_Click(object sender, EventArgs e) { showFront = !showFront; ReloadToolbox(); }
-        private void ThirdSubMenuItem3_Click(object sender, EventArgs e) { showLinux = !showLinux; ReloadToolbox(); }
+        private void ThirdSubMenuItem1_Click(object sender, EventArgs e) { Toolbox.ReloadWithOptions(!Toolbox.showWinForm, Toolbox.showFront, Toolbox.showLinux); }
+        private void ThirdSubMenuItem2_Click(object sender, EventArgs e) { Toolbox.ReloadWithOptions(Toolbox.showWinForm, !Toolbox.showFront, Toolbox.showLinux); }
+        private void ThirdSubMenuItem3_Click(object sender, EventArgs e) { Toolbox.ReloadWithOptions(Toolbox.showWinForm, Toolbox.showFront, !Toolbox.showLinux); }
 
         /// <summary>
         /// Saves the open project every minute when AutoSave is on and it has a file.

@@ -93,9 +93,9 @@ namespace ActivityDesigner3
 
         public static ActivityDesignerForm Instance = null;
         private static List<string> names = new List<string>();
-        private bool showWinForm = true;
-        private bool showLinux = true;
-        private bool showFront = true;
+        internal bool showWinForm = true;
+        internal bool showLinux = true;
+        internal bool showFront = true;
 
         private ActivityDesignerForm()
         {
