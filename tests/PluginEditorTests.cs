@@ -79,11 +79,9 @@ namespace tests
         /// </summary>
         static DialogResult Save(CaptchaEditorForm form)
         {
-            bool clicked = false;
             Ui.Run(() => form.Show());
-            Ui.Post(() => { F<Button>(form, "btnSave").PerformClick(); clicked = true; });
+            Ui.Post(() => F<Button>(form, "btnSave").PerformClick());
             Ui.CloseMessageBox();
-            Ui.WaitUntil(() => clicked);
             return Ui.Run(() => { form.Close(); return form.DialogResult; });
         }
 

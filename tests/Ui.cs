@@ -77,14 +77,19 @@ namespace tests
 
         /// <summary>
         /// Waits for a message box on screen (Mono shows it as a form of its own, on the thread
-        /// that asked for it), closes it on that thread and returns its text.
+        /// that asked for it), closes it on that thread and returns its text. For a box of the UI
+        /// thread it also waits until the code that showed it goes on: Mono takes the box out of
+        /// OpenForms while its modal loop still runs, so a click posted then can find the handler's
+        /// button still disabled.
         /// </summary>
         public static string CloseMessageBox(int ms = 10000)
         {
             Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), ms);
             string text = Get<string>(box, "msgbox_text");
+            bool uiThread = Run(() => !box.InvokeRequired);
             box.Invoke(new MethodInvoker(box.Close));
             WaitUntil(() => !Application.OpenForms.Cast<Form>().Contains(box));
+            if (uiThread) WaitUntil(() => !new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod()?.DeclaringType?.FullName?.StartsWith("System.Windows.Forms.MessageBox") == true));
             return text;
         }
 
