@@ -153,8 +153,7 @@ namespace tests
             string file = TempFile();
             File.WriteAllText(file, "not a project");
             Ui.Post(() => form.OpenFile(file));
-            Form box = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form && f.Text == form.Text));
-            Ui.Run(() => box.Close());
+            Assert.Contains(file, Ui.CloseMessageBox());
             Assert.Same(before, Ui.Run(() => form.project));
         }
 
@@ -191,6 +190,22 @@ namespace tests
             });
             Assert.Equal(new[] { "count" }, project.StartVars);
             Assert.Equal("about", project.Notes);
+        }
+
+        [Fact]
+        public void PlatformFilterMenuShowsTheToolboxsFiltersAfterAStoreInstallResetsThem()
+        {
+            var form = Editors.Designer();
+            Ui.Run(() =>
+            {
+                var winForm = Ui.Get<ToolStripMenuItem>(form, "thirdSubMenuItem1");
+                Ui.Call(form, "ThirdSubMenuItem1_Click", null, EventArgs.Empty);
+                Ui.Call(form, "ThirdSubMenu_DropDownOpening", null, EventArgs.Empty);
+                Assert.False(winForm.Checked);
+                ActivityDesigner3.ActivityDesignerForm.Instance.RefreshActivities();
+                Ui.Call(form, "ThirdSubMenu_DropDownOpening", null, EventArgs.Empty);
+                Assert.True(winForm.Checked);
+            });
         }
     }
 }
