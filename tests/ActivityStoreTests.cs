@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Threading;
 using System.Windows.Forms;
 using ActivityStoreLoading;
 using litcore;
@@ -21,33 +19,17 @@ namespace tests
         /// Serves stubs/store (the list and the zips the build makes) as `python3 -m http.server`
         /// does for a user, but inside the test on a free port, so nothing is left running.
         /// </summary>
-        sealed class StubStore : IDisposable
+        static LocalServer StubStore()
         {
-            readonly HttpListener listener = new HttpListener();
-            public readonly string Url = "http://127.0.0.1:" + Ui.FreePort() + "/";
-
-            public StubStore()
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs", "store"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            dir = Path.Combine(dir, "stubs", "store");
+            return new LocalServer(c =>
             {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "stubs", "store"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-                dir = Path.Combine(dir, "stubs", "store");
-                listener.Prefixes.Add(Url);
-                listener.Start();
-                new Thread(() =>
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c;
-                        try { c = listener.GetContext(); } catch (Exception) { return; }
-                        string file = Path.Combine(dir, Path.GetFileName(c.Request.Url.AbsolutePath));
-                        if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file), 0, (int)new FileInfo(file).Length);
-                        else c.Response.StatusCode = 404;
-                        c.Response.Close();
-                    }
-                }) { IsBackground = true }.Start();
-            }
-
-            public void Dispose() { listener.Close(); }
+                string file = Path.Combine(dir, Path.GetFileName(c.Request.Url.AbsolutePath));
+                if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file), 0, (int)new FileInfo(file).Length);
+                else c.Response.StatusCode = 404;
+            });
         }
 
         [Fact]
@@ -64,11 +46,10 @@ namespace tests
             ActivityBrowser.MainForm store = null;
             try
             {
-                using (var server = new StubStore())
+                using (var server = StubStore())
                 {
                     litstudio.Option.option.StoreUrl = server.Url + "stores.json";
-                    Ui.Run(() => Ui.Call(form, "ThirdMenuItem1_Click", null, EventArgs.Empty));
-                    store = Ui.WaitFor(() => Application.OpenForms.OfType<ActivityBrowser.MainForm>().FirstOrDefault(f => f.Visible));
+                    store = Ui.Open<ActivityBrowser.MainForm>(() => Ui.Call(form, "ThirdMenuItem1_Click", null, EventArgs.Empty));
                     var list = Ui.Get<ListView>(store, "listView");
                     string[][] rows = Ui.Run(() => list.Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[7].Text }).ToArray());
                     Assert.Equal(new[] { new[] { "Now", iJJv37ax8o(10312) }, new[] { "Redis", iJJv37ax8o(10242) } }, rows);

@@ -38,8 +38,7 @@ namespace tests
         /// </summary>
         public static void Edit(Activity step, Action<IActivityView> change, bool ok = true)
         {
-            Ui.Post(() => EditorTable.Edit(step, null));
-            var dialog = Ui.WaitFor(() => Application.OpenForms.OfType<EditorTable.EditorDialog>().FirstOrDefault());
+            var dialog = Ui.Open<EditorTable.EditorDialog>(() => EditorTable.Edit(step, null));
             try
             {
                 Ui.Run(() => change(dialog.Editor));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using litcore.activity;
@@ -16,38 +15,26 @@ namespace tests
     public class HttpRequestTests
     {
         /// <summary>
+        /// The request headers that the echo server last received.
+        /// </summary>
+        static NameValueCollection received;
+
+        /// <summary>
         /// Answers every request on 127.0.0.1 with "METHOD /path?query" and the request body; the
         /// status comes from the request's X-Status header, and it sets a cookie.
         /// </summary>
-        sealed class EchoServer : IDisposable
+        static LocalServer EchoServer()
         {
-            readonly HttpListener listener = new HttpListener();
-            public readonly string Url = "http://127.0.0.1:" + Ui.FreePort() + "/";
-            public NameValueCollection Headers;
-
-            public EchoServer()
+            return new LocalServer(c =>
             {
-                listener.Prefixes.Add(Url);
-                listener.Start();
-                new Thread(() =>
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c;
-                        try { c = listener.GetContext(); } catch { return; }
-                        Headers = c.Request.Headers;
-                        string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                        c.Response.StatusCode = int.Parse(c.Request.Headers["X-Status"] ?? "200");
-                        c.Response.Headers.Add("X-Echo", "yes");
-                        c.Response.Headers.Add("Set-Cookie", "sid=abc; Path=/");
-                        byte[] data = System.Text.Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.RawUrl + "\n" + body);
-                        c.Response.OutputStream.Write(data, 0, data.Length);
-                        c.Response.Close();
-                    }
-                }) { IsBackground = true }.Start();
-            }
-
-            public void Dispose() { listener.Close(); }
+                received = c.Request.Headers;
+                string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                c.Response.StatusCode = int.Parse(c.Request.Headers["X-Status"] ?? "200");
+                c.Response.Headers.Add("X-Echo", "yes");
+                c.Response.Headers.Add("Set-Cookie", "sid=abc; Path=/");
+                byte[] data = System.Text.Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.RawUrl + "\n" + body);
+                c.Response.OutputStream.Write(data, 0, data.Length);
+            });
         }
 
         /// <summary>
@@ -99,7 +86,7 @@ namespace tests
         {
             var designer = Editors.Designer();
             var step = new HttpRequestActivity { TimeOutSecond = 5, FormDatas = { new KeyValuePair<string, string>("f", "/tmp/x") }, FormFileKeys = { "f" } };
-            using (var server = new EchoServer())
+            using (var server = EchoServer())
             {
                 string sent = null;
                 Editors.Edit(step, editor =>
@@ -114,8 +101,8 @@ namespace tests
                     Paste(editor, "formUrlEncodedListView", "?name=a%20b%26c&n=1");
                     Run(editor);
                 });
-                Assert.Equal("t1", server.Headers["X-Token"]);
-                Assert.StartsWith("application/x-www-form-urlencoded", server.Headers["Content-Type"]);
+                Assert.Equal("t1", received["X-Token"]);
+                Assert.StartsWith("application/x-www-form-urlencoded", received["Content-Type"]);
                 string file = AppDomain.CurrentDomain.BaseDirectory + StringResources.StringTable.iJJv37ax8o(34906);
                 Assert.Equal(sent + " /run\nname=a+b%26c&n=1", File.ReadAllText(file));
                 Assert.Equal(file, File.ReadAllText(Opened).Trim());
@@ -136,7 +123,7 @@ namespace tests
             context.Variables.Add(new Variable { Name = "id", StrValue = "7" });
             foreach (string name in new[] { "body", "headers", "cookie", "file" }) context.Variables.Add(Editors.Var(name, VariableType.文本));
             context.Variables.Add(Editors.Var("status", VariableType.整数));
-            using (var server = new EchoServer())
+            using (var server = EchoServer())
             {
                 var step = new HttpRequestActivity
                 {
@@ -151,7 +138,7 @@ namespace tests
                 Assert.Equal(201, context.GetInt("status"));
                 Assert.Contains("X-Echo: yes", context.GetStr("headers"));
                 Assert.Equal("sid=abc", context.GetStr("cookie"));
-                Assert.StartsWith("application/json", server.Headers["Content-Type"]);
+                Assert.StartsWith("application/json", received["Content-Type"]);
                 Assert.Empty(Directory.GetFiles(dir));
 
                 step.RequestHeaders.Clear();

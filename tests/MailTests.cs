@@ -17,12 +17,6 @@ namespace tests
     /// </summary>
     public class MailTests
     {
-        static MailSettingsForm OpenDialog(Action open)
-        {
-            Ui.Post(open);
-            return Ui.WaitFor(() => Application.OpenForms.OfType<MailSettingsForm>().FirstOrDefault());
-        }
-
         static void Fill(MailSettingsForm dialog, string name, int type, string port, bool ssl, string smtpPort, bool smtpSsl, bool startTls, string password = "littest-pass")
         {
             Ui.Get<TextBox>(dialog, "nameTextBox").Text = name;
@@ -50,7 +44,7 @@ namespace tests
         public void AccountDialogSavesTestsAndDeletesAccounts()
         {
             Project project = Ui.Get<Project>(Editors.Designer(), "project");
-            MailSettingsForm dialog = OpenDialog(() => new MailSettingsForm().ShowDialog());
+            MailSettingsForm dialog = Ui.Open<MailSettingsForm>(() => new MailSettingsForm().ShowDialog());
             try
             {
                 Ui.Run(() => Fill(dialog, "box", 0, "995", true, "587", false, true));
@@ -142,7 +136,7 @@ namespace tests
             foreach (var (type, link, combo) in new[] { (typeof(SendMailActivityEditor), "lnkConfig_LinkClicked", "cbxSMTP"), (typeof(ReceiveMailActivityEditor), "llMore_LinkClicked", "cbConfigName") })
             {
                 var editor = Ui.Run(() => (IActivityView)Activator.CreateInstance(type, true));
-                MailSettingsForm dialog = OpenDialog(() => Ui.Call(editor, link, null, null));
+                MailSettingsForm dialog = Ui.Open<MailSettingsForm>(() => Ui.Call(editor, link, null, null));
                 Ui.Run(() =>
                 {
                     Fill(dialog, type.Name, 0, "995", true, "465", true, false);

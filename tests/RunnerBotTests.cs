@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using BotJobs;
 using Jobs;
@@ -37,11 +36,7 @@ namespace tests
         {
             if (hub == null)
             {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                hub = new WebSocketServer(IPAddress.Loopback, port);
+                hub = new WebSocketServer(IPAddress.Loopback, Ui.FreePort());
                 hub.AddWebSocketService<BotSocketBehavior>("/" + StringTable.KW522t4fIA(12054));
                 hub.Start();
             }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using Jobs;
 using litcore;
 using litrunner;
@@ -24,10 +23,7 @@ namespace tests
         {
             if (port == 0)
             {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
+                port = Ui.FreePort();
                 HttpApiServer.SetLog = (id, text) => { };
                 new HttpApiServer(port).Start();
                 Directory.CreateDirectory(Path.Combine(Dir, "frs8d"));

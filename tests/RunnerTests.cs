@@ -33,12 +33,6 @@ namespace tests
             File.WriteAllText(Path.Combine(Dir, "projects", name + ".prj"), project.ToJson());
         }
 
-        internal static T Open<T>(Action open) where T : Form
-        {
-            Ui.Post(open);
-            return Ui.WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
-        }
-
         static TextBox VarBox(Form form, string name)
         {
             return form.Controls.OfType<TextBox>().Single(b => name.Equals(b.Tag));
@@ -57,7 +51,7 @@ namespace tests
                 new Variable { Name = "count", VariableType = VariableType.整数, InitIntValue = 3 });
             File.Delete(Path.Combine(Dir, "jobs.json"));
             MainForm main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
-            var form = Open<JobSettingsForm>(() => Ui.Get<ToolStripButton>(main, "newJobButton").PerformClick());
+            var form = Ui.Open<JobSettingsForm>(() => Ui.Get<ToolStripButton>(main, "newJobButton").PerformClick());
             Ui.Run(() =>
             {
                 Ui.Get<ComboBox>(form, "comboProject").Text = "rt_job";
@@ -80,7 +74,7 @@ namespace tests
             ListView list = Ui.Get<ListView>(main, "jobListView");
             Assert.Equal(new[] { "1", "page one", "rt_job" }, Ui.Run(() => list.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text).ToArray()));
             Ui.Run(() => list.Items[0].Selected = true);
-            form = Open<JobSettingsForm>(() => Ui.Get<ToolStripButton>(main, "settingsButton").PerformClick());
+            form = Ui.Open<JobSettingsForm>(() => Ui.Get<ToolStripButton>(main, "settingsButton").PerformClick());
             Assert.Equal(new[] { "page one", "rt_job", "alice", "7" }, Ui.Run(() => new[] { Ui.Get<TextBox>(form, "textBoxPage").Text,
                 Ui.Get<ComboBox>(form, "comboProject").Text, VarBox(form, "who").Text, VarBox(form, "count").Text }));
             Ui.Run(() => { form.Close(); main.Close(); });
@@ -92,7 +86,7 @@ namespace tests
             SaveProject("rt_a", new Variable { Name = "a1", InitStrValue = "old" });
             SaveProject("rt_b", new Variable { Name = "b1", InitStrValue = "new" });
             IJob job = JobManager.NewJob();
-            var form = Open<JobSettingsForm>(() => new JobSettingsForm(job).ShowDialog());
+            var form = Ui.Open<JobSettingsForm>(() => new JobSettingsForm(job).ShowDialog());
             Ui.Run(() =>
             {
                 Ui.Get<ComboBox>(form, "comboProject").Text = "rt_a";
@@ -142,8 +136,8 @@ namespace tests
         [Fact]
         public void RegistrationRefusesShortNameAndUnequalPasswords()
         {
-            var login = Open<LoginForm>(() => new LoginForm(LoginSettings.Load()).ShowDialog());
-            var form = Open<CredentialsForm>(() => Ui.Call(login, "SettingsLink_LinkClicked", null, null));
+            var login = Ui.Open<LoginForm>(() => new LoginForm(LoginSettings.Load()).ShowDialog());
+            var form = Ui.Open<CredentialsForm>(() => Ui.Call(login, "SettingsLink_LinkClicked", null, null));
             Func<string, string, string, string> register = (user, password, again) =>
             {
                 Ui.Run(() =>

@@ -106,6 +106,16 @@ namespace tests
         }
 
         /// <summary>
+        /// Starts the call that opens a form of type T on the UI thread, and waits until it is on
+        /// screen.
+        /// </summary>
+        public static T Open<T>(Action open) where T : Form
+        {
+            Post(open);
+            return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+        }
+
+        /// <summary>
         /// Waits until the condition, checked on the UI thread, holds.
         /// </summary>
         public static T WaitFor<T>(Func<T> f, int ms = 30000) where T : class
@@ -152,5 +162,33 @@ namespace tests
             }
             throw new MissingMethodException(o.GetType().Name, name);
         }
+    }
+
+    /// <summary>
+    /// An HTTP server on a free port of 127.0.0.1 that hands each request to its handler on a
+    /// thread of its own; disposing it stops it.
+    /// </summary>
+    public sealed class LocalServer : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+        public readonly string Url = "http://127.0.0.1:" + Ui.FreePort() + "/";
+
+        public LocalServer(Action<HttpListenerContext> handle)
+        {
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext c;
+                    try { c = listener.GetContext(); } catch (Exception) { return; }
+                    handle(c);
+                    c.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { listener.Close(); }
     }
 }
