@@ -178,6 +178,16 @@ namespace tests
             });
             Ui.WaitUntil(() => !dialog.Visible);
             Assert.Equal(new[] { "count:5", "text:hi" }, project.Variables.Select(v => v.Name + ":" + v.ToString()));
+            dialog = Ui.ShowModal(() => new VariableNameDialogs.VariablesDialog(project));
+            Ui.Run(() =>
+            {
+                dialog.nameBox.Text = "text";
+                dialog.initBox.Text = "bye";
+                dialog.addButton.PerformClick();
+                dialog.CancelButton.PerformClick();
+            });
+            Ui.WaitUntil(() => !dialog.Visible);
+            Assert.Equal("hi", project.Variables[1].InitStrValue);
             Ui.Run(() =>
             {
                 using (var dialog = new VariableNameDialogs.ProjectNotesDialog(project))

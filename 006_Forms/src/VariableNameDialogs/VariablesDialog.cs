@@ -112,16 +112,12 @@ namespace VariableNameDialogs
                 MessageBox.Show(this, "Not a number: " + initBox.Text, Text);
                 return;
             }
-            Variable variable = variables.Find(v => v.Name == name);
-            if (variable == null || variable.VariableType != type)
-            {
-                variables.Remove(variable);
-                variable = new Variable { Name = name, VariableType = type };
-                variables.Add(variable);
-            }
-            variable.InitStrValue = type == VariableType.整数 ? "" : initBox.Text;
-            variable.InitIntValue = number;
+            // A new object, so that Cancel leaves the project's variable as it was
+            Variable variable = new Variable { Name = name, VariableType = type, InitStrValue = type == VariableType.整数 ? "" : initBox.Text, InitIntValue = number };
             variable.Reset();
+            int index = variables.FindIndex(v => v.Name == name);
+            if (index < 0) variables.Add(variable);
+            else variables[index] = variable;
             Fill();
         }
 
