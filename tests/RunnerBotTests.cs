@@ -3,10 +3,10 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using BotJobs;
 using Jobs;
+using litbuild;
 using litcore;
 using litrunner;
 using litsdk;
@@ -17,7 +17,6 @@ using Sessions;
 using SocketHost;
 using Strings;
 using WebSocketSharp;
-using WebSocketSharp.Server;
 using Xunit;
 
 namespace tests
@@ -26,22 +25,16 @@ namespace tests
     {
         static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
-        static WebSocketServer hub;
-
         /// <summary>
-        /// Serves the hub on a free port of 127.0.0.1 (its own address is hidden) and points the
-        /// bots that sessions start at it.
+        /// Starts the hub as the runner's window does, unless a window has, and gives its address.
         /// </summary>
         internal static string Hub()
         {
-            if (hub == null)
+            if (BotSocketBehavior.Server == null)
             {
-                hub = new WebSocketServer(IPAddress.Loopback, Ui.FreePort());
-                hub.AddWebSocketService<BotSocketBehavior>("/" + StringTable.KW522t4fIA(12054));
-                hub.Start();
+                Ui.Run(() => new MainForm().Show());
             }
-            BotSocketBehavior.BasePort = hub.Port;
-            return "ws://127.0.0.1:" + hub.Port + "/" + StringTable.KW522t4fIA(12054);
+            return "ws://127.0.0.1:" + BotSocketBehavior.BasePort + "/" + StringTable.KW522t4fIA(12054);
         }
 
         /// <summary>
@@ -69,12 +62,13 @@ namespace tests
         [Fact]
         public void HubAnswersInfoPassesLogsAndTakesVariables()
         {
+            string hubAddress = Hub();
             List<string> log = JobLog();
             var session = new BotSession(41, "{\"Nodes\":[]}", false, "");
             var other = new BotSession(42, "", false, "");
             BotSession.A16IlyOVx.AddRange(new[] { session, other });
             var replies = new BlockingCollection<BotMsg>();
-            using (var ws = new WebSocket(Hub()))
+            using (var ws = new WebSocket(hubAddress))
             {
                 ws.OnMessage += (s, e) => replies.Add(JsonConvert.DeserializeObject<BotMsg>(e.Data));
                 ws.Connect();
@@ -105,8 +99,8 @@ namespace tests
         [Fact]
         public void BotRunsTheProjectItIsHandedAndReportsItsVariables()
         {
-            List<string> log = JobLog();
             Hub();
+            List<string> log = JobLog();
             Project project = SqlProject("select 'hello {$who}'", new Variable { Name = "greeting" }, new Variable { Name = "who", InitStrValue = "world" });
             var session = new BotSession(44, project.ToJson(), false, "");
             BotSession.A16IlyOVx.Add(session);
@@ -114,7 +108,7 @@ namespace tests
             Ui.WaitUntil(() => session.End, 30000);
             Assert.Equal("hello world", session.Variables.Single(v => v.Name == "greeting").StrValue);
             Assert.Contains("44 ▶ Sqlite", log);
-            BotSession.A16IlyOVx.Remove(session);
+            Assert.DoesNotContain(session, BotSession.A16IlyOVx);
         }
 
         [Fact]
@@ -130,30 +124,40 @@ namespace tests
             Assert.Equal("11410" + Path.Combine(Dir, "1466", "rt_none1546"), infos.Last());
         }
 
+        /// <summary>
+        /// Saves the project where a job reads it, makes it the only job, with the runs given, and
+        /// opens the window with that job selected. The function presses a tool bar button and
+        /// gives the job's status.
+        /// </summary>
+        static Func<string, string> Window(string name, Project project, int runTimes, out MainForm main, out IJob job)
+        {
+            Directory.CreateDirectory(Path.Combine(Dir, "1466"));
+            File.WriteAllText(Path.Combine(Dir, "1466", name + "1546"), project.ToJson());
+            File.Delete(Path.Combine(Dir, "jobs.json"));
+            JobManager.Load();
+            job = JobManager.NewJob();
+            job.JsonData = JsonConvert.SerializeObject(new Job { Project = name, RunTimes = runTimes, RunMax = 1 });
+            JobManager.Save(job);
+            MainForm form = main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
+            ListView list = Ui.Get<ListView>(main, "jobListView");
+            Ui.Run(() => list.Items[0].Selected = true);
+            return button => Ui.Run(() =>
+            {
+                Ui.Get<ToolStripButton>(form, button).PerformClick();
+                return list.Items[0].SubItems[3].Text;
+            });
+        }
+
         [Fact]
         public void WindowStartsPausesContinuesAndStopsTheSelectedJob()
         {
             // A step that runs until its bot is ended.
             Project project = SqlProject("with recursive c(x) as (select 1 union all select x+1 from c) select count(*) from c", new Variable { Name = "n", VariableType = VariableType.整数 });
-            Directory.CreateDirectory(Path.Combine(Dir, "1466"));
-            File.WriteAllText(Path.Combine(Dir, "1466", "rt_bot1546"), project.ToJson());
-            File.Delete(Path.Combine(Dir, "jobs.json"));
-            JobManager.Load();
-            var job = JobManager.NewJob();
-            job.JsonData = JsonConvert.SerializeObject(new Job { Project = "rt_bot", RunTimes = 1, RunMax = 1 });
-            JobManager.Save(job);
-            MainForm main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
-            Hub();
-            ListView list = Ui.Get<ListView>(main, "jobListView");
-            Ui.Run(() => list.Items[0].Selected = true);
-            Func<string, string> press = button => Ui.Run(() =>
-            {
-                Ui.Get<ToolStripButton>(main, button).PerformClick();
-                return list.Items[0].SubItems[3].Text;
-            });
+            Func<string, string> press = Window("rt_bot", project, 1, out MainForm main, out IJob job);
             Assert.Equal("doing", press("startButton"));
-            // The bot has the project and runs its step.
+            // The bot reaches the hub that the window started on the HubAddress setting and runs its step.
             Ui.WaitUntil(() => Ui.Get<TextBox>(main, "logTextBox").Text.Contains("▶ Sqlite"), 30000);
+            Assert.Equal("127.0.0.1", BotSocketBehavior.Server.Address.ToString());
             BotSession session = BotSession.A16IlyOVx.Single(s => s.JobId == job.JobId);
             Assert.Equal("praused", press("pauseButton"));
             Assert.Equal("doing", press("startButton"));
@@ -161,9 +165,30 @@ namespace tests
             Ui.WaitUntil(() => session.End);
             Assert.DoesNotContain(session, BotSession.A16IlyOVx);
             string[] lines = Ui.Run(() => Ui.Get<TextBox>(main, "logTextBox").Lines);
-            // Why the hub could not start, then the job's messages and its bot's log line.
-            Assert.EndsWith("[0] Not a local IP address.", lines[0]);
+            // The job's messages and its bot's log line.
             Assert.Equal(new[] { "11398", "▶ Sqlite", "11364", "11382", "11548" }, lines.Where(l => l.Contains(" [1] ")).Select(l => l.Substring(13)));
+            Ui.Run(() => main.Close());
+        }
+
+        [Fact]
+        public void PausedJobStartsNoRunUntilContinued()
+        {
+            Project project = SqlProject("select 1", new Variable { Name = "n", VariableType = VariableType.整数 });
+            Func<string, string> press = Window("rt_pause", project, 3, out MainForm main, out IJob job);
+            TextBox log = Ui.Get<TextBox>(main, "logTextBox");
+            Func<int> runs = () => log.Lines.Count(l => l.EndsWith("▶ Sqlite"));
+            Assert.Equal("doing", press("startButton"));
+            int jobId = job.JobId;
+            Ui.WaitUntil(() => BotSession.A16IlyOVx.Any(s => s.JobId == jobId));
+            Assert.Equal("praused", press("pauseButton"));
+            // The first run ends and its session leaves the list; no other starts while paused.
+            Ui.WaitUntil(() => runs() == 1 && !BotSession.A16IlyOVx.Any(s => s.JobId == jobId));
+            System.Threading.Thread.Sleep(1500);
+            Assert.Equal(1, Ui.Run(runs));
+            Assert.DoesNotContain(BotSession.A16IlyOVx, s => s.JobId == jobId);
+            Assert.Equal("doing", press("startButton"));
+            Ui.WaitUntil(() => log.Text.Contains("11528"));
+            Assert.Equal(3, Ui.Run(runs));
             Ui.Run(() => main.Close());
         }
     }

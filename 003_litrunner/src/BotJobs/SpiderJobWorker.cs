@@ -176,6 +176,11 @@ namespace BotJobs
                 // A RunTimes of zero or less launches nothing and goes straight to the final wait.
                 for (int i = 0; i < this.jobData.RunTimes; i++)
                 {
+                    // A paused job starts no new run until it is continued.
+                    while (this.status == JobStatus.praused)
+                    {
+                        Thread.Sleep(300);
+                    }
                     List<BotSession> list;
                     BotSession session = new BotSession(this.job.JobId, str, this.jobData.FixedCache, this.jobData.CefUserAgent);
                     BotSession.A16IlyOVx.Add(session);

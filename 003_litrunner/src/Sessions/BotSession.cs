@@ -104,15 +104,20 @@ namespace Sessions
         }
 
         /// <summary>
-        /// Starts the bot program with the hub's address and the bot id.
+        /// Starts the bot program with the hub's address and the bot id; the session leaves the
+        /// list when its bot exits.
         /// </summary>
         public void Start()
         {
-            string hub = "ws://127.0.0.1:" + BotSocketBehavior.BasePort + "/" + StringTable.KW522t4fIA(12054).TrimStart('/');
+            string hub = "ws://" + BotSocketBehavior.Address + ":" + BotSocketBehavior.BasePort + "/" + StringTable.KW522t4fIA(12054).TrimStart('/');
             this.process = new Process();
             this.process.StartInfo = new ProcessStartInfo(BotFile, hub + " " + this.syOkrAMLP()) { UseShellExecute = false, CreateNoWindow = true };
             this.process.EnableRaisingEvents = true;
-            this.process.Exited += (s, e) => this.End = true;
+            this.process.Exited += (s, e) =>
+            {
+                A16IlyOVx.Remove(this);
+                this.End = true;
+            };
             this.process.Start();
         }
 

@@ -25,6 +25,18 @@ namespace SocketHost
 
 		public static WebSocketServer Server;
 
+		/// <summary>
+		/// The hub's address: the HubAddress setting, or the hidden one where it is empty.
+		/// </summary>
+		public static string Address
+		{
+			get
+			{
+				string address = litrunner.Properties.Settings.Default.HubAddress;
+				return string.IsNullOrEmpty(address) ? StringTable.KW522t4fIA(152) : address;
+			}
+		}
+
 		public static void StartServer()
 		{  
 			// Scans at most 20 ports from BasePort, e.g. 5679 through 5698, and keeps the first
@@ -39,8 +51,9 @@ namespace SocketHost
 				// BasePort is overwritten with the chosen port, so a later call starts its scan
 				// from there.
 				BasePort = port;
-				Server = new WebSocketServer(IPAddress.Parse(StringTable.KW522t4fIA(152)), port);
-				Server.AddWebSocketService<BotSocketBehavior>(StringTable.KW522t4fIA(12054));
+				Server = new WebSocketServer(IPAddress.Parse(Address), port);
+				// The service path must be absolute, as the bots' address has it.
+				Server.AddWebSocketService<BotSocketBehavior>("/" + StringTable.KW522t4fIA(12054).TrimStart('/'));
 
 				try
 				{

@@ -29,6 +29,20 @@ namespace litrunner.Properties
 			}
 		}
 
+		/// <summary>
+		/// The address of the runner's socket hub, which its bots connect to; empty takes the
+		/// hidden one.
+		/// </summary>
+		[ApplicationScopedSetting]
+		[DefaultSettingValue("127.0.0.1")]
+		public string HubAddress
+		{
+			get
+			{
+				return (string)this["HubAddress"];
+			}
+		}
+
 		private static Settings defaultInstance = ((Settings)ApplicationSettingsBase.Synchronized(new Settings()));
 	}
 }
