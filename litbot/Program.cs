@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using litcore;
 using litsdk;
@@ -18,7 +19,16 @@ namespace litbot
 
         static WebSocket hub;
 
-        static int Main(string[] args)
+        /// <summary>
+        /// Exits as soon as the run ends: on Mono the runtime can otherwise wait at its end for the
+        /// closed hub connection's thread until the hub drops the connection.
+        /// </summary>
+        static void Main(string[] args)
+        {
+            Environment.Exit(Run(args));
+        }
+
+        static int Run(string[] args)
         {
             botId = args[1];
             string answer = null;
