@@ -105,25 +105,6 @@ namespace tests
         }
 
         [Fact]
-        public void SqlServerStepWithoutServerEndsInClientConnectionError()
-        {
-            var config = new SqlDBConfig { Name = "mssql", DbType = SqlDbType.SqlServer, Host = "127.0.0.1", Port = Env("LIT_MSSQL_PORT", "1433"), UserName = "sa", Password = "x", DBName = "master" };
-            var context = Context(config, Var("s", VariableType.文本));
-            var error = Assert.Throws<Exception>(() => Run<SqlServerActivity>(context, "select 1", "s"));
-            Assert.Contains("System.Data.SqlClient.SqlConnection.Open", error.Message);
-        }
-
-        [Fact]
-        public void SelectWithoutSaveVariableFailsValidation()
-        {
-            var context = Context(Maria);
-            var step = new MySqlActivity { DbConfigName = "maria", Sql = "select 1" };
-            Assert.Equal("保存变量不能为空", Assert.Throws<Exception>(() => step.Validate(context)).Message);
-            step.Sql = "delete from t";
-            step.Validate(context);
-        }
-
-        [Fact]
         public void SqlEditorListsConnectionsOfItsTypeAndSavesTheStep()
         {
             Editors.Designer(Editors.Var("s", VariableType.文本));

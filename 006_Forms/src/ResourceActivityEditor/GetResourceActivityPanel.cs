@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -86,10 +87,8 @@ namespace ResourceActivityEditor
             tbActivityName.Text = activity.Name;
             svnHtmlVar.VarName = activity.HtmlVarName;
             svnSaveVar.VarName = activity.SaveVarName;
-            // Lists are joined with "\n", but a multiline TextBox breaks lines only on "\r\n", so
-            // a list of several entries shows on one line; saving still splits it back correctly.
-            tbNotContains.Text = string.Join("\n", activity.NotContains);
-            tbContains.Text = string.Join("\n", activity.Contains);
+            tbNotContains.Text = string.Join(Environment.NewLine, activity.NotContains);
+            tbContains.Text = string.Join(Environment.NewLine, activity.Contains);
             // Boxes are only ever set to checked here, never cleared, so this relies on a fresh
             // panel whose boxes start unchecked.
             if (activity.SourceTypes.Contains(SourceType.HtmlContext))

@@ -10,6 +10,8 @@ namespace litstudio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error in a command shows its message and the program goes on.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(API.Instance);
         }
     }
