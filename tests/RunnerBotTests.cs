@@ -34,7 +34,7 @@ namespace tests
             {
                 Ui.Run(() => new MainForm().Show());
             }
-            return "ws://127.0.0.1:" + BotSocketBehavior.BasePort + "/" + StringTable.KW522t4fIA(12054);
+            return "ws://127.0.0.1:" + BotSocketBehavior.BasePort + BotSocketBehavior.ServicePath;
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using litsdk;
 using SocketHost;
-using Strings;
 
 namespace Sessions
 {
@@ -109,7 +108,7 @@ namespace Sessions
         /// </summary>
         public void Start()
         {
-            string hub = "ws://" + BotSocketBehavior.Address + ":" + BotSocketBehavior.BasePort + "/" + StringTable.KW522t4fIA(12054).TrimStart('/');
+            string hub = "ws://" + BotSocketBehavior.Address + ":" + BotSocketBehavior.BasePort + BotSocketBehavior.ServicePath;
             this.process = new Process();
             this.process.StartInfo = new ProcessStartInfo(BotFile, hub + " " + this.syOkrAMLP()) { UseShellExecute = false, CreateNoWindow = true };
             this.process.EnableRaisingEvents = true;

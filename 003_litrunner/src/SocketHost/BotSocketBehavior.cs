@@ -37,6 +37,17 @@ namespace SocketHost
 			}
 		}
 
+		/// <summary>
+		/// The hub's service path, absolute as the server takes it and the bots' address has it.
+		/// </summary>
+		public static string ServicePath
+		{
+			get
+			{
+				return "/" + StringTable.KW522t4fIA(12054).TrimStart('/');
+			}
+		}
+
 		public static void StartServer()
 		{  
 			// Scans at most 20 ports from BasePort, e.g. 5679 through 5698, and keeps the first
@@ -52,8 +63,7 @@ namespace SocketHost
 				// from there.
 				BasePort = port;
 				Server = new WebSocketServer(IPAddress.Parse(Address), port);
-				// The service path must be absolute, as the bots' address has it.
-				Server.AddWebSocketService<BotSocketBehavior>("/" + StringTable.KW522t4fIA(12054).TrimStart('/'));
+				Server.AddWebSocketService<BotSocketBehavior>(ServicePath);
 
 				try
 				{
