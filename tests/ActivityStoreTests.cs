@@ -21,9 +21,7 @@ namespace tests
         /// </summary>
         static LocalServer StubStore()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "store"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            dir = Path.Combine(dir, "stubs", "store");
+            string dir = Path.Combine(Ui.Stubs(), "store");
             return new LocalServer(c =>
             {
                 string file = Path.Combine(dir, Path.GetFileName(c.Request.Url.AbsolutePath));

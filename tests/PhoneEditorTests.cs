@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -50,10 +49,8 @@ namespace tests
         public void StartAppEditorListsConnectorsAndReadsTheForegroundApp()
         {
             int port = Ui.FreePort();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            var server = Process.Start(new ProcessStartInfo("python3", $"stubs/appium/appium_server.py --port {port} --package com.shop --activity .Cart")
-            { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true });
+            var server = Process.Start(new ProcessStartInfo("python3", $"appium/appium_server.py --port {port} --package com.shop --activity .Cart")
+            { WorkingDirectory = Ui.Stubs(), UseShellExecute = false, RedirectStandardError = true });
             server.BeginErrorReadLine();
             try
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -102,6 +103,10 @@ namespace tests
         {
             LoginSettings saved = LoginSettings.Load();
             string file = Ui.Get<string>(saved, "configFilePath");
+            // The sign-in service's stand-in, where the LoginUrl setting points.
+            var service = Process.Start(new ProcessStartInfo("mono", "signin/bin/Debug/net48/signin.exe " + new Uri(litrunner.Properties.Settings.Default.LoginUrl).GetLeftPart(UriPartial.Authority) + "/")
+            { WorkingDirectory = Ui.Stubs(), UseShellExecute = false, RedirectStandardOutput = true });
+            service.StandardOutput.ReadLine();
             try
             {
                 saved.UserName = "bob";
@@ -110,8 +115,8 @@ namespace tests
                 saved.Save();
                 MainForm main = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
                 Ui.Post(() => Ui.Get<ToolStripButton>(main, "loginButton").PerformClick());
-                // Both flags are set, so the form signs in as it loads, and reports the failure.
-                Assert.NotEmpty(Ui.CloseMessageBox());
+                // Both flags are set, so the form signs in as it loads; the service knows no bob.
+                Assert.StartsWith("11930", Ui.CloseMessageBox());
                 var login = Ui.WaitFor(() => Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible));
                 Assert.Equal(new[] { "bob", "pw" }, Ui.Run(() => new[] { Ui.Get<TextBox>(login, "userNameTextBox").Text, Ui.Get<TextBox>(login, "passwordTextBox").Text }));
 
@@ -119,17 +124,35 @@ namespace tests
                 Ui.Post(() => Ui.Get<Button>(login, "loginButton").PerformClick());
                 Assert.Equal("3262", Ui.CloseMessageBox());
 
-                Ui.Run(() => Ui.Get<TextBox>(login, "userNameTextBox").Text = "carol");
+                // A user registered from the link is signed in, and the dialog closes and saves it.
+                Ui.Run(() => Ui.Get<CheckBox>(login, "autoLoginCheckBox").Checked = false);
+                var form = Ui.Open<CredentialsForm>(() => Ui.Call(login, "SettingsLink_LinkClicked", null, null));
+                Ui.Run(() =>
+                {
+                    Ui.Get<TextBox>(form, "txt_user_name").Text = "alice";
+                    Ui.Get<TextBox>(form, "txt_password").Text = "secret";
+                    Ui.Get<TextBox>(form, "txt_password_again").Text = "secret";
+                    // The e-mail pattern is a hidden string, whose stand-in is its id.
+                    Ui.Get<TextBox>(form, "txt_email").Text = "alice8998@example.com";
+                });
+                Ui.Post(() => Ui.Get<Button>(form, "btn_ok").PerformClick());
+                Ui.WaitUntil(() => !login.Visible);
+                Assert.Equal("alice", LoginSettings.Load().UserName);
+                Assert.NotEqual(0, LoginSettings.UserId);
+
+                // The next dialog is filled in; a wrong password is refused.
+                Ui.Post(() => Ui.Get<ToolStripButton>(main, "loginButton").PerformClick());
+                login = Ui.WaitFor(() => Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible));
+                Assert.Equal(new[] { "alice", "secret" }, Ui.Run(() => new[] { Ui.Get<TextBox>(login, "userNameTextBox").Text, Ui.Get<TextBox>(login, "passwordTextBox").Text }));
+                Ui.Run(() => Ui.Get<TextBox>(login, "passwordTextBox").Text = "wrong");
                 Ui.Post(() => Ui.Get<Button>(login, "loginButton").PerformClick());
-                Assert.NotEmpty(Ui.CloseMessageBox());
-                Assert.Equal("bob", LoginSettings.Load().UserName);
+                Assert.StartsWith("11930", Ui.CloseMessageBox());
                 Ui.Run(() => { login.Close(); main.Close(); });
             }
             finally
             {
-                // The sign-in address is a hidden string, so the upload lands in a file of that name.
                 File.Delete(file);
-                File.Delete("11638");
+                service.Kill();
             }
         }
 

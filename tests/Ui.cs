@@ -94,6 +94,16 @@ namespace tests
         }
 
         /// <summary>
+        /// The project's stubs folder, found above the test output folder.
+        /// </summary>
+        public static string Stubs()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.Directory.Exists(System.IO.Path.Combine(dir, "stubs"))) dir = System.IO.Path.GetDirectoryName(dir.TrimEnd('/'));
+            return System.IO.Path.Combine(dir, "stubs");
+        }
+
+        /// <summary>
         /// A port on 127.0.0.1 that nothing listens on.
         /// </summary>
         public static int FreePort()

@@ -43,6 +43,32 @@ namespace litrunner.Properties
 			}
 		}
 
+		/// <summary>
+		/// The sign-in service's address for signing in; empty takes the hidden one.
+		/// </summary>
+		[ApplicationScopedSetting]
+		[DefaultSettingValue("http://127.0.0.1:8089/login")]
+		public string LoginUrl
+		{
+			get
+			{
+				return (string)this["LoginUrl"];
+			}
+		}
+
+		/// <summary>
+		/// The sign-in service's address for registering; empty takes the hidden one.
+		/// </summary>
+		[ApplicationScopedSetting]
+		[DefaultSettingValue("http://127.0.0.1:8089/register")]
+		public string RegisterUrl
+		{
+			get
+			{
+				return (string)this["RegisterUrl"];
+			}
+		}
+
 		private static Settings defaultInstance = ((Settings)ApplicationSettingsBase.Synchronized(new Settings()));
 	}
 }
