@@ -118,7 +118,8 @@ namespace tests
                 // Both flags are set, so the form signs in as it loads; the service knows no bob.
                 Assert.StartsWith("11930", Ui.CloseMessageBox());
                 var login = Ui.WaitFor(() => Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible));
-                Assert.Equal(new[] { "bob", "pw" }, Ui.Run(() => new[] { Ui.Get<TextBox>(login, "userNameTextBox").Text, Ui.Get<TextBox>(login, "passwordTextBox").Text }));
+                Func<string[]> fields = () => Ui.Run(() => new[] { Ui.Get<TextBox>(login, "userNameTextBox").Text, Ui.Get<TextBox>(login, "passwordTextBox").Text });
+                Assert.Equal(new[] { "bob", "pw" }, fields());
 
                 Ui.Run(() => Ui.Get<TextBox>(login, "userNameTextBox").Text = " ");
                 Ui.Post(() => Ui.Get<Button>(login, "loginButton").PerformClick());
@@ -141,9 +142,8 @@ namespace tests
                 Assert.NotEqual(0, LoginSettings.UserId);
 
                 // The next dialog is filled in; a wrong password is refused.
-                Ui.Post(() => Ui.Get<ToolStripButton>(main, "loginButton").PerformClick());
-                login = Ui.WaitFor(() => Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible));
-                Assert.Equal(new[] { "alice", "secret" }, Ui.Run(() => new[] { Ui.Get<TextBox>(login, "userNameTextBox").Text, Ui.Get<TextBox>(login, "passwordTextBox").Text }));
+                login = Ui.Open<LoginForm>(() => Ui.Get<ToolStripButton>(main, "loginButton").PerformClick());
+                Assert.Equal(new[] { "alice", "secret" }, fields());
                 Ui.Run(() => Ui.Get<TextBox>(login, "passwordTextBox").Text = "wrong");
                 Ui.Post(() => Ui.Get<Button>(login, "loginButton").PerformClick());
                 Assert.StartsWith("11930", Ui.CloseMessageBox());

@@ -81,7 +81,7 @@ namespace LoginClient
 
                 json[Strings.StringTable.KW522t4fIA(11606)] = DateTime.Now.ToString(Strings.StringTable.KW522t4fIA(4064));
                 json[Strings.StringTable.KW522t4fIA(11628)] = Environment.MachineName;
-                string url = ServiceUrl(litrunner.Properties.Settings.Default.LoginUrl, Strings.StringTable.KW522t4fIA(11638));
+                string url = litrunner.Properties.Settings.OrHidden(litrunner.Properties.Settings.Default.LoginUrl, Strings.StringTable.KW522t4fIA(11638));
                 string data = json.ToString();
 
                 //加密数据
@@ -151,7 +151,7 @@ namespace LoginClient
 
                 json[Strings.StringTable.KW522t4fIA(11944)] = extra;
                 json[Strings.StringTable.KW522t4fIA(11606)] = DateTime.Now.ToString(Strings.StringTable.KW522t4fIA(4064));
-                string url = ServiceUrl(litrunner.Properties.Settings.Default.RegisterUrl, Strings.StringTable.KW522t4fIA(11958));
+                string url = litrunner.Properties.Settings.OrHidden(litrunner.Properties.Settings.Default.RegisterUrl, Strings.StringTable.KW522t4fIA(11958));
 
                 string data = json.ToString();
 
@@ -197,15 +197,6 @@ namespace LoginClient
             }
 
             return false;
-        }
-
-
-        /// <summary>
-        /// 服务地址：设置中的地址，为空时用隐藏的地址
-        /// </summary>
-        private static string ServiceUrl(string setting, string hidden)
-        {
-            return string.IsNullOrEmpty(setting) ? hidden : setting;
         }
 
 

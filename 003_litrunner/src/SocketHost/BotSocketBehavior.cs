@@ -32,8 +32,7 @@ namespace SocketHost
 		{
 			get
 			{
-				string address = litrunner.Properties.Settings.Default.HubAddress;
-				return string.IsNullOrEmpty(address) ? StringTable.KW522t4fIA(152) : address;
+				return litrunner.Properties.Settings.OrHidden(litrunner.Properties.Settings.Default.HubAddress, StringTable.KW522t4fIA(152));
 			}
 		}
 

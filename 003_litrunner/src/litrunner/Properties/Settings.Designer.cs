@@ -69,6 +69,14 @@ namespace litrunner.Properties
 			}
 		}
 
+		/// <summary>
+		/// A setting's value, or the hidden one where the setting is empty.
+		/// </summary>
+		internal static string OrHidden(string setting, string hidden)
+		{
+			return string.IsNullOrEmpty(setting) ? hidden : setting;
+		}
+
 		private static Settings defaultInstance = ((Settings)ApplicationSettingsBase.Synchronized(new Settings()));
 	}
 }
