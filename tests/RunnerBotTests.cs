@@ -153,6 +153,8 @@ namespace tests
         {
             // A step that runs until its bot is ended.
             Project project = SqlProject("with recursive c(x) as (select 1 union all select x+1 from c) select count(*) from c", new Variable { Name = "n", VariableType = VariableType.整数 });
+            // Start variables that the job holds no value for, or that the project no longer has.
+            project.StartVars.AddRange(new[] { "n", "gone" });
             Func<string, string> press = Window("rt_bot", project, 1, out MainForm main, out IJob job);
             Assert.Equal("doing", press("startButton"));
             // The bot reaches the hub that the window started on the HubAddress setting and runs its step.

@@ -127,11 +127,20 @@ namespace BotJobs
             // Clears the job's leftover sessions first, so they don't count towards the
             // concurrency limit in the worker thread.
             this.project.ClearVariables();
-            List<BotSession> list = BotSession.A16IlyOVx.FindAll(f => f.JobId == this.job.JobId);
+            List<BotSession> list;
+            // The session list is shared with other jobs, the API and the bots' exit handlers, so
+            // every reader and writer takes its lock.
+            lock (BotSession.A16IlyOVx)
+            {
+                list = BotSession.A16IlyOVx.FindAll(f => f.JobId == this.job.JobId);
+            }
             foreach (BotSession session in list.ToArray())
             {
                 BotSocketBehavior.SendBotPing(session);
-                BotSession.A16IlyOVx.Remove(session);
+                lock (BotSession.A16IlyOVx)
+                {
+                    BotSession.A16IlyOVx.Remove(session);
+                }
             }
             BotRunner runner = new BotRunner(this.project);
             runner.InitAction();
@@ -143,9 +152,13 @@ namespace BotJobs
                 {
                     foreach (string str2 in this.project.StartVars)
                     {
-                        // Every start variable name must exist in the project's variables, or the
-                        // switch below throws.
+                        // A start variable that the project no longer has, or that the job holds
+                        // no value for, keeps the project's own value.
                         Variable variable = this.project.Variables.Find(v => v.Name == str2);
+                        if (variable == null || !this.jobData.StartVars.ContainsKey(str2))
+                        {
+                            continue;
+                        }
                         switch (variable.VariableType)
                         {
                             case VariableType.String:
@@ -183,13 +196,19 @@ namespace BotJobs
                     }
                     List<BotSession> list;
                     BotSession session = new BotSession(this.job.JobId, str, this.jobData.FixedCache, this.jobData.CefUserAgent);
-                    BotSession.A16IlyOVx.Add(session);
+                    lock (BotSession.A16IlyOVx)
+                    {
+                        BotSession.A16IlyOVx.Add(session);
+                    }
                     session.Start();
                     while (true)
                     {
                         // Active means the session belongs to this job and neither qnqlJF8Ee nor
                         // End is set.
-                        list = BotSession.A16IlyOVx.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                        lock (BotSession.A16IlyOVx)
+                        {
+                            list = BotSession.A16IlyOVx.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                        }
                         // With RunMax 3, the loop waits after the third launch until one of them
                         // ends. The Count > 0 check means a RunMax of zero still lets a launch
                         // through when nothing is running.
@@ -205,7 +224,11 @@ namespace BotJobs
                 // reporting.
                 while (true)
                 {
-                    List<BotSession> list2 = BotSession.A16IlyOVx.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                    List<BotSession> list2;
+                    lock (BotSession.A16IlyOVx)
+                    {
+                        list2 = BotSession.A16IlyOVx.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                    }
                     if (list2.Count > 0)
                     {
                         Thread.Sleep(300);
@@ -238,14 +261,20 @@ namespace BotJobs
             {
                 // FindAll throws on a null entry because the lambda reads f.JobId. The retry
                 // removes one null entry and tries again.
-                list = BotSession.A16IlyOVx.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                lock (BotSession.A16IlyOVx)
+                {
+                    list = BotSession.A16IlyOVx.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                }
             }
             catch
             {
                 try
                 {
-                    BotSession.A16IlyOVx.Remove(null);
-                    list = BotSession.A16IlyOVx.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                    lock (BotSession.A16IlyOVx)
+                    {
+                        BotSession.A16IlyOVx.Remove(null);
+                        list = BotSession.A16IlyOVx.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                    }
                 }
                 catch
                 {
@@ -266,7 +295,10 @@ namespace BotJobs
                     // Each session gets a 300 ms pause between the ping and the close.
                     Thread.Sleep(300);
                     session.Close();
-                    BotSession.A16IlyOVx.Remove(session);
+                    lock (BotSession.A16IlyOVx)
+                    {
+                        BotSession.A16IlyOVx.Remove(session);
+                    }
                 }
             }
             finally

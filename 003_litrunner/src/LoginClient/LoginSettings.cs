@@ -87,7 +87,7 @@ namespace LoginClient
                 //加密数据
                 data = litcore.AppConfig.DESEncrypt(data, Strings.StringTable.KW522t4fIA(11710), Strings.StringTable.KW522t4fIA(11730));
 
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
                 client.Encoding = Encoding.UTF8;
                 if (!Environment.MachineName.StartsWith(Strings.StringTable.KW522t4fIA(11750)))
                 {
@@ -158,7 +158,7 @@ namespace LoginClient
                 //加密数据
                 data = litcore.AppConfig.DESEncrypt(data, Strings.StringTable.KW522t4fIA(11710), Strings.StringTable.KW522t4fIA(11730));
 
-                WebClient client = new WebClient();
+                using WebClient client = new WebClient();
                 client.Encoding = Encoding.UTF8;
                 if (!Environment.MachineName.StartsWith(Strings.StringTable.KW522t4fIA(11750)))
                 {

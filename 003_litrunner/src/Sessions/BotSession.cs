@@ -114,7 +114,10 @@ namespace Sessions
             this.process.EnableRaisingEvents = true;
             this.process.Exited += (s, e) =>
             {
-                A16IlyOVx.Remove(this);
+                lock (A16IlyOVx)
+                {
+                    A16IlyOVx.Remove(this);
+                }
                 this.End = true;
             };
             this.process.Start();

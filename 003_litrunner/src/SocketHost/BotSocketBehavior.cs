@@ -108,8 +108,12 @@ namespace SocketHost
 			{
 				Message = JsonConvert.DeserializeObject<BotMsg>(e.Data)
 			};
-			var session = BotSession.A16IlyOVx.Find(context.MatchesBotId);
+			BotSession session;
 			string text = null;
+			lock (BotSession.A16IlyOVx)
+			{
+				session = BotSession.A16IlyOVx.Find(context.MatchesBotId);
+			}
 			if (session == null)
 			{
 				// A message whose bot has no session is handled only for this one bot id. It logs
@@ -119,7 +123,10 @@ namespace SocketHost
 					return;
 				}
 
-				text = StringTable.KW522t4fIA(12156) + JsonConvert.SerializeObject(BotSession.A16IlyOVx);
+				lock (BotSession.A16IlyOVx)
+				{
+					text = StringTable.KW522t4fIA(12156) + JsonConvert.SerializeObject(BotSession.A16IlyOVx);
+				}
 				JobManager.jGy6FwJAJI().AFACY22aRR(0, new List<string>()
 				{
 					text
@@ -130,13 +137,19 @@ namespace SocketHost
 					return;
 				}
 
-				session = BotSession.A16IlyOVx.Find(context.MatchesData);
+				lock (BotSession.A16IlyOVx)
+				{
+					session = BotSession.A16IlyOVx.Find(context.MatchesData);
+				}
 				if (session == null)
 				{
 					return;
 				}
 
-				BotSession.A16IlyOVx.Remove(session);
+				lock (BotSession.A16IlyOVx)
+				{
+					BotSession.A16IlyOVx.Remove(session);
+				}
 				return;
 			}
 

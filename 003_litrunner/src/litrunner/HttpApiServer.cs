@@ -36,13 +36,15 @@ namespace litrunner {
 			//查看工程缓存
 			String ProjectJson = "";
 
-			if (ProjectCache.ContainsKey(job.Project))
+			// The cache is read and filled under one lock, so the file watcher or another request
+			// never changes it in between.
+			lock (lock_obj)
 			{
-				ProjectJson = ProjectCache[job.Project];
-			}
-			else
-			{
-				lock (lock_obj)
+				if (ProjectCache.ContainsKey(job.Project))
+				{
+					ProjectJson = ProjectCache[job.Project];
+				}
+				else
 				{
 					String prjFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ps.frs8d, job.Project + ".prj");
 					if (!File.Exists(prjFile))
@@ -103,7 +105,10 @@ namespace litrunner {
 			//执行工程
 			BotSession b = new BotSession(jobIndex, prj.ToJson(), job.FixedCache,job.CefUserAgent);
 			b.DoingFromApi = true;
-			BotSession.Sbfs.Add(b);
+			lock (BotSession.Sbfs)
+			{
+				BotSession.Sbfs.Add(b);
+			}
 			b.Start();
 
 			SetLog(jobIndex, lang.nmeE2893c0bwe);
@@ -114,7 +119,10 @@ namespace litrunner {
 				System.Threading.Thread.Sleep(500);
 			}
 
-			BotSession.Sbfs.Remove(b);
+			lock (BotSession.Sbfs)
+			{
+				BotSession.Sbfs.Remove(b);
+			}
 			//检查是否有返回结果需要收集
 			if ((prj.ReturnVars != null) && (prj.ReturnVars.Count > 0))
 			{
