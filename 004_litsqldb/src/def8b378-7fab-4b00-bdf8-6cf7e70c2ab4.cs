@@ -43,5 +43,5 @@ case SqlDbType.MySql:return DataType.MySql;case SqlDbType.Oracle:return DataType
 return DataType.PostgreSQL;}throw new Exception("Not support database.");}
 static SqlExecutor(){Clients=new Dictionary<string, IFreeSql>();SyncRoot=new object();
 }public static IFreeSql GetFreeSql(SqlDbType dbType,string connstr){IFreeSql freesql=null;
-if(!Clients.ContainsKey(connstr)){lock(SyncRoot){freesql=new FreeSqlBuilder().UseConnectionString(ToDataType(dbType), connstr).Build();Clients.Add(connstr, freesql);}}
-else{freesql=Clients[connstr];}return freesql;}}}
+lock(SyncRoot){if(!Clients.ContainsKey(connstr)){freesql=new FreeSqlBuilder().UseConnectionString(ToDataType(dbType), connstr).Build();Clients.Add(connstr, freesql);}
+else{freesql=Clients[connstr];}}return freesql;}}}
