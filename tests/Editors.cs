@@ -69,6 +69,14 @@ namespace tests
         }
 
         /// <summary>
+        /// The text of the label that stands before the box on its row.
+        /// </summary>
+        public static string Caption(this Control box)
+        {
+            return box.Parent.Controls.OfType<Label>().Where(l => l.Left < box.Left && Math.Abs(l.Top - box.Top) < 10).OrderBy(l => box.Left - l.Left).First().Text;
+        }
+
+        /// <summary>
         /// A control of the editor by its field name.
         /// </summary>
         public static T Field<T>(this IActivityView editor, string name)

@@ -95,6 +95,7 @@ namespace tests
             {
                 Assert.Equal("work", editor.Field<ComboBox>("cbxSMTP").Text);
                 Assert.Equal("old", editor.Field<TextBox>("txtSubject").Text);
+                Assert.Equal("发件人：", editor.Field<TextBox>("txtSender").Caption());
                 editor.Field<ComboBox>("cbxSMTP").SelectedItem = "home";
                 editor.Field<TextBox>("txtTo").Text = " {$to} ";
                 editor.Field<TextBox>("txtSubject").Text = "hi";
@@ -132,10 +133,12 @@ namespace tests
         [Fact]
         public void ConfigLinksOpenTheAccountDialogAndReloadTheList()
         {
-            Editors.Designer();
+            Project project = Ui.Get<Project>(Editors.Designer(), "project");
+            MailConfig.SetMailConfig(project.GetContext(), new MailConfig { Name = "kept" });
             foreach (var (type, link, combo) in new[] { (typeof(SendMailActivityEditor), "lnkConfig_LinkClicked", "cbxSMTP"), (typeof(ReceiveMailActivityEditor), "llMore_LinkClicked", "cbConfigName") })
             {
                 var editor = Ui.Run(() => (IActivityView)Activator.CreateInstance(type, true));
+                Ui.Run(() => editor.Field<ComboBox>(combo).SelectedItem = "kept");
                 MailSettingsForm dialog = Ui.Open<MailSettingsForm>(() => Ui.Call(editor, link, null, null));
                 Ui.Run(() =>
                 {
@@ -144,6 +147,8 @@ namespace tests
                     dialog.Close();
                 });
                 Ui.WaitUntil(() => editor.Field<ComboBox>(combo).Items.Cast<string>().Contains(type.Name));
+                // The chosen account stays chosen after the reload.
+                Assert.Equal("kept", Ui.Run(() => editor.Field<ComboBox>(combo).Text));
                 Ui.Run(() => editor.Dispose());
             }
         }

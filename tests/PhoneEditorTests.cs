@@ -61,6 +61,7 @@ namespace tests
                 {
                     Assert.Equal(new[] { "p1", "p2" }, editor.Field<ComboBox>("cbPhoneConfig").Items.Cast<string>());
                     Assert.Equal("p1", editor.Field<ComboBox>("cbPhoneConfig").Text);
+                    Assert.Equal("APP包名称：", editor.Field<TextBox>("tbPackageName").Caption());
                     Ui.Call(editor, "linkLabel1_LinkClicked", null, null);
                     Ui.Call(editor, "linkLabel2_LinkClicked", null, null);
                     editor.Field<NumericUpDown>("nudSleep").Value = 7;

@@ -61,7 +61,7 @@ namespace ExcelActivities
 
     private void llBrowse_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-      OpenFileDialog openFileDialog = new OpenFileDialog();
+      using OpenFileDialog openFileDialog = new OpenFileDialog();
       openFileDialog.Filter = StringResources.StringTable.j4r2aovKf2(12518);
       // Cancelling the dialog leaves the current path untouched.
       if (openFileDialog.ShowDialog() != DialogResult.OK)

@@ -88,7 +88,8 @@ namespace MailActivityUi
             // Configs are serialized before and after the modal dialog, so the list reloads only
             // when their content differs.
             var o1 = Newtonsoft.Json.JsonConvert.SerializeObject(litmail.MailConfig.GetMailConfigs(context));
-            new MailConfigurator.MailSettingsForm().ShowDialog();
+            using var form = new MailConfigurator.MailSettingsForm();
+            form.ShowDialog();
             var o2 = Newtonsoft.Json.JsonConvert.SerializeObject(litmail.MailConfig.GetMailConfigs(context));
             if (o1 != o2)
             {
@@ -99,13 +100,16 @@ namespace MailActivityUi
 
         private void ReloadConfigs()
         {
-            // Cleared first so repeated reloads don't duplicate names.
+            // Cleared first so repeated reloads don't duplicate names. Clearing drops the selection,
+            // so the chosen name is put back afterwards when it is still listed.
+            string selected = this.cbConfigName.Text;
             this.cbConfigName.Items.Clear();
             var configs = litmail.MailConfig.GetMailConfigs(litsdk.API.GetDesignActivityContext());
             foreach (var item in configs)
             {
                 this.cbConfigName.Items.Add(item.Name);
             }
+            this.cbConfigName.Text = selected;
         }
 
         private void cbSaveAllMail_CheckedChanged(object sender, System.EventArgs e)

@@ -171,7 +171,7 @@ namespace PhoneActivities
             this.lb16.Name = "lb16";
             this.lb16.Size = new System.Drawing.Size(65, 12);
             this.lb16.TabIndex = 67;
-            this.lb16.Text = "APP类名称：";
+            this.lb16.Text = "APP包名称：";
             // 
             // lb12
             // 
@@ -180,7 +180,7 @@ namespace PhoneActivities
             this.lb12.Name = "lb12";
             this.lb12.Size = new System.Drawing.Size(71, 12);
             this.lb12.TabIndex = 66;
-            this.lb12.Text = "APP包名称：";
+            this.lb12.Text = "APP类名称：";
             // 
             // btnPackageName
             // 

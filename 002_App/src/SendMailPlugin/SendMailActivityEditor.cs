@@ -96,7 +96,8 @@ namespace SendMailPlugin
             ActivityContext ctx = API.GetDesignActivityContext();
             var configs = MailConfig.GetMailConfigs(ctx);
             var json = JsonConvert.SerializeObject(configs);
-            new MailSettingsForm().ShowDialog();
+            using var form = new MailSettingsForm();
+            form.ShowDialog();
             var newCfg = JsonConvert.SerializeObject(MailConfig.GetMailConfigs(ctx));
             if (json != newCfg)
             {
@@ -106,12 +107,15 @@ namespace SendMailPlugin
 
         private void Load_SendMailConfigs()
         {
+            // Clearing drops the selection, so the chosen name is put back when it is still listed.
+            string selected = cbxSMTP.Text;
             cbxSMTP.Items.Clear();
             ActivityContext ctx = API.GetDesignActivityContext();
             foreach (var item in MailConfig.GetMailConfigs(ctx))
             {
                 cbxSMTP.Items.Add(item.Name);
             }
+            cbxSMTP.Text = selected;
         }
 
         private void Save_SendMailActivity()
@@ -331,7 +335,7 @@ namespace SendMailPlugin
             this.lblSender.Name = "lblSender";
             this.lblSender.Size = new System.Drawing.Size(65, 12);
             this.lblSender.TabIndex = 62;
-            this.lblSender.Text = "收件人：";
+            this.lblSender.Text = "发件人：";
             // 
             // lblReplyTo
             // 
@@ -340,7 +344,7 @@ namespace SendMailPlugin
             this.lblReplyTo.Name = "lblReplyTo";
             this.lblReplyTo.Size = new System.Drawing.Size(65, 12);
             this.lblReplyTo.TabIndex = 63;
-            this.lblReplyTo.Text = "发件人：";
+            this.lblReplyTo.Text = "收件人：";
             // 
             // txtSender
             // 

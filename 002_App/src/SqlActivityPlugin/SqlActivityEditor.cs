@@ -72,8 +72,11 @@ namespace SqlActivityPlugin
             new DatabaseConfigTool.DatabaseConfigForm(sqlActivity.DbType).ShowDialog();
             var after = Newtonsoft.Json.JsonConvert.SerializeObject(SqlDBActivity.GetSqlDBConfigs(context));
             if (before != after) {
-                // Rebuilding clears the items, which drops the current selection.
+                // Rebuilding clears the items, which drops the current selection, so the chosen
+                // name is put back when it is still listed.
+                string selected = cbDbType.Text;
                 LoadDbConfigs();
+                cbDbType.Text = selected;
             }
         }
 

@@ -65,7 +65,7 @@ namespace App.ExcelSave
 
         private void OnBrowseLinkClicked(object m, LinkLabelLinkClickedEventArgs o)
         {
-            SaveFileDialog w = new SaveFileDialog();
+            using SaveFileDialog w = new SaveFileDialog();
             SetDialogFilter(w, StringResources.StringTable.GetString(12518));
             w.DefaultExt = StringResources.StringTable.GetString(12562);
             // Only OK replaces the path. Cancelling leaves the current text unchanged.
