@@ -17,15 +17,17 @@ namespace tests
 
         /// <summary>
         /// Serves stubs/store (the list and the zips the build makes) as `python3 -m http.server`
-        /// does for a user, but inside the test on a free port, so nothing is left running.
+        /// does for a user, but inside the test on a free port, so nothing is left running. The
+        /// first zipFailures requests for a zip get a 404.
         /// </summary>
-        static LocalServer StubStore()
+        static LocalServer StubStore(int zipFailures = 0)
         {
             string dir = Path.Combine(Ui.Stubs(), "store");
             return new LocalServer(c =>
             {
                 string file = Path.Combine(dir, Path.GetFileName(c.Request.Url.AbsolutePath));
-                if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file), 0, (int)new FileInfo(file).Length);
+                if (file.EndsWith(".zip") && zipFailures-- > 0) c.Response.StatusCode = 404;
+                else if (File.Exists(file)) c.Response.OutputStream.Write(File.ReadAllBytes(file), 0, (int)new FileInfo(file).Length);
                 else c.Response.StatusCode = 404;
             });
         }
@@ -44,13 +46,24 @@ namespace tests
             ActivityBrowser.MainForm store = null;
             try
             {
-                using (var server = StubStore())
+                using (var server = StubStore(1))
                 {
                     litstudio.Option.option.StoreUrl = server.Url + "stores.json";
                     store = Ui.Open<ActivityBrowser.MainForm>(() => Ui.Call(form, "ThirdMenuItem1_Click", null, EventArgs.Empty));
                     var list = Ui.Get<ListView>(store, "listView");
                     string[][] rows = Ui.Run(() => list.Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[7].Text }).ToArray());
                     Assert.Equal(new[] { new[] { "Now", iJJv37ax8o(10312) }, new[] { "Redis", iJJv37ax8o(10242) } }, rows);
+
+                    // A failed download leaves the entry installable, also after a refresh.
+                    Ui.Run(() =>
+                    {
+                        list.Items[0].Selected = true;
+                        Ui.Call(store, "InstallMenuItem_Click", null, EventArgs.Empty);
+                    });
+                    Ui.CloseMessageBox();
+                    Ui.WaitUntil(() => list.Items[0].SubItems[7].Text == iJJv37ax8o(10312));
+                    Ui.Run(() => Ui.Call(store, "RefreshMenuItem_Click", null, EventArgs.Empty));
+                    Assert.Equal(iJJv37ax8o(10312), Ui.Run(() => list.Items[0].SubItems[7].Text));
 
                     Ui.Run(() =>
                     {

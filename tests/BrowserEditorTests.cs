@@ -106,6 +106,9 @@ namespace tests
                 e.Field<SelectVarName>("selectVarName").VarName = "ck";
             });
             Assert.Equal((CookieType.SetGetCookieFromVariable, "ck"), (step.CookieType, step.SaveVarName));
+
+            // A step that saves its cookies to a file shows the file path.
+            Editors.Edit(new Cookies { CookieType = CookieType.SetSaveCookieToFile }, e => Assert.True(e.Field<Panel>("Panel1").Visible));
         }
 
         [Fact]

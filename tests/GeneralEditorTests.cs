@@ -82,6 +82,12 @@ namespace tests
             Assert.Equal("n", step.ASetting);
             Assert.Equal("l", step.BSetting);
             Assert.True(step.Reverse);
+
+            // A type with no button of its own shows as its opposite with Reverse ticked, and keeps
+            // its condition when saved.
+            var moreEqual = new LogicDecideActivity { LogicType = LogicType.MoreEqualIntNumber };
+            Editors.Edit(moreEqual, editor => Assert.True(editor.Field<CheckBox>("cbReverse").Checked));
+            Assert.Equal((LogicType.LessIntNumber, true), (moreEqual.LogicType, moreEqual.Reverse));
         }
 
         [Fact]

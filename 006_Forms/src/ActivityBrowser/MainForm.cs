@@ -106,6 +106,12 @@ namespace ActivityBrowser
 		private void PopulateList()
 		{
 			listView.Items.Clear();
+			// Install threads change the downloading list, so a copy is read under its lock.
+			List<ActivityStore> downloading;
+			lock (downloadingStores)
+			{
+				downloading = new List<ActivityStore>(downloadingStores);
+			}
 			int index = 1;
 			foreach (ActivityStore store in stores)
 			{
@@ -130,7 +136,7 @@ namespace ActivityBrowser
 				{
 					status = StringTable.iJJv37ax8o(10242);
 				}
-				else if (downloadingStores.Find((ActivityStore s) => s.fullname == store.fullname) != null)
+				else if (downloading.Find((ActivityStore s) => s.fullname == store.fullname) != null)
 				{
 					status = StringTable.iJJv37ax8o(10252);
 				}
@@ -158,18 +164,23 @@ namespace ActivityBrowser
 			}
 			selectedItem = listView.SelectedItems[0];
 			ActivityStore store = selectedItem.Tag as ActivityStore;
-			downloadingStores.Add(store);
+			lock (downloadingStores)
+			{
+				downloadingStores.Add(store);
+			}
 			selectedItem.SubItems[7].Text = StringTable.iJJv37ax8o(10252);
 			new Thread((ThreadStart)delegate
 			{
 				try
 				{
-					byte[] array = new WebClient().DownloadData(store.downurl);
+					using WebClient client = new WebClient();
+					byte[] array = client.DownloadData(store.downurl);
 					string tempFileName = Path.GetTempFileName();
 					File.WriteAllBytes(tempFileName, array);
-					foreach (ZipArchiveEntry item in ZipFile.OpenRead(tempFileName).Entries)
+					using (ZipArchive archive = ZipFile.OpenRead(tempFileName))
+					foreach (ZipArchiveEntry item in archive.Entries)
 					{
-						Stream stream = item.Open();
+						using Stream stream = item.Open();
 						byte[] array2 = new byte[item.Length];
 						string text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, item.Name);
 						int offset = 0;
@@ -187,14 +198,18 @@ namespace ActivityBrowser
 							File.WriteAllBytes(text, array2);
 						}
 					}
+					File.Delete(tempFileName);
 					ActivityLoader.LoadActivities();
 					if (!ActivityLoader.Contains(store.fullname))
 					{
 						throw new Exception(StringTable.iJJv37ax8o(34844));
 					}
-					foreach (ActivityStore downloading in downloadingStores.FindAll((ActivityStore u) => u.fullname == store.fullname))
+					lock (downloadingStores)
 					{
-						downloadingStores.Remove(downloading);
+						foreach (ActivityStore downloading in downloadingStores.FindAll((ActivityStore u) => u.fullname == store.fullname))
+						{
+							downloadingStores.Remove(downloading);
+						}
 					}
 					if (!IsDisposed)
 					{
@@ -203,6 +218,10 @@ namespace ActivityBrowser
 				}
 				catch (Exception ex)
 				{
+					lock (downloadingStores)
+					{
+						downloadingStores.RemoveAll((ActivityStore u) => u.fullname == store.fullname);
+					}
 					MessageBox.Show(ex.Message, StringTable.iJJv37ax8o(34856));
 					if (!IsDisposed)
 					{
@@ -405,13 +424,13 @@ namespace ActivityBrowser
 
 		private void OnInstallCompleted(object sender, EventArgs e)
 		{
-			selectedItem.SubItems[7].Text = StringTable.iJJv37ax8o(10242);
+			PopulateList();
 			ActivityDesignerForm.Instance.RefreshActivities();
 		}
 
 		private void OnInstallFailed(object sender, EventArgs e)
 		{
-			selectedItem.SubItems[7].Text = StringTable.iJJv37ax8o(10312);
+			PopulateList();
 		}
 	}
 }

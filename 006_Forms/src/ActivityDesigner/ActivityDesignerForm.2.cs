@@ -148,9 +148,9 @@ namespace ActivityDesigner
 
             internal void RestoreWindow(object sender, EventArgs e)
             {
-                // The saved bounds are applied when the window is minimized, and also whenever a
-                // position has been saved, even if the window is not minimized.
-                if (MainForm.WindowState == FormWindowState.Minimized || LayoutStorage.LayoutState.IsPositionSaved)
+                // The saved bounds are applied only while the window is still minimized, so a layout
+                // the user chose during the run stays.
+                if (MainForm.WindowState == FormWindowState.Minimized && LayoutStorage.LayoutState.IsPositionSaved)
                 {
                     MainForm.WindowState = FormWindowState.Normal;
                     MainForm.Location = LayoutStorage.LayoutState.LastLocation;

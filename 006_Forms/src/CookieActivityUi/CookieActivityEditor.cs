@@ -96,7 +96,7 @@ namespace CookieActivityUi
 
         private void llBrowse_LinkClicked(object a, LinkLabelLinkClickedEventArgs c)
         {
-            var e = new SaveFileDialog();
+            using var e = new SaveFileDialog();
 
             e.Filter = LitDialog.FileTypeToFilter(FileType.Text);
 
@@ -112,7 +112,7 @@ namespace CookieActivityUi
 
         private void rbCookieType_CheckedChanged(object a, EventArgs c)
         {
-            if (rbAddCookieToFile.Checked || rbSetGetCookieFromFile.Checked )
+            if (rbAddCookieToFile.Checked || rbSetGetCookieFromFile.Checked || rbSaveCookieToFile.Checked || rbLoadCookieFromFile.Checked)
             {
                 Panel1.Visible = true;
 

@@ -52,7 +52,7 @@ namespace FilePathActivities
             // button is checked.
             if (this.fileRadioButton.Checked)
             {
-                OpenFileDialog dialog = new OpenFileDialog();
+                using OpenFileDialog dialog = new OpenFileDialog();
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.pathTextBox.Text = dialog.FileName;
@@ -60,7 +60,7 @@ namespace FilePathActivities
             }
             else
             {
-                FolderBrowserDialog dialog2 = new FolderBrowserDialog();
+                using FolderBrowserDialog dialog2 = new FolderBrowserDialog();
                 if (dialog2.ShowDialog() == DialogResult.OK)
                 {
                     this.pathTextBox.Text = dialog2.SelectedPath;

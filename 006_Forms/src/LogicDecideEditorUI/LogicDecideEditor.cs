@@ -77,7 +77,9 @@ namespace LogicDecideEditorUI
 					default:
 						break;
 				}
-				cbReverse.Checked=this.activity.Reverse;
+				// MoreEqualIntNumber and NumberNotInRange have no button of their own: they show as
+				// their opposite with Reverse flipped, which saves the same condition.
+				cbReverse.Checked=this.activity.Reverse!=(this.activity.LogicType==litcore.type.LogicType.MoreEqualIntNumber||this.activity.LogicType==litcore.type.LogicType.NumberNotInRange);
 				tbActivityName.Text=this.activity.Name;
 			};
 		}

@@ -55,6 +55,7 @@ namespace LoginApp
             this.txtUserAccount.TabIndex = 1;
             this.txtUserPassword.Location = new System.Drawing.Point(116, 162);
             this.txtUserPassword.Name = "txtUserPassword";
+            this.txtUserPassword.PasswordChar = '*';
             this.txtUserPassword.Size = new System.Drawing.Size(173, 21);
             this.txtUserPassword.TabIndex = 1;
             this.btnStart.Location = new System.Drawing.Point(214, 200);

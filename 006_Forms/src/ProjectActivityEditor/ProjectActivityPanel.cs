@@ -54,7 +54,7 @@ namespace ProjectActivityEditor
 
         private void LkSelTestFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
+            using OpenFileDialog openFileDialog = new OpenFileDialog();
             // BaseDirectory ends with a path separator, so appending the folder name gives a
             // subfolder of the application directory.
             openFileDialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "测试例子";

@@ -104,6 +104,7 @@ namespace SlideEditing
             {
                 this.components.Dispose();
             }
+            API.SetXPath -= new Action<string, List<string>>(this.OnSetXPath);
             base.Dispose(disposing);
         }
 

@@ -129,11 +129,10 @@ namespace Forms.Options
                     name = item.Text;
                     value = item.SubItems[1].Text;
                 }
-                // A name that fails the pattern stops the whole import, so items after it stay
-                // unchanged while earlier ones have already been converted.
+                // A name that fails the pattern is skipped; the items after it are still converted.
                 if (!Regex.IsMatch(name, (string)GetString(20144)))
                 {
-                    return;
+                    continue;
                 }
                 // A value already wrapped in the prefix and suffix is taken to be a variable
                 // reference, so the item is skipped instead of being wrapped a second time.
