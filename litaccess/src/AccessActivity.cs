@@ -32,28 +32,28 @@ namespace litaccess
 
         public override ActivityGroup Group => ActivityGroup.数据库;
 
-        internal static string ToConnectionString(string o)
+        internal static string ToConnectionString(string file)
         {
-            return "Data Source=" + o;
+            return "Data Source=" + file;
         }
 
         /// <summary>
         /// Doubles single quotes so a substituted variable value stays inside a quoted SQL string
         /// literal, and turns "&lt;br/&gt;" back into CRLF. Example: O'Neil becomes O''Neil.
         /// </summary>
-        internal static string EscapeSqlValue(string o)
+        internal static string EscapeSqlValue(string value)
         {
-            if (o == "") return "";
+            if (value == "") return "";
 
-            o = o.Replace("<br/>", "\r\n");
-            o = o.Replace("'", "''");
+            value = value.Replace("<br/>", "\r\n");
+            value = value.Replace("'", "''");
 
-            return o;
+            return value;
         }
         public override void Execute(ActivityContext context)
         {
             string path = ToConnectionString(context.ReplaceVar(AccessFile));
-            IFreeSql sqlite = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.MsAccess, path).Build();
+            IFreeSql freesql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.MsAccess, path).Build();
             string info = "";
             // Each variable value is passed through EscapeSqlValue before being placed into the
             // SQL text; the SQL template itself is not escaped.
@@ -66,8 +66,7 @@ namespace litaccess
                 // instead.
                 if (sql.StartsWith("select", StringComparison.OrdinalIgnoreCase))
                 {
-                    DataSet dt = new DataSet();
-                    dt = sqlite.Ado.ExecuteDataSet(sql);
+                    DataSet dt = freesql.Ado.ExecuteDataSet(sql);
                     if (context.ContainsStr(SaveVarName))
                     {
                         // Only the first column of the first row is kept; an empty result clears
@@ -149,7 +148,7 @@ namespace litaccess
                 }
                 else
                 {
-                    sqlite.Ado.ExecuteNonQuery(sql);
+                    freesql.Ado.ExecuteNonQuery(sql);
                     info = "执行Access语句，没有返回值。";
                 }
                 API.WriteLog(info);
@@ -167,7 +166,7 @@ namespace litaccess
                 // exception from the try block.
                 try
                 {
-                    sqlite?.Dispose();
+                    freesql?.Dispose();
                 }
                 catch
                 {
