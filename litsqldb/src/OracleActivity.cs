@@ -35,7 +35,7 @@ namespace litsqldb
         /// <param name="context">执行器</param>
         public override void Execute(ActivityContext context)
         {
-            var connConfig = (SqlDBConfig) GetSqlDBConfig(context, DbConfigName);
+            var connConfig = GetSqlDBConfig(context, DbConfigName);
             var connectStr = context.ReplaceVar(connConfig.ToConnectStr());
 
             var sql = "";
@@ -48,9 +48,9 @@ namespace litsqldb
                 sql =   context.AddSlashReplaceVar(Sql,MysqlAddSlash);
             }
 
-            var f = SqlActivities.SqlExecutor.GetFreeSql(DbType, connectStr);
+            var freesql = SqlActivities.SqlExecutor.GetFreeSql(DbType, connectStr);
 
-            SqlActivities.SqlExecutor.ExecuteQuery(sql, f, context, this);
+            SqlActivities.SqlExecutor.ExecuteQuery(sql, freesql, context, this);
         }
     }
 }
