@@ -31,7 +31,7 @@ namespace litsqlite
                 return t.Replace("^n", "\n");
             });
             
-            IFreeSql db2 = null;
+            IFreeSql freesql = null;
             string cs = $"data source={file};Pooling=true;Min Pool Size=1";
            
             try
@@ -41,13 +41,11 @@ namespace litsqlite
                 // variable.
                 if (sql.StartsWith("select", StringComparison.OrdinalIgnoreCase))
                 {
-                    DataSet data = new DataSet();
-                    
-                    db2 = new FreeSqlBuilder()
+                    freesql = new FreeSqlBuilder()
                   .UseConnectionString(DataType.Sqlite, cs)
                   .Build();
 
-                    data = db2.Ado.ExecuteDataSet(sql);
+                    DataSet data = freesql.Ado.ExecuteDataSet(sql);
                     
                     // If the variable is none of the four kinds, the query still runs but the log
                     // message stays empty.
@@ -134,20 +132,20 @@ namespace litsqlite
                     {
                         SQLiteConnection.CreateFile(file);
                     }
-                    db2 = new FreeSqlBuilder()
+                    freesql = new FreeSqlBuilder()
                   .UseConnectionString(DataType.Sqlite, cs)
                   .Build();
 
-                    db2.Ado.ExecuteNonQuery(sql);
+                    freesql.Ado.ExecuteNonQuery(sql);
                     msg = "SQL语句执行成功";
                 }
                 else
                 {
-                    db2 = new FreeSqlBuilder()
+                    freesql = new FreeSqlBuilder()
                   .UseConnectionString(DataType.Sqlite, cs)
                   .Build();
 
-                    db2.Ado.ExecuteNonQuery(sql);
+                    freesql.Ado.ExecuteNonQuery(sql);
                     msg = "SQL语句执行成功";
                 }
 
@@ -166,9 +164,9 @@ namespace litsqlite
                 // the try block.
                 try
                 {
-                    if(db2 != null)
+                    if(freesql != null)
                     {
-                        db2.Dispose();
+                        freesql.Dispose();
                     }
                 }
                 catch
