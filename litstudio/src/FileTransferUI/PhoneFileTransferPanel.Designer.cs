@@ -34,9 +34,9 @@ namespace FileTransferUI
             this.tbPhonePath = new System.Windows.Forms.TextBox();
             this.tbPCPath = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.labPcPath = new System.Windows.Forms.Label();
-            this.label7 = new litsdk.InsertVarName();
-            this.label1 = new litsdk.InsertVarName();
+            this.labPhoneConfig = new System.Windows.Forms.Label();
+            this.ivPCPath = new litsdk.InsertVarName();
+            this.ivPhonePath = new litsdk.InsertVarName();
             this.cbPhoneConfig = new System.Windows.Forms.ComboBox();
             this.labPhonePath = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
@@ -60,13 +60,13 @@ namespace FileTransferUI
             this.scActivityUI.Panel1.Controls.Add(this.labExchange);
             this.scActivityUI.Panel1.Controls.Add(this.label5);
             this.scActivityUI.Panel1.Controls.Add(this.cbPhoneConfig);
-            this.scActivityUI.Panel1.Controls.Add(this.labPcPath);
+            this.scActivityUI.Panel1.Controls.Add(this.labPhoneConfig);
             this.scActivityUI.Panel1.Controls.Add(this.tbPhonePath);
             this.scActivityUI.Panel1.Controls.Add(this.tbPCPath);
             this.scActivityUI.Panel1.Controls.Add(this.label6);
             this.scActivityUI.Panel1.Controls.Add(this.labPhonePath);
-            this.scActivityUI.Panel1.Controls.Add(this.label7);
-            this.scActivityUI.Panel1.Controls.Add(this.label1);
+            this.scActivityUI.Panel1.Controls.Add(this.ivPCPath);
+            this.scActivityUI.Panel1.Controls.Add(this.ivPhonePath);
             // 
             // tbPhonePath
             // 
@@ -91,28 +91,28 @@ namespace FileTransferUI
             this.label3.TabIndex = 73;
             this.label3.Text = "传输方向：";
             // 
-            // labPcPath
+            // labPhoneConfig
             // 
-            this.labPcPath.AutoSize = true;
-            this.labPcPath.Location = new System.Drawing.Point(56, 28);
-            this.labPcPath.Name = "labPcPath";
-            this.labPcPath.Size = new System.Drawing.Size(53, 12);
-            this.labPcPath.TabIndex = 68;
-            this.labPcPath.Text = "手机配置";
+            this.labPhoneConfig.AutoSize = true;
+            this.labPhoneConfig.Location = new System.Drawing.Point(56, 28);
+            this.labPhoneConfig.Name = "labPcPath";
+            this.labPhoneConfig.Size = new System.Drawing.Size(53, 12);
+            this.labPhoneConfig.TabIndex = 68;
+            this.labPhoneConfig.Text = "手机配置";
             // 
-            // label7
+            // ivPCPath
             // 
-            this.label7.Location = new System.Drawing.Point(344, 92);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(20, 23);
-            this.label7.TabIndex = 64;
+            this.ivPCPath.Location = new System.Drawing.Point(344, 92);
+            this.ivPCPath.Name = "label7";
+            this.ivPCPath.Size = new System.Drawing.Size(20, 23);
+            this.ivPCPath.TabIndex = 64;
             // 
-            // label1
+            // ivPhonePath
             // 
-            this.label1.Location = new System.Drawing.Point(344, 124);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(20, 23);
-            this.label1.TabIndex = 65;
+            this.ivPhonePath.Location = new System.Drawing.Point(344, 124);
+            this.ivPhonePath.Name = "label1";
+            this.ivPhonePath.Size = new System.Drawing.Size(20, 23);
+            this.ivPhonePath.TabIndex = 65;
             // 
             // cbPhoneConfig
             // 
@@ -215,9 +215,9 @@ namespace FileTransferUI
         private System.Windows.Forms.TextBox tbPhonePath;
         private System.Windows.Forms.TextBox tbPCPath;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label labPcPath;
-        private litsdk.InsertVarName label7;
-        private litsdk.InsertVarName label1;
+        private System.Windows.Forms.Label labPhoneConfig;
+        private litsdk.InsertVarName ivPCPath;
+        private litsdk.InsertVarName ivPhonePath;
         private System.Windows.Forms.ComboBox cbPhoneConfig;
         private System.Windows.Forms.Label labPhonePath;
         private System.Windows.Forms.Label label5;

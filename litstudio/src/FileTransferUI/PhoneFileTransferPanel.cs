@@ -17,8 +17,8 @@ namespace FileTransferUI
             InitializeComponent();
             // Fill the list before SetActivity assigns the saved name to it.
             PhoneLoad.SetComboBox(cbPhoneConfig);
-            this.label7.ShowVarName(true, false, false, tbPCPath);
-            this.label1.ShowVarName(true, false, false, tbPhonePath);
+            this.ivPCPath.ShowVarName(true, false, false, tbPCPath);
+            this.ivPhonePath.ShowVarName(true, false, false, tbPhonePath);
 
             this.SaveActivity = UIFileTransferEx_SaveActivity;
         }
