@@ -32,7 +32,7 @@ namespace App.ExcelInfo
             sheetNamesVarName.ShowVarName(false, true, false, false);
             sheetRowCountVarName.ShowVarName(false, false, true, false);
             sheetHeaderVarName.ShowVarName(false, true, false, false);
-            SaveActivity = SaveActivityTag;
+            SaveActivity = SaveToActivity;
         }
 
         public override string ActivityType
@@ -43,39 +43,39 @@ namespace App.ExcelInfo
             }
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
-            // a must be an ExcelInfoActivity; any other type leaves excelActivity null, and the
+            // activity must be an ExcelInfoActivity; any other type leaves excelActivity null, and the
             // next line throws NullReferenceException.
-            excelActivity = a as ExcelInfoActivity;
+            excelActivity = activity as ExcelInfoActivity;
             sheetNamesVarName.VarName = excelActivity.SheetNamesVarName;
             sheetHeaderVarName.VarName = excelActivity.SheetHeaderVarName;
             sheetRowCountVarName.VarName = excelActivity.SheetRowCountVarName;
             excelComboBox.Text = excelActivity.ExcelName;
-            tbActivityName.Text = (a as Activity).Name;
+            tbActivityName.Text = activity.Name;
         }
 
-        protected override void Dispose(bool p)
+        protected override void Dispose(bool disposing)
         {
             // Components are released only on an explicit Dispose, never from the finalizer.
-            if (p && null != components)
+            if (disposing && null != components)
             {
                 components.Dispose();
             }
-            base.Dispose(p);
+            base.Dispose(disposing);
         }
 
         /// <summary>
         /// SetActivity must have run first, or excelActivity is still null here.
         /// </summary>
-        private void SaveActivityTag()
+        private void SaveToActivity()
         {
             excelActivity.SheetNamesVarName = sheetNamesVarName.VarName;
             excelActivity.SheetHeaderVarName = sheetHeaderVarName.VarName;
             excelActivity.SheetRowCountVarName = sheetRowCountVarName.VarName;
             // Text is stored, so a name typed but not in the list is kept as typed.
             excelActivity.ExcelName = excelComboBox.Text;
-            (excelActivity as Activity).Name = tbActivityName.Text;
+            excelActivity.Name = tbActivityName.Text;
         }
     }
 }
