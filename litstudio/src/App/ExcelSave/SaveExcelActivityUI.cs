@@ -28,11 +28,11 @@ namespace App.ExcelSave
 
         public override string ActivityType => StringResources.StringTable.GetString(13978);
 
-        public override void SetActivity(Activity m)
+        public override void SetActivity(Activity step)
         {
             // Expects a litexcel.SaveActivity. The as-cast yields null for any other activity
             // type.
-            activity = (m as litexcel.SaveActivity);
+            activity = (step as litexcel.SaveActivity);
             SetControlText(tbActivityName, (string)GetActivityName(activity));
             SetControlText(cbExcelName, activity.ExcelName);
             tbSaveAsPath.Text = activity.SaveAsPath;
@@ -54,40 +54,40 @@ namespace App.ExcelSave
             }
         }
 
-        private void OnSaveTypeChanged(object m, EventArgs o)
+        private void OnSaveTypeChanged(object sender, EventArgs e)
         {
             // The handler is wired to all three radio buttons, so it runs for both the one being
             // cleared and the one being set. Visibility depends only on rbExcelFile. The path
             // label, text box and variable picker show only for a save-as file, and the web option
             // hides them too.
-            SetVisible(lblPath, tbSaveAsPath.Visible = (((Control)insertVarName).Visible = rbExcelFile.Checked));
+            SetVisible(lblPath, tbSaveAsPath.Visible = (insertVarName.Visible = rbExcelFile.Checked));
         }
 
-        private void OnBrowseLinkClicked(object m, LinkLabelLinkClickedEventArgs o)
+        private void OnBrowseLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            using SaveFileDialog w = new SaveFileDialog();
-            SetDialogFilter(w, StringResources.StringTable.GetString(12518));
-            w.DefaultExt = StringResources.StringTable.GetString(12562);
+            using SaveFileDialog dialog = new SaveFileDialog();
+            SetDialogFilter(dialog, StringResources.StringTable.GetString(12518));
+            dialog.DefaultExt = StringResources.StringTable.GetString(12562);
             // Only OK replaces the path. Cancelling leaves the current text unchanged.
-            if (w.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                SetControlText(tbSaveAsPath, w.FileName);
+                SetControlText(tbSaveAsPath, dialog.FileName);
             }
         }
 
-        private void OnInsertTextLinkClicked(object m, LinkLabelLinkClickedEventArgs o)
+        private void OnInsertTextLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Inserts the link label's own text at the path box.
             InsertVariableText(tbSaveAsPath, llInsertText.Text);
         }
 
-        protected override void Dispose(bool m)
+        protected override void Dispose(bool disposing)
         {
-            if (m && components != null)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
-            base.Dispose(m);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -295,84 +295,84 @@ namespace App.ExcelSave
             activity.Name = (string)GetText(tbActivityName);
         }
 
-        internal static void PopulateExcelNameList(object m)
+        internal static void PopulateExcelNameList(object comboBox)
         {
-            ExcelActivityUi.ActivityComboFiller.PopulateExcelNames((ComboBox)m);
+            ExcelActivityUi.ActivityComboFiller.PopulateExcelNames((ComboBox)comboBox);
         }
 
-        internal static void SetControlText(object m, object o)
+        internal static void SetControlText(object control, object text)
         {
-            ((Control)m).Text = (string)o;
+            ((Control)control).Text = (string)text;
         }
 
-        internal static object GetActivityName(object m)
+        internal static object GetActivityName(object activity)
         {
-            return ((Activity)m).Name;
+            return ((Activity)activity).Name;
         }
 
-        internal static void SetVisible(object m, bool o)
+        internal static void SetVisible(object control, bool visible)
         {
-            ((Control)m).Visible = o;
+            ((Control)control).Visible = visible;
         }
 
-        internal static void SetDialogFilter(object m, object o)
+        internal static void SetDialogFilter(object dialog, object filter)
         {
-            ((FileDialog)m).Filter = (string)o;
+            ((FileDialog)dialog).Filter = (string)filter;
         }
 
-        internal static void InsertVariableText(object m, object o)
+        internal static void InsertVariableText(object textBox, object text)
         {
-            InsertVarName.InsertTextBox((TextBox)m, (string)o);
+            InsertVarName.InsertTextBox((TextBox)textBox, (string)text);
         }
 
-        internal static object GetControls(object m)
+        internal static object GetControls(object control)
         {
-            return ((Control)m).Controls;
+            return ((Control)control).Controls;
         }
 
-        internal static void AddControl(object m, object o)
+        internal static void AddControl(object controls, object control)
         {
-            ((Control.ControlCollection)m).Add((Control)o);
+            ((Control.ControlCollection)controls).Add((Control)control);
         }
 
-        internal static object GetPanel1(object m)
+        internal static object GetPanel1(object splitContainer)
         {
-            return ((SplitContainer)m).Panel1;
+            return ((SplitContainer)splitContainer).Panel1;
         }
 
-        internal static void SetTabIndex(object m, int o)
+        internal static void SetTabIndex(object control, int tabIndex)
         {
-            ((Control)m).TabIndex = o;
+            ((Control)control).TabIndex = tabIndex;
         }
 
-        internal static void SetLocation(object m, Point o)
+        internal static void SetLocation(object control, Point location)
         {
-            ((Control)m).Location = o;
+            ((Control)control).Location = location;
         }
 
-        internal static object LookupString(int m)
+        internal static object LookupString(int id)
         {
-            return StringResources.StringTable.GetString(m);
+            return StringResources.StringTable.GetString(id);
         }
 
-        internal static void SetAutoSize(object m, bool o)
+        internal static void SetAutoSize(object control, bool autoSize)
         {
-            ((Control)m).AutoSize = o;
+            ((Control)control).AutoSize = autoSize;
         }
 
-        internal static void SetSize(object m, Size o)
+        internal static void SetSize(object control, Size size)
         {
-            ((Control)m).Size = o;
+            ((Control)control).Size = size;
         }
 
-        internal static void SetName(object m, object o)
+        internal static void SetName(object control, object name)
         {
-            ((Control)m).Name = (string)o;
+            ((Control)control).Name = (string)name;
         }
 
-        internal static void SetTabStop(object m, bool o)
+        internal static void SetTabStop(object radioButton, bool tabStop)
         {
-            ((RadioButton)m).TabStop = o;
+            ((RadioButton)radioButton).TabStop = tabStop;
         }
 
         internal static Color GetNoteColor()
@@ -380,34 +380,34 @@ namespace App.ExcelSave
             return Color.Green;
         }
 
-        internal static void SetAutoScaleMode(object m, AutoScaleMode o)
+        internal static void SetAutoScaleMode(object control, AutoScaleMode autoScaleMode)
         {
-            ((ContainerControl)m).AutoScaleMode = o;
+            ((ContainerControl)control).AutoScaleMode = autoScaleMode;
         }
 
-        internal static void ApplyLayout(object m)
+        internal static void ApplyLayout(object control)
         {
-            ((Control)m).PerformLayout();
+            ((Control)control).PerformLayout();
         }
 
-        internal static void EndInitialize(object m)
+        internal static void EndInitialize(object component)
         {
-            ((System.ComponentModel.ISupportInitialize)m).EndInit();
+            ((System.ComponentModel.ISupportInitialize)component).EndInit();
         }
 
-        internal static bool IsCloseAfterSaveChecked(object m)
+        internal static bool IsCheckBoxChecked(object checkBox)
         {
-            return ((CheckBox)m).Checked;
+            return ((CheckBox)checkBox).Checked;
         }
 
-        internal static bool IsChecked(object m)
+        internal static bool IsChecked(object radioButton)
         {
-            return ((RadioButton)m).Checked;
+            return ((RadioButton)radioButton).Checked;
         }
 
-        internal static object GetText(object m)
+        internal static object GetText(object control)
         {
-            return ((Control)m).Text;
+            return ((Control)control).Text;
         }
 
         private System.ComponentModel.IContainer components;
