@@ -42,11 +42,11 @@ namespace ExcelActivities
       this.SaveActivity = new Action(this.SaveActivityData);
     }
 
-    public override void SetActivity(litsdk.Activity m)
+    public override void SetActivity(litsdk.Activity step)
     {
-      // m must be a litexcel.OpenActivity; for any other step type the as-cast yields null and the
+      // step must be a litexcel.OpenActivity; for any other step type the as-cast yields null and the
       // next line throws when reading Name.
-      this.activity = m as litexcel.OpenActivity;
+      this.activity = step as litexcel.OpenActivity;
         SetControlText( tbActivityName, activity.Name);
         SetControlText(tbExcelName, this.activity.ExcelName);
         SetControlText(tbSheetName, this.activity.SheetName);
@@ -98,18 +98,18 @@ namespace ExcelActivities
       this.scActivityUI.Panel2.SuspendLayout();
       this.scActivityUI.SuspendLayout();
       this.SuspendLayout();
-      this.scActivityUI.Panel1.Controls.Add((Control) this.llBrowse);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.ivnExcelPath);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.llPathVariable);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.lblSheetNameHint);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.lblExcelNameHint);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.ivnExcelName);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.tbSheetName);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.tbExcelName);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.tbExcelPath);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.lblSheetName);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.lblExcelName);
-      this.scActivityUI.Panel1.Controls.Add((Control) this.lblExcelPath);
+      this.scActivityUI.Panel1.Controls.Add(this.llBrowse);
+      this.scActivityUI.Panel1.Controls.Add(this.ivnExcelPath);
+      this.scActivityUI.Panel1.Controls.Add(this.llPathVariable);
+      this.scActivityUI.Panel1.Controls.Add(this.lblSheetNameHint);
+      this.scActivityUI.Panel1.Controls.Add(this.lblExcelNameHint);
+      this.scActivityUI.Panel1.Controls.Add(this.ivnExcelName);
+      this.scActivityUI.Panel1.Controls.Add(this.tbSheetName);
+      this.scActivityUI.Panel1.Controls.Add(this.tbExcelName);
+      this.scActivityUI.Panel1.Controls.Add(this.tbExcelPath);
+      this.scActivityUI.Panel1.Controls.Add(this.lblSheetName);
+      this.scActivityUI.Panel1.Controls.Add(this.lblExcelName);
+      this.scActivityUI.Panel1.Controls.Add(this.lblExcelPath);
       this.lblExcelPath.AutoSize = true;
       this.lblExcelPath.Location = new System.Drawing.Point(31, 25);
       this.lblExcelPath.Name = StringResources.StringTable.j4r2aovKf2(46);
@@ -205,9 +205,9 @@ namespace ExcelActivities
         /// Each helper casts its object argument and throws InvalidCastException if given the wrong
         /// control type.
         /// </summary>
-        internal static void ShowInsertVarName(object control, bool o, bool w, bool x, object textBox)
+        internal static void ShowInsertVarName(object control, bool showUnknowVar, bool showConfigVal, bool showRootProperty, object textBox)
         {
-            ((InsertVarName)control).ShowVarName(o, w, x, (TextBox)textBox);
+            ((InsertVarName)control).ShowVarName(showUnknowVar, showConfigVal, showRootProperty, (TextBox)textBox);
         }
 
         internal static void SetControlText(object control, object text)
@@ -252,7 +252,7 @@ namespace ExcelActivities
 
         internal static void SetControlSize(object control, System.Drawing.Size size)
         {
-            ((Control)control).Size =(System.Drawing.Size) size;
+            ((Control)control).Size = size;
         }
 
         internal static void SetTabIndex(object control, int tabIndex)
@@ -262,7 +262,7 @@ namespace ExcelActivities
 
         internal static void SetControlLocation(object control, System.Drawing.Point location)
         {
-            ((Control)control).Location = (System.Drawing.Point)location;
+            ((Control)control).Location = location;
         }
 
         internal static void AddLinkClickedHandler(object linkLabel, object handler)
