@@ -72,7 +72,7 @@ namespace FtpActivityEditor
 			SetControlVisible(cbExistIgnore, rbFtp.Checked || rbSftp.Checked);
 			lblFileVar.Text = (string)((rbFtpPassive.Checked || rbWebdav.Checked) ? GetString(16282) : StringResources.StringTable.j4r2aovKf2(16270));
 			// The local folder row is hidden only for HTTP; every other type shows it.
-			tbSelectDir.Visible = lblSelectDir.Visible = ((System.Windows.Forms.Control)ivnSelectDir).Visible = !rbHttp.Checked;
+			tbSelectDir.Visible = lblSelectDir.Visible = ivnSelectDir.Visible = !rbHttp.Checked;
 
 			if (rbFtp.Checked || rbSftp.Checked || rbHttp.Checked)
 			{
@@ -96,11 +96,11 @@ namespace FtpActivityEditor
 		}
 
 		public override string ActivityType => (string)(GetString(16294));
-		public override void SetActivity(Activity m)
+		public override void SetActivity(Activity step)
 		{
 			// The argument must be an FtpActivity; any other type gives null here and the next
 			// line throws.
-			activity = m as FtpActivity;
+			activity = step as FtpActivity;
 
 			// Radios are set first so the type handler adjusts labels and visibility before the
 			// fields are filled. An FtpType outside these five leaves the current radio selection
@@ -296,24 +296,24 @@ namespace FtpActivityEditor
 			//
 			//ivnServer
 			//
-			((System.Windows.Forms.Control)this.ivnServer).Location = new System.Drawing.Point(267, 58);
-			((System.Windows.Forms.Control)this.ivnServer).Name = StringResources.StringTable.j4r2aovKf2(16434);
-			((System.Windows.Forms.Control)this.ivnServer).Size = new System.Drawing.Size(16, 16);
-			((System.Windows.Forms.Control)this.ivnServer).TabIndex = 4;
+			this.ivnServer.Location = new System.Drawing.Point(267, 58);
+			this.ivnServer.Name = StringResources.StringTable.j4r2aovKf2(16434);
+			this.ivnServer.Size = new System.Drawing.Size(16, 16);
+			this.ivnServer.TabIndex = 4;
 			//
 			//ivnUserName
 			//
-			((System.Windows.Forms.Control)this.ivnUserName).Location = new System.Drawing.Point(267, 96);
-			((System.Windows.Forms.Control)this.ivnUserName).Name = (string)GetString(368);
-			((System.Windows.Forms.Control)this.ivnUserName).Size = new System.Drawing.Size(16, 16);
-			((System.Windows.Forms.Control)this.ivnUserName).TabIndex = 4;
+			this.ivnUserName.Location = new System.Drawing.Point(267, 96);
+			this.ivnUserName.Name = (string)GetString(368);
+			this.ivnUserName.Size = new System.Drawing.Size(16, 16);
+			this.ivnUserName.TabIndex = 4;
 			//
 			//ivnPort
 			//
-			((System.Windows.Forms.Control)this.ivnPort).Location = new System.Drawing.Point(384, 59);
-			((System.Windows.Forms.Control)this.ivnPort).Name = StringResources.StringTable.j4r2aovKf2(392);
-			((System.Windows.Forms.Control)this.ivnPort).Size = new System.Drawing.Size(16, 16);
-			((System.Windows.Forms.Control)this.ivnPort).TabIndex = 4;
+			this.ivnPort.Location = new System.Drawing.Point(384, 59);
+			this.ivnPort.Name = StringResources.StringTable.j4r2aovKf2(392);
+			this.ivnPort.Size = new System.Drawing.Size(16, 16);
+			this.ivnPort.TabIndex = 4;
 			//
 			//lblFtpType
 			//
@@ -362,10 +362,10 @@ namespace FtpActivityEditor
 			//
 			//svnFileVar
 			//
-			((System.Windows.Forms.Control)this.svnFileVar).Location = new System.Drawing.Point(84, 133);
-			((System.Windows.Forms.Control)this.svnFileVar).Name = StringResources.StringTable.j4r2aovKf2(16534);
-			((System.Windows.Forms.Control)this.svnFileVar).Size = new System.Drawing.Size(199, 23);
-			((System.Windows.Forms.Control)this.svnFileVar).TabIndex = 6;
+			this.svnFileVar.Location = new System.Drawing.Point(84, 133);
+			this.svnFileVar.Name = StringResources.StringTable.j4r2aovKf2(16534);
+			this.svnFileVar.Size = new System.Drawing.Size(199, 23);
+			this.svnFileVar.TabIndex = 6;
 			this.svnFileVar.VarName = "";
 			//
 			//tbSelectDir
@@ -387,10 +387,10 @@ namespace FtpActivityEditor
 			//
 			//ivnPassword
 			//
-			((System.Windows.Forms.Control)this.ivnPassword).Location = new System.Drawing.Point(508, 95);
-			((System.Windows.Forms.Control)this.ivnPassword).Name = StringResources.StringTable.j4r2aovKf2(408);
-			((System.Windows.Forms.Control)this.ivnPassword).Size = new System.Drawing.Size(16, 16);
-			((System.Windows.Forms.Control)this.ivnPassword).TabIndex = 8;
+			this.ivnPassword.Location = new System.Drawing.Point(508, 95);
+			this.ivnPassword.Name = StringResources.StringTable.j4r2aovKf2(408);
+			this.ivnPassword.Size = new System.Drawing.Size(16, 16);
+			this.ivnPassword.TabIndex = 8;
 			//
 			//cbSecure
 			//
@@ -428,10 +428,10 @@ namespace FtpActivityEditor
 			//
 			//ivnSelectDir
 			//
-			((System.Windows.Forms.Control)this.ivnSelectDir).Location = new System.Drawing.Point(264, 176);
-			((System.Windows.Forms.Control)this.ivnSelectDir).Name = StringResources.StringTable.j4r2aovKf2(16772);
-			((System.Windows.Forms.Control)this.ivnSelectDir).Size = new System.Drawing.Size(16, 16);
-			((System.Windows.Forms.Control)this.ivnSelectDir).TabIndex = 9;
+			this.ivnSelectDir.Location = new System.Drawing.Point(264, 176);
+			this.ivnSelectDir.Name = StringResources.StringTable.j4r2aovKf2(16772);
+			this.ivnSelectDir.Size = new System.Drawing.Size(16, 16);
+			this.ivnSelectDir.TabIndex = 9;
 			//
 			//FtpConfigPanel
 			//
@@ -498,9 +498,9 @@ namespace FtpActivityEditor
 		/// These helpers cast their object arguments to the expected control type; passing anything
 		/// else throws InvalidCastException.
 		/// </summary>
-		internal static void ShowInsertVarName(object control, bool o, bool w, bool x, object textBox)
+		internal static void ShowInsertVarName(object control, bool showUnknowVar, bool showConfigVal, bool showRootProperty, object textBox)
 		{
-			((litsdk.InsertVarName)control).ShowVarName(o, w, x, (System.Windows.Forms.TextBox)textBox);
+			((litsdk.InsertVarName)control).ShowVarName(showUnknowVar, showConfigVal, showRootProperty, (System.Windows.Forms.TextBox)textBox);
 		}
 
 		internal static void SetControlText(object control, object text)
