@@ -3,7 +3,6 @@ namespace Litexcel.WriteEditor
     using System;
     using System.Windows.Forms;
     using System.ComponentModel;
-    using Litexcel.WriteEditor;
     using litsdk;
     using litexcel;
     using System.Drawing;
@@ -74,7 +73,7 @@ namespace Litexcel.WriteEditor
             // the next line then throws.
             this.writeActivity = activity as WriteActivity;
             SetControlText(this.cbExcelName, this.writeActivity.ExcelName);
-            this.tbActivityName.Text = ((Activity)this.writeActivity).Name;
+            this.tbActivityName.Text = this.writeActivity.Name;
             SetControlText(this.tbRowStart, this.writeActivity.RowStart);
             SetControlText(this.tbColStart, this.writeActivity.ColStart);
             SetControlText(this.tbColWidth, this.writeActivity.ColWidth);
@@ -85,18 +84,18 @@ namespace Litexcel.WriteEditor
 
             // An AnchorType other than the three handled below leaves every radio button as it
             // already was.
-            var r = this.writeActivity.AnchorType;
-            if (r == AnchorType.TwoCellAnchorEditAndResize)
+            var anchorType = this.writeActivity.AnchorType;
+            if (anchorType == AnchorType.TwoCellAnchorEditAndResize)
             {
                 this.rbTwoCellAnchor.Checked = true;
             }
             else
             {
-                if (r == AnchorType.OneCellAnchorEditOnly)
+                if (anchorType == AnchorType.OneCellAnchorEditOnly)
                 {
                     this.rbOneCellAnchor.Checked = true;
                 }
-                else if (r == AnchorType.AbsoluteAnchor)
+                else if (anchorType == AnchorType.AbsoluteAnchor)
                 {
                     this.rbAbsoluteAnchor.Checked = true;
                 }
@@ -128,7 +127,7 @@ namespace Litexcel.WriteEditor
             // typed.
             this.writeActivity.ExcelName = (String)GetControlText(this.cbExcelName);
 
-            ((Activity)this.writeActivity).Name = this.tbActivityName.Text;
+            this.writeActivity.Name = this.tbActivityName.Text;
             this.writeActivity.RowStart = this.tbRowStart.Text;
             this.writeActivity.ColStart = this.tbColStart.Text;
             // Column width and row height are saved even while the image option is off, so they
