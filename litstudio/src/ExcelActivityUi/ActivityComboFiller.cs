@@ -8,10 +8,10 @@ namespace ExcelActivityUi
 {
     internal class ActivityComboFiller
     {
-        public static void PopulateExcelNames(ComboBox m)
+        public static void PopulateExcelNames(ComboBox comboBox)
         {
             // convert excel name variables to real values
-            m.Items.Clear();
+            comboBox.Items.Clear();
 
             List<Activity> acts = API.GetDesignActivity(typeof(OpenActivity).FullName);
             ActivityContext context = API.GetDesignActivityContext();
@@ -30,16 +30,16 @@ namespace ExcelActivityUi
                 }
                 // Duplicates are checked after variable replacement, so steps whose names resolve
                 // to the same text share one entry; string matching is exact and case-sensitive.
-                if (m.Items.Contains(item))
+                if (comboBox.Items.Contains(item))
                 {
                     continue;
                 }
-                m.Items.Add(item);
+                comboBox.Items.Add(item);
             }
             // Setting index 0 on an empty list would throw.
-            if (m.Items.Count > 0)
+            if (comboBox.Items.Count > 0)
             {
-                m.SelectedIndex = 0;
+                comboBox.SelectedIndex = 0;
             }
         }
     }
