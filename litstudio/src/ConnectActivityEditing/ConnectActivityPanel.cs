@@ -21,7 +21,7 @@ namespace ConnectActivityEditing
 			ivPlatformVersion.ShowVarName(true, false, false, tbPlatformVersion);
 			ivAppPackage.ShowVarName(true, false, false, tbAppPackage);
 			ivAppActivity.ShowVarName(true, false, false, tbAppActivity);
-			base.SaveActivity = SaveActivity;
+			base.SaveActivity = SaveConnectActivity;
 		}
 
 		//获取当前UI类可以设置的活动类
@@ -58,7 +58,7 @@ namespace ConnectActivityEditing
 		}
 
 		//把UI中的参数保存到活动
-		private void SaveActivity()
+		private void SaveConnectActivity()
 		{
 			connectActivity.ConfigName = tbConfigName.Text.Trim();
 			connectActivity.Host = tbHost.Text.Trim();
