@@ -58,7 +58,7 @@ namespace DatabaseConfigTool
             // other way.
             config.DbType = dbTypeIndex >= 4 && dbTypeIndex <= 6
                 ? new[] { SqlDbType.Dameng, SqlDbType.ShenTong, SqlDbType.KingbaseES }[dbTypeIndex - 4]
-                : (SqlDbType)Enum.ToObject(typeof(SqlDbType), dbTypeIndex);
+                : (SqlDbType)dbTypeIndex;
             // The checks run in order and the first empty field throws. Password is trimmed, so
             // spaces alone count as empty. DBName is not trimmed. Port is never checked, and
             // CharSet is checked only for MySql.
