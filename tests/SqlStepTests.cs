@@ -140,15 +140,15 @@ namespace tests
                     Assert.Equal("MySql", type.Text);
                     Fill(Get<Control>, Config("ora", SqlDbType.Oracle, "LIT_ORACLE", "1521"));
                     type.SelectedItem = "Oracle";
-                    Get<Button>("button2").PerformClick();
+                    Get<Button>("btnSave").PerformClick();
                     Fill(Get<Control>, Maria);
                     type.SelectedItem = "MySql";
-                    Get<Button>("button1").PerformClick();
+                    Get<Button>("btnTest").PerformClick();
                 });
                 Assert.Equal(SqlDbType.Oracle, SqlDBActivity.GetSqlDBConfig(context, "ora").DbType);
                 Assert.Equal("数据库连接成功", Ui.CloseMessageBox(30000));
-                Ui.WaitUntil(() => Get<Button>("button1").Enabled);
-                Ui.Run(() => { Get<TextBox>("textBoxPassword").Text = "wrong"; Get<Button>("button1").PerformClick(); });
+                Ui.WaitUntil(() => Get<Button>("btnTest").Enabled);
+                Ui.Run(() => { Get<TextBox>("textBoxPassword").Text = "wrong"; Get<Button>("btnTest").PerformClick(); });
                 Assert.Equal("数据库连接失败", Ui.CloseMessageBox(30000));
             }
             finally

@@ -16,7 +16,7 @@ namespace DatabaseConfigTool
 
         private void InitializeComponent()
         {
-            listBox1 = new System.Windows.Forms.ListBox();
+            lbConfigs = new System.Windows.Forms.ListBox();
             label5 = new System.Windows.Forms.Label();
             textBoxHost = new System.Windows.Forms.TextBox();
             textBoxUserName = new System.Windows.Forms.TextBox();
@@ -38,22 +38,22 @@ namespace DatabaseConfigTool
             InsertVarNameUserName = new litsdk.InsertVarName();
             textBoxPassword = new System.Windows.Forms.TextBox();
             InsertVarNamePassword = new litsdk.InsertVarName();
-            button1 = new System.Windows.Forms.Button();
-            linkLabel1 = new System.Windows.Forms.LinkLabel();
-            linkLabel2 = new System.Windows.Forms.LinkLabel();
-            linkLabel3 = new System.Windows.Forms.LinkLabel();
-            button2 = new System.Windows.Forms.Button();
+            btnTest = new System.Windows.Forms.Button();
+            llReset = new System.Windows.Forms.LinkLabel();
+            llLoad = new System.Windows.Forms.LinkLabel();
+            llDelete = new System.Windows.Forms.LinkLabel();
+            btnSave = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // listBox1
+            // lbConfigs
             // 
-            listBox1.FormattingEnabled = true;
-            listBox1.ItemHeight = 12;
-            listBox1.Location = new System.Drawing.Point(19, 21);
-            listBox1.Name = "listBox1";
-            listBox1.Size = new System.Drawing.Size(111, 196);
-            listBox1.TabIndex = 18;
-            listBox1.SelectedIndexChanged += new System.EventHandler(OnConfigSelected);
+            lbConfigs.FormattingEnabled = true;
+            lbConfigs.ItemHeight = 12;
+            lbConfigs.Location = new System.Drawing.Point(19, 21);
+            lbConfigs.Name = "listBox1";
+            lbConfigs.Size = new System.Drawing.Size(111, 196);
+            lbConfigs.TabIndex = 18;
+            lbConfigs.SelectedIndexChanged += new System.EventHandler(OnConfigSelected);
             // 
             // label5
             // 
@@ -224,58 +224,58 @@ namespace DatabaseConfigTool
             InsertVarNamePassword.Size = new System.Drawing.Size(20, 23);
             InsertVarNamePassword.TabIndex = 12;
             // 
-            // button1
+            // btnTest
             // 
-            button1.Location = new System.Drawing.Point(219, 219);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(75, 23);
-            button1.TabIndex = 8;
-            button1.Text = @"Connect";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += new System.EventHandler(OnTestClick);
+            btnTest.Location = new System.Drawing.Point(219, 219);
+            btnTest.Name = "button1";
+            btnTest.Size = new System.Drawing.Size(75, 23);
+            btnTest.TabIndex = 8;
+            btnTest.Text = @"Connect";
+            btnTest.UseVisualStyleBackColor = true;
+            btnTest.Click += new System.EventHandler(OnTestClick);
             // 
-            // linkLabel1
+            // llReset
             // 
-            linkLabel1.AutoSize = true;
-            linkLabel1.Location = new System.Drawing.Point(18, 229);
-            linkLabel1.Name = "linkLabel1";
-            linkLabel1.Size = new System.Drawing.Size(29, 12);
-            linkLabel1.TabIndex = 20;
-            linkLabel1.TabStop = true;
-            linkLabel1.Text = @"Reset";
-            linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnResetLinkClicked);
+            llReset.AutoSize = true;
+            llReset.Location = new System.Drawing.Point(18, 229);
+            llReset.Name = "linkLabel1";
+            llReset.Size = new System.Drawing.Size(29, 12);
+            llReset.TabIndex = 20;
+            llReset.TabStop = true;
+            llReset.Text = @"Reset";
+            llReset.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnResetLinkClicked);
             // 
-            // linkLabel2
+            // llLoad
             // 
-            linkLabel2.AutoSize = true;
-            linkLabel2.Location = new System.Drawing.Point(58, 229);
-            linkLabel2.Name = "linkLabel2";
-            linkLabel2.Size = new System.Drawing.Size(29, 12);
-            linkLabel2.TabIndex = 20;
-            linkLabel2.TabStop = true;
-            linkLabel2.Text = @"Load";
-            linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnLoadLinkClicked);
+            llLoad.AutoSize = true;
+            llLoad.Location = new System.Drawing.Point(58, 229);
+            llLoad.Name = "linkLabel2";
+            llLoad.Size = new System.Drawing.Size(29, 12);
+            llLoad.TabIndex = 20;
+            llLoad.TabStop = true;
+            llLoad.Text = @"Load";
+            llLoad.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnLoadLinkClicked);
             // 
-            // linkLabel3
+            // llDelete
             // 
-            linkLabel3.AutoSize = true;
-            linkLabel3.Location = new System.Drawing.Point(100, 229);
-            linkLabel3.Name = "linkLabel3";
-            linkLabel3.Size = new System.Drawing.Size(29, 12);
-            linkLabel3.TabIndex = 20;
-            linkLabel3.TabStop = true;
-            linkLabel3.Text = @"Delete";
-            linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnDeleteLinkClicked);
+            llDelete.AutoSize = true;
+            llDelete.Location = new System.Drawing.Point(100, 229);
+            llDelete.Name = "linkLabel3";
+            llDelete.Size = new System.Drawing.Size(29, 12);
+            llDelete.TabIndex = 20;
+            llDelete.TabStop = true;
+            llDelete.Text = @"Delete";
+            llDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnDeleteLinkClicked);
             // 
-            // button2
+            // btnSave
             // 
-            button2.Location = new System.Drawing.Point(311, 219);
-            button2.Name = "button2";
-            button2.Size = new System.Drawing.Size(75, 23);
-            button2.TabIndex = 9;
-            button2.Text = @"Cancel";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += new System.EventHandler(OnSaveClick);
+            btnSave.Location = new System.Drawing.Point(311, 219);
+            btnSave.Name = "button2";
+            btnSave.Size = new System.Drawing.Size(75, 23);
+            btnSave.TabIndex = 9;
+            btnSave.Text = @"Cancel";
+            btnSave.UseVisualStyleBackColor = true;
+            btnSave.Click += new System.EventHandler(OnSaveClick);
             // 
             // DatabaseConfigForm
             // 
@@ -299,12 +299,12 @@ namespace DatabaseConfigTool
             Controls.Add(label9);
             Controls.Add(label1);
             Controls.Add(label8);
-            Controls.Add(linkLabel3);
-            Controls.Add(linkLabel2);
-            Controls.Add(linkLabel1);
-            Controls.Add(button1);
-            Controls.Add(button2);
-            Controls.Add(listBox1);
+            Controls.Add(llDelete);
+            Controls.Add(llLoad);
+            Controls.Add(llReset);
+            Controls.Add(btnTest);
+            Controls.Add(btnSave);
+            Controls.Add(lbConfigs);
             Controls.Add(InsertVarNamePassword);
             Controls.Add(InsertVarNameDBName);
             Controls.Add(InsertVarNameHost);
@@ -320,7 +320,7 @@ namespace DatabaseConfigTool
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.ListBox listBox1;
+        private System.Windows.Forms.ListBox lbConfigs;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox textBoxHost;
         private System.Windows.Forms.TextBox textBoxUserName;
@@ -342,10 +342,10 @@ namespace DatabaseConfigTool
         private litsdk.InsertVarName InsertVarNameUserName;
         private System.Windows.Forms.TextBox textBoxPassword;
         private litsdk.InsertVarName InsertVarNamePassword;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.LinkLabel linkLabel2;
-        private System.Windows.Forms.LinkLabel linkLabel3;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnTest;
+        private System.Windows.Forms.LinkLabel llReset;
+        private System.Windows.Forms.LinkLabel llLoad;
+        private System.Windows.Forms.LinkLabel llDelete;
+        private System.Windows.Forms.Button btnSave;
     }
 }

@@ -81,12 +81,12 @@ namespace DatabaseConfigTool
 
         private void RefreshConfigList()
         {
-            listBox1.Items.Clear();
+            lbConfigs.Items.Clear();
             foreach (SqlDBConfig config in SqlDBActivity.GetSqlDBConfigs(API.GetDesignActivityContext.Invoke()))
             {
                 // Only configs of the type the dialog was opened for are listed.
                 if (config.DbType != selectedDbType) continue;
-                listBox1.Items.Add(config.Name);
+                lbConfigs.Items.Add(config.Name);
             }
         }
 
@@ -101,7 +101,7 @@ namespace DatabaseConfigTool
             // and string.
             string connectionString = context.ReplaceVar(config.ToConnectStr());
             // Disabling the button allows one test at a time. The worker re-enables it in finally.
-            button1.Enabled = false;
+            btnTest.Enabled = false;
             new Thread(() =>
             {
                 try
@@ -130,7 +130,7 @@ namespace DatabaseConfigTool
                         // UI thread. Invoke can throw if the form closed during the test, which is
                         // why the error is swallowed.
                         Invoke(
-                            new EventHandler((s, args) => { button1.Enabled = true; }));
+                            new EventHandler((s, args) => { btnTest.Enabled = true; }));
                     }
                     catch
                     {
@@ -142,11 +142,11 @@ namespace DatabaseConfigTool
 
         private void OnConfigSelected(object sender, EventArgs e)
         {
-            // The Load link also calls this with null arguments, so only listBox1.Text is used.
-            if (string.IsNullOrEmpty(listBox1.Text)) return;
+            // The Load link also calls this with null arguments, so only lbConfigs.Text is used.
+            if (string.IsNullOrEmpty(lbConfigs.Text)) return;
             SqlDBConfig config =
                 SqlDBActivity.GetSqlDBConfig(API.GetDesignActivityContext.Invoke(),
-                    listBox1.Text);
+                    lbConfigs.Text);
             // If the name is not found, the fields are left as they are.
             if (config == null) return;
             textBoxName.Text = config.Name;
@@ -199,11 +199,11 @@ namespace DatabaseConfigTool
 
         private void OnDeleteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (string.IsNullOrEmpty(listBox1.Text)) return;
+            if (string.IsNullOrEmpty(lbConfigs.Text)) return;
             var configs = SqlDBActivity.GetSqlDBConfigs(API.GetDesignActivityContext.Invoke());
             // This matches on name alone, not type, and removes only the first match from the
             // returned list.
-            var index = configs.FindIndex(x => x.Name == listBox1.Text);
+            var index = configs.FindIndex(x => x.Name == lbConfigs.Text);
             if (index > -1)
             {
                 configs.RemoveAt(index);
