@@ -4,33 +4,33 @@ namespace Litexcel.WriteEditor
     {
         private void InitializeComponent()
         {
-            this.label12 = new System.Windows.Forms.Label();
+            this.lblExcelName = new System.Windows.Forms.Label();
             this.cbExcelName = new System.Windows.Forms.ComboBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblVarTip = new System.Windows.Forms.Label();
+            this.lblRowStart = new System.Windows.Forms.Label();
             this.tbRowStart = new System.Windows.Forms.TextBox();
             this.rowStartVarInsert = new litsdk.InsertVarName();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblColStart = new System.Windows.Forms.Label();
             this.tbColStart = new System.Windows.Forms.TextBox();
             this.colStartVarInsert = new litsdk.InsertVarName();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblWriteVar = new System.Windows.Forms.Label();
             this.writeVarSelect = new litsdk.SelectVarName();
             this.cbIsImage = new System.Windows.Forms.CheckBox();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblImageHint = new System.Windows.Forms.Label();
             this.imageOptionsPanel = new System.Windows.Forms.Panel();
-            this.label6 = new System.Windows.Forms.Label();
+            this.lblColWidth = new System.Windows.Forms.Label();
             this.tbColWidth = new System.Windows.Forms.TextBox();
             this.colWidthVarInsert = new litsdk.InsertVarName();
-            this.label7 = new System.Windows.Forms.Label();
+            this.lblRowHeight = new System.Windows.Forms.Label();
             this.tbRowHeight = new System.Windows.Forms.TextBox();
             this.rowHeightVarInsert = new litsdk.InsertVarName();
-            this.label8 = new System.Windows.Forms.Label();
+            this.lblAnchor = new System.Windows.Forms.Label();
             this.rbTwoCellAnchor = new System.Windows.Forms.RadioButton();
-            this.label9 = new System.Windows.Forms.Label();
+            this.lblTwoCellAnchor = new System.Windows.Forms.Label();
             this.rbOneCellAnchor = new System.Windows.Forms.RadioButton();
-            this.label10 = new System.Windows.Forms.Label();
+            this.lblOneCellAnchor = new System.Windows.Forms.Label();
             this.rbAbsoluteAnchor = new System.Windows.Forms.RadioButton();
-            this.label11 = new System.Windows.Forms.Label();
+            this.lblAbsoluteAnchor = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.scActivityUI)).BeginInit();
             this.scActivityUI.Panel1.SuspendLayout();
             this.scActivityUI.Panel2.SuspendLayout();
@@ -40,28 +40,28 @@ namespace Litexcel.WriteEditor
             // 
             // scActivityUI.Panel1
             // 
-            this.scActivityUI.Panel1.Controls.Add(this.label12);
+            this.scActivityUI.Panel1.Controls.Add(this.lblExcelName);
             this.scActivityUI.Panel1.Controls.Add(this.cbExcelName);
-            this.scActivityUI.Panel1.Controls.Add(this.label4);
-            this.scActivityUI.Panel1.Controls.Add(this.label1);
+            this.scActivityUI.Panel1.Controls.Add(this.lblVarTip);
+            this.scActivityUI.Panel1.Controls.Add(this.lblRowStart);
             this.scActivityUI.Panel1.Controls.Add(this.tbRowStart);
             this.scActivityUI.Panel1.Controls.Add(this.rowStartVarInsert);
-            this.scActivityUI.Panel1.Controls.Add(this.label2);
+            this.scActivityUI.Panel1.Controls.Add(this.lblColStart);
             this.scActivityUI.Panel1.Controls.Add(this.tbColStart);
             this.scActivityUI.Panel1.Controls.Add(this.colStartVarInsert);
-            this.scActivityUI.Panel1.Controls.Add(this.label3);
+            this.scActivityUI.Panel1.Controls.Add(this.lblWriteVar);
             this.scActivityUI.Panel1.Controls.Add(this.writeVarSelect);
             this.scActivityUI.Panel1.Controls.Add(this.cbIsImage);
-            this.scActivityUI.Panel1.Controls.Add(this.label5);
+            this.scActivityUI.Panel1.Controls.Add(this.lblImageHint);
             this.scActivityUI.Panel1.Controls.Add(this.imageOptionsPanel);
             // 
-            // label12
+            // lblExcelName
             // 
-            this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(36, 20);
-            this.label12.Name = "label12";
-            this.label12.TabIndex = 0;
-            this.label12.Text = StringResources.StringTable.GetString(11744);
+            this.lblExcelName.AutoSize = true;
+            this.lblExcelName.Location = new System.Drawing.Point(36, 20);
+            this.lblExcelName.Name = "label12";
+            this.lblExcelName.TabIndex = 0;
+            this.lblExcelName.Text = StringResources.StringTable.GetString(11744);
             // 
             // cbExcelName
             // 
@@ -71,22 +71,22 @@ namespace Litexcel.WriteEditor
             this.cbExcelName.TabIndex = 1;
             this.cbExcelName.FormattingEnabled = true;
             // 
-            // label4
+            // lblVarTip
             // 
-            this.label4.AutoSize = true;
-            this.label4.ForeColor = System.Drawing.Color.Green;
-            this.label4.Location = new System.Drawing.Point(278, 20);
-            this.label4.Name = "label4";
-            this.label4.TabIndex = 2;
-            this.label4.Text = StringResources.StringTable.GetString(12112);
+            this.lblVarTip.AutoSize = true;
+            this.lblVarTip.ForeColor = System.Drawing.Color.Green;
+            this.lblVarTip.Location = new System.Drawing.Point(278, 20);
+            this.lblVarTip.Name = "label4";
+            this.lblVarTip.TabIndex = 2;
+            this.lblVarTip.Text = StringResources.StringTable.GetString(12112);
             // 
-            // label1
+            // lblRowStart
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(36, 55);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Start row:";
+            this.lblRowStart.AutoSize = true;
+            this.lblRowStart.Location = new System.Drawing.Point(36, 55);
+            this.lblRowStart.Name = "label1";
+            this.lblRowStart.TabIndex = 3;
+            this.lblRowStart.Text = "Start row:";
             // 
             // tbRowStart
             // 
@@ -102,13 +102,13 @@ namespace Litexcel.WriteEditor
             this.rowStartVarInsert.Size = new System.Drawing.Size(16, 16);
             this.rowStartVarInsert.TabIndex = 5;
             // 
-            // label2
+            // lblColStart
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(226, 55);
-            this.label2.Name = "label2";
-            this.label2.TabIndex = 6;
-            this.label2.Text = "Start column:";
+            this.lblColStart.AutoSize = true;
+            this.lblColStart.Location = new System.Drawing.Point(226, 55);
+            this.lblColStart.Name = "label2";
+            this.lblColStart.TabIndex = 6;
+            this.lblColStart.Text = "Start column:";
             // 
             // tbColStart
             // 
@@ -124,13 +124,13 @@ namespace Litexcel.WriteEditor
             this.colStartVarInsert.Size = new System.Drawing.Size(16, 16);
             this.colStartVarInsert.TabIndex = 8;
             // 
-            // label3
+            // lblWriteVar
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(36, 92);
-            this.label3.Name = "label3";
-            this.label3.TabIndex = 9;
-            this.label3.Text = "Variable:";
+            this.lblWriteVar.AutoSize = true;
+            this.lblWriteVar.Location = new System.Drawing.Point(36, 92);
+            this.lblWriteVar.Name = "label3";
+            this.lblWriteVar.TabIndex = 9;
+            this.lblWriteVar.Text = "Variable:";
             // 
             // writeVarSelect
             // 
@@ -149,43 +149,43 @@ namespace Litexcel.WriteEditor
             this.cbIsImage.UseVisualStyleBackColor = true;
             this.cbIsImage.CheckedChanged += new System.EventHandler(this.IsImageCheckedChanged);
             // 
-            // label5
+            // lblImageHint
             // 
-            this.label5.AutoSize = true;
-            this.label5.ForeColor = System.Drawing.Color.Green;
-            this.label5.Location = new System.Drawing.Point(190, 127);
-            this.label5.Name = "label5";
-            this.label5.TabIndex = 12;
-            this.label5.Text = "(the variable holds the image file path)";
+            this.lblImageHint.AutoSize = true;
+            this.lblImageHint.ForeColor = System.Drawing.Color.Green;
+            this.lblImageHint.Location = new System.Drawing.Point(190, 127);
+            this.lblImageHint.Name = "label5";
+            this.lblImageHint.TabIndex = 12;
+            this.lblImageHint.Text = "(the variable holds the image file path)";
             // 
             // imageOptionsPanel
             // 
-            this.imageOptionsPanel.Controls.Add(this.label6);
+            this.imageOptionsPanel.Controls.Add(this.lblColWidth);
             this.imageOptionsPanel.Controls.Add(this.tbColWidth);
             this.imageOptionsPanel.Controls.Add(this.colWidthVarInsert);
-            this.imageOptionsPanel.Controls.Add(this.label7);
+            this.imageOptionsPanel.Controls.Add(this.lblRowHeight);
             this.imageOptionsPanel.Controls.Add(this.tbRowHeight);
             this.imageOptionsPanel.Controls.Add(this.rowHeightVarInsert);
-            this.imageOptionsPanel.Controls.Add(this.label8);
+            this.imageOptionsPanel.Controls.Add(this.lblAnchor);
             this.imageOptionsPanel.Controls.Add(this.rbTwoCellAnchor);
-            this.imageOptionsPanel.Controls.Add(this.label9);
+            this.imageOptionsPanel.Controls.Add(this.lblTwoCellAnchor);
             this.imageOptionsPanel.Controls.Add(this.rbOneCellAnchor);
-            this.imageOptionsPanel.Controls.Add(this.label10);
+            this.imageOptionsPanel.Controls.Add(this.lblOneCellAnchor);
             this.imageOptionsPanel.Controls.Add(this.rbAbsoluteAnchor);
-            this.imageOptionsPanel.Controls.Add(this.label11);
+            this.imageOptionsPanel.Controls.Add(this.lblAbsoluteAnchor);
             this.imageOptionsPanel.Location = new System.Drawing.Point(22, 150);
             this.imageOptionsPanel.Name = "imageOptionsPanel";
             this.imageOptionsPanel.Size = new System.Drawing.Size(540, 115);
             this.imageOptionsPanel.TabIndex = 13;
             this.imageOptionsPanel.Visible = false;
             // 
-            // label6
+            // lblColWidth
             // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(14, 10);
-            this.label6.Name = "label6";
-            this.label6.TabIndex = 14;
-            this.label6.Text = "Column width:";
+            this.lblColWidth.AutoSize = true;
+            this.lblColWidth.Location = new System.Drawing.Point(14, 10);
+            this.lblColWidth.Name = "label6";
+            this.lblColWidth.TabIndex = 14;
+            this.lblColWidth.Text = "Column width:";
             // 
             // tbColWidth
             // 
@@ -201,13 +201,13 @@ namespace Litexcel.WriteEditor
             this.colWidthVarInsert.Size = new System.Drawing.Size(16, 16);
             this.colWidthVarInsert.TabIndex = 16;
             // 
-            // label7
+            // lblRowHeight
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(204, 10);
-            this.label7.Name = "label7";
-            this.label7.TabIndex = 17;
-            this.label7.Text = "Row height:";
+            this.lblRowHeight.AutoSize = true;
+            this.lblRowHeight.Location = new System.Drawing.Point(204, 10);
+            this.lblRowHeight.Name = "label7";
+            this.lblRowHeight.TabIndex = 17;
+            this.lblRowHeight.Text = "Row height:";
             // 
             // tbRowHeight
             // 
@@ -223,13 +223,13 @@ namespace Litexcel.WriteEditor
             this.rowHeightVarInsert.Size = new System.Drawing.Size(16, 16);
             this.rowHeightVarInsert.TabIndex = 19;
             // 
-            // label8
+            // lblAnchor
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(14, 44);
-            this.label8.Name = "label8";
-            this.label8.TabIndex = 20;
-            this.label8.Text = "Anchor:";
+            this.lblAnchor.AutoSize = true;
+            this.lblAnchor.Location = new System.Drawing.Point(14, 44);
+            this.lblAnchor.Name = "label8";
+            this.lblAnchor.TabIndex = 20;
+            this.lblAnchor.Text = "Anchor:";
             // 
             // rbTwoCellAnchor
             // 
@@ -240,14 +240,14 @@ namespace Litexcel.WriteEditor
             this.rbTwoCellAnchor.Text = "Two cell";
             this.rbTwoCellAnchor.UseVisualStyleBackColor = true;
             // 
-            // label9
+            // lblTwoCellAnchor
             // 
-            this.label9.AutoSize = true;
-            this.label9.ForeColor = System.Drawing.Color.Green;
-            this.label9.Location = new System.Drawing.Point(204, 44);
-            this.label9.Name = "label9";
-            this.label9.TabIndex = 22;
-            this.label9.Text = "moves and resizes with its cells";
+            this.lblTwoCellAnchor.AutoSize = true;
+            this.lblTwoCellAnchor.ForeColor = System.Drawing.Color.Green;
+            this.lblTwoCellAnchor.Location = new System.Drawing.Point(204, 44);
+            this.lblTwoCellAnchor.Name = "label9";
+            this.lblTwoCellAnchor.TabIndex = 22;
+            this.lblTwoCellAnchor.Text = "moves and resizes with its cells";
             // 
             // rbOneCellAnchor
             // 
@@ -258,14 +258,14 @@ namespace Litexcel.WriteEditor
             this.rbOneCellAnchor.Text = "One cell";
             this.rbOneCellAnchor.UseVisualStyleBackColor = true;
             // 
-            // label10
+            // lblOneCellAnchor
             // 
-            this.label10.AutoSize = true;
-            this.label10.ForeColor = System.Drawing.Color.Green;
-            this.label10.Location = new System.Drawing.Point(204, 66);
-            this.label10.Name = "label10";
-            this.label10.TabIndex = 24;
-            this.label10.Text = "moves with its top-left cell";
+            this.lblOneCellAnchor.AutoSize = true;
+            this.lblOneCellAnchor.ForeColor = System.Drawing.Color.Green;
+            this.lblOneCellAnchor.Location = new System.Drawing.Point(204, 66);
+            this.lblOneCellAnchor.Name = "label10";
+            this.lblOneCellAnchor.TabIndex = 24;
+            this.lblOneCellAnchor.Text = "moves with its top-left cell";
             // 
             // rbAbsoluteAnchor
             // 
@@ -276,14 +276,14 @@ namespace Litexcel.WriteEditor
             this.rbAbsoluteAnchor.Text = "Absolute";
             this.rbAbsoluteAnchor.UseVisualStyleBackColor = true;
             // 
-            // label11
+            // lblAbsoluteAnchor
             // 
-            this.label11.AutoSize = true;
-            this.label11.ForeColor = System.Drawing.Color.Green;
-            this.label11.Location = new System.Drawing.Point(204, 88);
-            this.label11.Name = "label11";
-            this.label11.TabIndex = 26;
-            this.label11.Text = "keeps its place and size";
+            this.lblAbsoluteAnchor.AutoSize = true;
+            this.lblAbsoluteAnchor.ForeColor = System.Drawing.Color.Green;
+            this.lblAbsoluteAnchor.Location = new System.Drawing.Point(204, 88);
+            this.lblAbsoluteAnchor.Name = "label11";
+            this.lblAbsoluteAnchor.TabIndex = 26;
+            this.lblAbsoluteAnchor.Text = "keeps its place and size";
             // 
             // WriteActivityEditor
             // 
