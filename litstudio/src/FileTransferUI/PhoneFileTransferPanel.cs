@@ -20,7 +20,7 @@ namespace FileTransferUI
             this.ivPCPath.ShowVarName(true, false, false, tbPCPath);
             this.ivPhonePath.ShowVarName(true, false, false, tbPhonePath);
 
-            this.SaveActivity = UIFileTransferEx_SaveActivity;
+            this.SaveActivity = SaveFileTransferActivity;
         }
 
         public override string ActivityType => "文件传输";
@@ -46,7 +46,7 @@ namespace FileTransferUI
         /// <summary>
         /// Runs only after SetActivity has set entity.
         /// </summary>
-        private void UIFileTransferEx_SaveActivity()
+        private void SaveFileTransferActivity()
         {
             this.entity.PhoneConfigName = this.cbPhoneConfig.Text.Trim();
             this.entity.PcPath = this.tbPCPath.Text.Trim();
