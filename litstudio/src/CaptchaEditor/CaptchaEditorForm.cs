@@ -87,7 +87,6 @@ namespace CaptchaEditor
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string json = null;
             try
             {
                 litcaptcha.CaptchaConfig model = new litcaptcha.CaptchaConfig();
@@ -121,7 +120,7 @@ namespace CaptchaEditor
                 {
                     throw new Exception(StringResources.StringTable.j4r2aovKf2(15662));
                 }
-                json = JsonConvert.SerializeObject(model);
+                string json = JsonConvert.SerializeObject(model);
                 // An existing profile with the same name is overwritten without asking.
                 File.WriteAllText(litcaptcha.CaptchaActivity.CaptchaDir + model.Name + StringResources.StringTable.j4r2aovKf2(15210), json, Encoding.UTF8);
                 MessageBox.Show(StringResources.StringTable.j4r2aovKf2(15682));
