@@ -240,7 +240,7 @@ namespace tests
             {
                 Assert.False(e.Field<CheckBox>("cbLastTab").Visible);
                 Check(e, "rbFrame");
-                e.Field<TextBox>("tiTabIndex").Text = " main ";
+                e.Field<TextBox>("tbTabName").Text = " main ";
                 Check(e, "cbLastTab");
             });
             Assert.Equal((SwitchTabType.IFRAME, "main", true, false), (step.SwitchTabType, step.TabName, step.LastTab, step.DefaultTab));

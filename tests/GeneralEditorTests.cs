@@ -135,8 +135,8 @@ namespace tests
             Editors.Edit(step, editor =>
             {
                 Assert.Equal("a", editor.Field<TextBox>("tb_old").Text);
-                Assert.Equal(new[] { "s" }, editor.Field<SelectVarName>("tb_varName").Items());
-                editor.Field<SelectVarName>("tb_varName").VarName = "s";
+                Assert.Equal(new[] { "s" }, editor.Field<SelectVarName>("svnStrVar").Items());
+                editor.Field<SelectVarName>("svnStrVar").VarName = "s";
                 editor.Field<InsertVarName>("varNew").Insert("n");
                 Check(editor, "ck_regex");
             });

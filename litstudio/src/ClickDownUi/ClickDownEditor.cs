@@ -32,7 +32,7 @@ namespace ClickDownUi
             //窗体保存
             this.SaveActivity = new Action(OnSaveActivity);
         }
-        private void SetXPath(string p_XPath, List<string> p_xpath_list)
+        private void SetXPath(string frameName, List<string> xPathParts)
         {
             if (this.IsDisposed || this.Disposing)
             {
@@ -43,10 +43,10 @@ namespace ClickDownUi
             this.Invoke(new EventHandler(delegate
             {
                 //获取信息
-                txtXPath.Text = string.Join("\r\n", p_xpath_list.ToArray());
+                txtXPath.Text = string.Join("\r\n", xPathParts.ToArray());
                 // The first argument goes into the frame box and the joined list into the path
                 // box, one path per line.
-                txtFrameName.Text = p_XPath;
+                txtFrameName.Text = frameName;
             }));
         }
         public override void SetActivity(Activity activity)

@@ -31,7 +31,7 @@ namespace SlideEditing
         /// Picked XPaths may arrive off the UI thread, so the update is marshalled with Invoke. The
         /// disposed check comes first because Invoke on a disposed control throws.
         /// </summary>
-        private void OnSetXPath(string xpath, List<string> mts)
+        private void OnSetXPath(string frameName, List<string> xPathParts)
         {
             if (base.IsDisposed || base.Disposing)
             {
@@ -44,10 +44,10 @@ namespace SlideEditing
                 {
                     this.activeXPathTextBox = this.tbStartXPath;
                 }
-                // The first argument goes to the frame name. The first entry of mts goes to the
+                // The first argument goes to the frame name. The first entry of xPathParts goes to the
                 // active box, or an empty string if the list is empty.
-                this.tbFrameName.Text = xpath;
-                this.activeXPathTextBox.Text = ((mts.Count > 0) ? mts[0] : "");
+                this.tbFrameName.Text = frameName;
+                this.activeXPathTextBox.Text = ((xPathParts.Count > 0) ? xPathParts[0] : "");
             });
         }
 

@@ -12,8 +12,8 @@ namespace StrReplaceUI
         private System.Windows.Forms.TextBox tb_new;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private SelectVarName tb_varName;
-        private SelectVarName cb_saveTo;
+        private SelectVarName svnStrVar;
+        private SelectVarName svnSaveVar;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.CheckBox ck_regex;
@@ -25,8 +25,8 @@ namespace StrReplaceUI
         public StrReplaceEditor()
         {
             InitializeComponent();
-            tb_varName.ShowVarName(true, false, false, false);
-            cb_saveTo.ShowVarName(true, false, false, false);
+            svnStrVar.ShowVarName(true, false, false, false);
+            svnSaveVar.ShowVarName(true, false, false, false);
             varOld.ShowVarName(true, false, true, tb_old);
             varNew.ShowVarName(true, false, true, tb_new);
             SaveActivity = Save;
@@ -38,8 +38,8 @@ namespace StrReplaceUI
             // assume the cast succeeded.
             _activity = a as StrReplaceActivity;
             tb_old.Text = _activity.OldStr;
-            tb_varName.VarName = _activity.StrVarName;
-            cb_saveTo.VarName = _activity.StrSaveVarName;
+            svnStrVar.VarName = _activity.StrVarName;
+            svnSaveVar.VarName = _activity.StrSaveVarName;
             tbActivityName.Text = _activity.Name;
             tb_new.Text = _activity.NewStr;
             ck_regex.Checked = _activity.IsRegex;
@@ -90,8 +90,8 @@ namespace StrReplaceUI
             tb_new = new System.Windows.Forms.TextBox();
             label1 = new System.Windows.Forms.Label();
             label2 = new System.Windows.Forms.Label();
-            tb_varName = new SelectVarName();
-            cb_saveTo = new SelectVarName();
+            svnStrVar = new SelectVarName();
+            svnSaveVar = new SelectVarName();
             label3 = new System.Windows.Forms.Label();
             label4 = new System.Windows.Forms.Label();
             ck_regex = new System.Windows.Forms.CheckBox();
@@ -143,21 +143,21 @@ namespace StrReplaceUI
             label2.TabIndex = 100;
             label2.Text = "目标变量：";
             // 
-            // tb_varName
+            // svnStrVar
             // 
-            tb_varName.Location = new System.Drawing.Point(80, 193);
-            tb_varName.Name = "tb_varName";
-            tb_varName.Size = new System.Drawing.Size(145, 23);
-            tb_varName.TabIndex = 99;
-            tb_varName.VarName = "";
+            svnStrVar.Location = new System.Drawing.Point(80, 193);
+            svnStrVar.Name = "tb_varName";
+            svnStrVar.Size = new System.Drawing.Size(145, 23);
+            svnStrVar.TabIndex = 99;
+            svnStrVar.VarName = "";
             // 
-            // cb_saveTo
+            // svnSaveVar
             // 
-            cb_saveTo.Location = new System.Drawing.Point(309, 193);
-            cb_saveTo.Name = "cb_saveTo";
-            cb_saveTo.Size = new System.Drawing.Size(145, 23);
-            cb_saveTo.TabIndex = 101;
-            cb_saveTo.VarName = "";
+            svnSaveVar.Location = new System.Drawing.Point(309, 193);
+            svnSaveVar.Name = "cb_saveTo";
+            svnSaveVar.Size = new System.Drawing.Size(145, 23);
+            svnSaveVar.TabIndex = 101;
+            svnSaveVar.VarName = "";
             // 
             // label3
             // 
@@ -239,10 +239,10 @@ namespace StrReplaceUI
             scActivityUI.Panel1.Controls.Add(varOld);
             scActivityUI.Panel1.Controls.Add(lk_EscapeAll);
             scActivityUI.Panel1.Controls.Add(ck_regex);
-            scActivityUI.Panel1.Controls.Add(cb_saveTo);
+            scActivityUI.Panel1.Controls.Add(svnSaveVar);
             scActivityUI.Panel1.Controls.Add(label2);
             scActivityUI.Panel1.Controls.Add(label3);
-            scActivityUI.Panel1.Controls.Add(tb_varName);
+            scActivityUI.Panel1.Controls.Add(svnStrVar);
             scActivityUI.Panel1.Controls.Add(tb_new);
             scActivityUI.Panel1.Controls.Add(tb_old);
             scActivityUI.Panel1.Controls.Add(label4);
@@ -265,8 +265,8 @@ namespace StrReplaceUI
         /// </summary>
         private void Save()
         {
-            _activity.StrVarName = tb_varName.VarName;
-            _activity.StrSaveVarName = cb_saveTo.VarName;
+            _activity.StrVarName = svnStrVar.VarName;
+            _activity.StrSaveVarName = svnSaveVar.VarName;
             _activity.OldStr = tb_old.Text;
             _activity.Name = tbActivityName.Text;
             _activity.NewStr = tb_new.Text;

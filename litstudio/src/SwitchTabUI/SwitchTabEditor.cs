@@ -40,7 +40,7 @@ namespace SwitchTabUI
                     break;
             }
 
-            tiTabIndex.Text = activity.TabName;
+            tbTabName.Text = activity.TabName;
             cbLastTab.Checked = activity.LastTab;
             chDefaultTab.Checked = activity.DefaultTab;
             cbUseRegex.Checked = activity.UseRegex;
@@ -111,7 +111,7 @@ namespace SwitchTabUI
                 activity.SwitchTabType = litcore.ictype.SwitchTabType.IFRAME;
 
             // The name is trimmed, so a name of only spaces is saved as empty.
-            activity.TabName = tiTabIndex.Text.Trim();
+            activity.TabName = tbTabName.Text.Trim();
             activity.LastTab = cbLastTab.Checked;
             activity.UseRegex = cbUseRegex.Checked;
             activity.DefaultTab = chDefaultTab.Checked;
@@ -134,7 +134,7 @@ namespace SwitchTabUI
         private System.Windows.Forms.RadioButton rbFrame;
         private System.Windows.Forms.RadioButton rbNewWindow;
         private System.Windows.Forms.RadioButton rbBrowser;
-        private System.Windows.Forms.TextBox tiTabIndex;
+        private System.Windows.Forms.TextBox tbTabName;
         private System.Windows.Forms.Label lbl_TabIndex;
         private System.Windows.Forms.CheckBox cbUseRegex;
         private System.Windows.Forms.CheckBox cbLastTab;
@@ -149,7 +149,7 @@ namespace SwitchTabUI
             this.rbNewWindow = new System.Windows.Forms.RadioButton();
             this.rbFrame = new System.Windows.Forms.RadioButton();
             this.lbl_ActivityName = new System.Windows.Forms.Label();
-            this.tiTabIndex = new System.Windows.Forms.TextBox();
+            this.tbTabName = new System.Windows.Forms.TextBox();
             this.lbl_TabIndex = new System.Windows.Forms.Label();
             this.cbUseRegex = new System.Windows.Forms.CheckBox();
             this.cbLastTab = new System.Windows.Forms.CheckBox();
@@ -166,7 +166,7 @@ namespace SwitchTabUI
             this.scActivityUI.Panel1.Controls.Add(this.chDefaultTab);
             this.scActivityUI.Panel1.Controls.Add(this.cbLastTab);
             this.scActivityUI.Panel1.Controls.Add(this.lblDefaultTab);
-            this.scActivityUI.Panel1.Controls.Add(this.tiTabIndex);
+            this.scActivityUI.Panel1.Controls.Add(this.tbTabName);
             this.scActivityUI.Panel1.Controls.Add(this.lbl_TabIndex);
             this.scActivityUI.Panel1.Controls.Add(this.lbl_ActivityName);
             this.scActivityUI.Panel1.Controls.Add(this.rbFrame);
@@ -233,12 +233,12 @@ namespace SwitchTabUI
             this.rbFrame.UseVisualStyleBackColor = true;
             this.rbFrame.CheckedChanged += new System.EventHandler(this.ClickRadioButtonTab);
             // 
-            // tiTabIndex
+            // tbTabName
             // 
-            this.tiTabIndex.Location = new System.Drawing.Point(93, 61);
-            this.tiTabIndex.Name = "tiTabIndex";
-            this.tiTabIndex.Size = new System.Drawing.Size(261, 21);
-            this.tiTabIndex.TabIndex = 2;
+            this.tbTabName.Location = new System.Drawing.Point(93, 61);
+            this.tbTabName.Name = "tiTabIndex";
+            this.tbTabName.Size = new System.Drawing.Size(261, 21);
+            this.tbTabName.TabIndex = 2;
             // 
             // lbl_TabIndex
             // 
