@@ -55,7 +55,7 @@ namespace EncodeActivityUi
 				((litsdk.Activity)Act).Name = tbActivityName.Text.Trim();
 			};
 
-			ShowVarNameDialog(svnTextVar, true, false, false, false);
+			ShowSelectVarName(svnTextVar, true, false, false, false);
 			svnSaveVar.ShowVarName(true, false, false, false);
 		}
 		public override void SetActivity(litsdk.Activity a)
@@ -135,9 +135,9 @@ namespace EncodeActivityUi
 		/// Takes object so any SelectVarName can be passed; a control of another type throws
 		/// InvalidCastException.
 		/// </summary>
-		internal static void ShowVarNameDialog(object a, bool c, bool e, bool f, bool m)
+		internal static void ShowSelectVarName(object selector, bool str, bool list, bool num, bool table)
 		{
-			((litsdk.SelectVarName)a).ShowVarName(c, e, f, m);
+			((litsdk.SelectVarName)selector).ShowVarName(str, list, num, table);
 		}
 		#endregion
 
@@ -431,9 +431,9 @@ namespace EncodeActivityUi
 		/// Setting Checked to true unchecks the other buttons in the same container and raises
 		/// CheckedChanged.
 		/// </summary>
-		internal static void SetRadioChecked(object a, bool c)
+		internal static void SetRadioChecked(object radioButton, bool value)
 		{
-			((RadioButton)a).Checked = c;
+			((RadioButton)radioButton).Checked = value;
 		}
 	}
 }

@@ -33,6 +33,6 @@ private void SaveToActivity(){activity.DirPath=txtDir.Text.Trim();activity.ListV
 /// dialog closed without a choice, which is why the browse handler returns early unless the result
 /// is OK.
 /// </summary>
-internal static void InitializeEnvironment(){Support.StaticHelpers.Initialize();}internal static void ShowVarNameSelector(object a,bool c,bool e,bool f,bool m){((SelectVarName)a).ShowVarName(c,e,f,m);}internal static void SetChecked(object a,bool c){((CheckBox)a).Checked=c;}internal static void InsertIntoTextBox(object a,object c){InsertVarName.InsertTextBox((TextBox)a,(string)c);}internal static object GetSelectedPath(object a){return((FolderBrowserDialog)a).SelectedPath;}internal static object GetResourceString(int a){return StringResources.StringTable.iJJv37ax8o(a);}}
+internal static void InitializeEnvironment(){Support.StaticHelpers.Initialize();}internal static void ShowVarNameSelector(object selector,bool str,bool list,bool num,bool table){((SelectVarName)selector).ShowVarName(str,list,num,table);}internal static void SetChecked(object checkBox,bool value){((CheckBox)checkBox).Checked=value;}internal static void InsertIntoTextBox(object textBox,object text){InsertVarName.InsertTextBox((TextBox)textBox,(string)text);}internal static object GetSelectedPath(object dialog){return((FolderBrowserDialog)dialog).SelectedPath;}internal static object GetResourceString(int id){return StringResources.StringTable.iJJv37ax8o(id);}}
 
 }

@@ -270,9 +270,9 @@ namespace NavigateActivityUI
             navigate.NewWindow = rbNewWindow.Checked;
         }
 
-        internal static void ShowVariableName(object control, bool showVariables, bool second, bool third, object textBox)
+        internal static void ShowVariableName(object control, bool str, bool list, bool num, object textBox)
         {
-            ((litsdk.InsertVarName)control).ShowVarName(showVariables, second, third, (System.Windows.Forms.TextBox)textBox);
+            ((litsdk.InsertVarName)control).ShowVarName(str, list, num, (System.Windows.Forms.TextBox)textBox);
         }
 
         internal static void BeginInitializing(object component)

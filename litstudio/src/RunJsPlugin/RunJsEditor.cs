@@ -30,8 +30,7 @@ namespace RunJsPlugin
         {
             this.InitializeComponent();
             // Binds the variable-insert button to tbJsCode so a chosen variable is inserted into
-            // the script text; the flags are passed straight through as showVar, showList,
-            // showDict.
+            // the script text; the flags are passed straight through as str, list, num.
             this.insertVarName.ShowVarName(true, false, true, this.tbJsCode);
             this.selectVarName.ShowVarName(true, false, false, false);
             // When RunJs.SupportSaveJsReturn is false, the return-value label, tip and selector
@@ -179,14 +178,14 @@ namespace RunJsPlugin
         /// These static helpers take object parameters and cast them; a wrong runtime type throws
         /// InvalidCastException.
         /// </summary>
-        internal static void ShowInsertVarName(object insertVarName, bool showVar, bool showList, bool showDict, object textBox)
+        internal static void ShowInsertVarName(object insertVarName, bool str, bool list, bool num, object textBox)
         {
-            ((InsertVarName) insertVarName).ShowVarName(showVar, showList, showDict, (TextBox) textBox);
+            ((InsertVarName) insertVarName).ShowVarName(str, list, num, (TextBox) textBox);
         }
 
-        internal static void ShowSelectVarName(object selectVarName, bool showVar, bool showList, bool showDict, bool showOther)
+        internal static void ShowSelectVarName(object selectVarName, bool str, bool list, bool num, bool table)
         {
-            ((SelectVarName) selectVarName).ShowVarName(showVar, showList, showDict, showOther);
+            ((SelectVarName) selectVarName).ShowVarName(str, list, num, table);
         }
 
         internal static void SetControlText(object control, object text)

@@ -149,21 +149,21 @@ namespace ScrollActivityUI
             // Surrounding whitespace is trimmed, so "  5 " is stored as "5".
             scroll.ScrollBy = tbScrollBy.Text.Trim();
         }
-        internal static object GetControls(object a) => ((Control)a).Controls;
-        internal static void BindCheckedChanged(object a, object b) => ((RadioButton)a).CheckedChanged += (EventHandler)b;
-        internal static void SetChecked(object a, bool b) => ((RadioButton)a).Checked = b;
-        internal static bool IsChecked(object a) => ((RadioButton)a).Checked;
-        internal static void SuspendControlLayout(object a) => ((Control)a).SuspendLayout();
-        internal static void AddControl(object a, object b) => ((Control.ControlCollection)a).Add((Control)b);
-        internal static void SetAutoSize(object a, bool b) => ((Control)a).AutoSize = b;
-        internal static void SetLocation(object a, Point b) => ((Control)a).Location = b;
-        internal static object LookupText(int a) => StringResources.StringTable.iJJv37ax8o(a);
-        internal static void SetTabIndex(object a, int b) => ((Control)a).TabIndex = b;
-        internal static void SetUseVisualStyleBackColor(object a, bool b) => ((ButtonBase)a).UseVisualStyleBackColor = b;
-        internal static void SetSize(object a, Size b) => ((Control)a).Size = b;
-        internal static object GetPanel1(object a) => ((SplitContainer)a).Panel1;
-        internal static void ApplyLayout(object a) => ((Control)a).PerformLayout();
-        internal static object GetPanel2(object a) => ((SplitContainer)a).Panel2;
-        internal static void SetActivityName(object a, object b) => ((Activity)a).Name = (string)b;
+        internal static object GetControls(object control) => ((Control)control).Controls;
+        internal static void BindCheckedChanged(object radioButton, object handler) => ((RadioButton)radioButton).CheckedChanged += (EventHandler)handler;
+        internal static void SetChecked(object radioButton, bool value) => ((RadioButton)radioButton).Checked = value;
+        internal static bool IsChecked(object radioButton) => ((RadioButton)radioButton).Checked;
+        internal static void SuspendControlLayout(object control) => ((Control)control).SuspendLayout();
+        internal static void AddControl(object controls, object control) => ((Control.ControlCollection)controls).Add((Control)control);
+        internal static void SetAutoSize(object control, bool value) => ((Control)control).AutoSize = value;
+        internal static void SetLocation(object control, Point location) => ((Control)control).Location = location;
+        internal static object LookupText(int id) => StringResources.StringTable.iJJv37ax8o(id);
+        internal static void SetTabIndex(object control, int tabIndex) => ((Control)control).TabIndex = tabIndex;
+        internal static void SetUseVisualStyleBackColor(object button, bool value) => ((ButtonBase)button).UseVisualStyleBackColor = value;
+        internal static void SetSize(object control, Size size) => ((Control)control).Size = size;
+        internal static object GetPanel1(object splitContainer) => ((SplitContainer)splitContainer).Panel1;
+        internal static void ApplyLayout(object control) => ((Control)control).PerformLayout();
+        internal static object GetPanel2(object splitContainer) => ((SplitContainer)splitContainer).Panel2;
+        internal static void SetActivityName(object activity, object name) => ((Activity)activity).Name = (string)name;
     }
 }

@@ -39,7 +39,7 @@ namespace TrimListUI
             this.InitializeComponent();
             // The list selector and the save selector are configured with different ShowVarName
             // flags.
-            TrimListForm.ShowVarName2(this.svnList, false, true, false, false);
+            TrimListForm.ShowSelectVarName(this.svnList, false, true, false, false);
             this.svnSave.ShowVarName(true, false, false, false);
             // The base view calls this delegate to save, so edits reach the activity only through
             // SaveToActivity.
@@ -369,9 +369,9 @@ namespace TrimListUI
         /// The static helpers below take object and cast it to the expected control type. Passing
         /// any other type throws InvalidCastException at run time rather than failing to compile.
         /// </summary>
-        internal static void ShowVarName2(object selector, bool first, bool second, bool third, bool fourth)
+        internal static void ShowSelectVarName(object selector, bool str, bool list, bool num, bool table)
         {
-            ((litsdk.SelectVarName)selector).ShowVarName(first, second, third, fourth);
+            ((litsdk.SelectVarName)selector).ShowVarName(str, list, num, table);
         }
 
         internal static void SetCheckBox(object control, bool value)
