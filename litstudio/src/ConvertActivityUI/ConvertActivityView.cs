@@ -113,7 +113,7 @@ namespace ConvertActivityUI
         /// to ShowVarName are, in order, string, list, number and table, as the pairs below use
         /// them; for example, StrToInt offers a string source and a number target.
         /// </summary>
-        private void OnConvertTypeChanged(object a, System.EventArgs c)
+        private void OnConvertTypeChanged(object sender, System.EventArgs e)
         {
             if (this.rbStrToList.Checked)
             {
@@ -182,11 +182,11 @@ namespace ConvertActivityUI
             this.labJoinStr.Visible = flag;
         }
 
-        private void VarNameA_Load(object a, System.EventArgs c)
+        private void VarNameA_Load(object sender, System.EventArgs e)
         {
         }
 
-        private void VarNameB_Load(object a, System.EventArgs c)
+        private void VarNameB_Load(object sender, System.EventArgs e)
         {
         }
 
@@ -194,11 +194,11 @@ namespace ConvertActivityUI
         /// Loads a step into the panel. Checking a radio button raises OnConvertTypeChanged, which
         /// filters the pickers before their VarName values are set below.
         /// </summary>
-        public override void SetActivity(litsdk.Activity a)
+        public override void SetActivity(litsdk.Activity activity)
         {
             // The cast gives null for any activity that is not a ConvertActivity, and the switch
             // would then throw.
-            this.convertActivity = a as ConvertActivity;
+            this.convertActivity = activity as ConvertActivity;
             // A ConvertType with no case here checks no button. The pickers then keep their
             // earlier filter and the separator stays hidden.
             switch (this.convertActivity.ConvertType)

@@ -284,11 +284,11 @@ namespace CookieActivityUi
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
-        /// <param name="a">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool a)
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
         {
-            if (a && (components != null)) { components.Dispose(); }
-            base.Dispose(a);
+            if (disposing && (components != null)) { components.Dispose(); }
+            base.Dispose(disposing);
         }
 
         #endregion

@@ -31,12 +31,12 @@ namespace CookieActivityUi
 
         #region "Methods"
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
 
             // The cast gives null for any other activity type, and the switch below would then
             // throw.
-            cookieActivity = a as litcore.iecef.Cookies;
+            cookieActivity = activity as litcore.iecef.Cookies;
 
             switch (cookieActivity.CookieType)
             {
@@ -94,23 +94,23 @@ namespace CookieActivityUi
             rbCookieType_CheckedChanged(null, null);
         }
 
-        private void llBrowse_LinkClicked(object a, LinkLabelLinkClickedEventArgs c)
+        private void llBrowse_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            using var e = new SaveFileDialog();
+            using var dialog = new SaveFileDialog();
 
-            e.Filter = LitDialog.FileTypeToFilter(FileType.Text);
+            dialog.Filter = LitDialog.FileTypeToFilter(FileType.Text);
 
-            if (e.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                tbFilePath.Text = e.FileName;
+                tbFilePath.Text = dialog.FileName;
             }
         }
-        private void llInsertText_LinkClicked(object a, LinkLabelLinkClickedEventArgs e)
+        private void llInsertText_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             InsertVarName.InsertTextBox(tbFilePath, llInsertText.Text);
         }
 
-        private void rbCookieType_CheckedChanged(object a, EventArgs c)
+        private void rbCookieType_CheckedChanged(object sender, EventArgs e)
         {
             if (rbAddCookieToFile.Checked || rbSetGetCookieFromFile.Checked || rbSaveCookieToFile.Checked || rbLoadCookieFromFile.Checked)
             {

@@ -44,11 +44,11 @@ namespace CsvActivityPanel
             activity.Name = tbActivityName.Text.Trim();
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity step)
         {
             // The step must be a CSVActivity; any other type leaves activity null and the next
             // line throws.
-            activity = a as CSVActivity;
+            activity = step as CSVActivity;
             tbActivityName.Text = activity.Name;
             rbRead.Checked = activity.Read;
             svnTable.VarName = activity.TableVarName;

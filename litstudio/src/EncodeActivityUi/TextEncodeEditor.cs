@@ -58,11 +58,11 @@ namespace EncodeActivityUi
 			ShowSelectVarName(svnTextVar, true, false, false, false);
 			svnSaveVar.ShowVarName(true, false, false, false);
 		}
-		public override void SetActivity(litsdk.Activity a)
+		public override void SetActivity(litsdk.Activity activity)
 		{
 			// Assumes the step is a TextEncodeActivity; any other type leaves Act null and the
 			// next line throws.
-			Act = a as TextEncodeActivity;
+			Act = activity as TextEncodeActivity;
 			litcore.type.Encodetype codeType = Act.CodeType;
 			// A code type with no matching branch leaves every button as it was, and saving then
 			// writes TurnToUTF8N.
@@ -105,7 +105,7 @@ namespace EncodeActivityUi
 		/// The encoding list and its label are shared with rbAutoDetect; each handler sets the
 		/// label text only when its own button becomes checked.
 		/// </summary>
-		private void rbOther_CheckedChanged(object a, EventArgs c)
+		private void rbOther_CheckedChanged(object sender, EventArgs e)
 		{
 			cbEncoding.Visible = rbOther.Checked;
 			lblEncoding.Visible = rbOther.Checked;
@@ -113,7 +113,7 @@ namespace EncodeActivityUi
 				lblEncoding.Text = StringResources.StringTable.GetString(25944);
 		}
 
-		private void rbAutoDetect_CheckedChanged(object a, EventArgs c)
+		private void rbAutoDetect_CheckedChanged(object sender, EventArgs e)
 		{
 			// Unchecking either shared owner hides the list; with both handlers raised on a
 			// switch, the newly checked button's handler decides the final visibility.
@@ -121,13 +121,13 @@ namespace EncodeActivityUi
 			if (rbAutoDetect.Checked)
 				lblEncoding.Text = StringResources.StringTable.GetString(25972);
 		}
-		protected override void Dispose(bool a)
+		protected override void Dispose(bool disposing)
 		{
-			if (a && components != null)
+			if (disposing && components != null)
 			{
 				components.Dispose();
 			}
-			base.Dispose(a);
+			base.Dispose(disposing);
 		}
 		
 		#region

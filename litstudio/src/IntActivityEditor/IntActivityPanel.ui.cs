@@ -45,12 +45,12 @@ namespace IntActivityEditor
             SaveActivity = SaveToActivity;
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity step)
         {
             // An Activity that is not an IntActivity makes the as-cast give null, and the next
             // line then throws NullReferenceException. The panel must only receive IntActivity
             // steps.
-            activity = a as IntActivity;
+            activity = step as IntActivity;
             tbActivityName.Text = activity.Name;
             svIntVar.VarName = activity.IntVarName;
             svSaveVar.VarName = activity.SaveVarMame;

@@ -9,11 +9,11 @@ namespace LogicDecideEditorUI
 	{
 		private litcore.activity.LogicDecideActivity activity;
 
-		public override void SetActivity(litsdk.Activity a)
+		public override void SetActivity(litsdk.Activity step)
 		{
 			// The argument must be a LogicDecideActivity. Any other type makes the cast yield
 			// null, and the property reads below then throw.
-			this.activity=a  as  litcore.activity.LogicDecideActivity;
+			this.activity=step  as  litcore.activity.LogicDecideActivity;
 			 {
 				svnValueA.VarName=this.activity.ASetting;
 				svnValueB.VarName=this.activity.BSetting;

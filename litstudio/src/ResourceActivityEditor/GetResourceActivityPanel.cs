@@ -79,11 +79,11 @@ namespace ResourceActivityEditor
             ivnNotContains.ShowVarName(true, false, true, tbNotContains);
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity step)
         {
             // A non-GetResourceActivity argument leaves activity null, and the next line then
             // throws.
-            activity = a as GetResourceActivity;
+            activity = step as GetResourceActivity;
             tbActivityName.Text = activity.Name;
             svnHtmlVar.VarName = activity.HtmlVarName;
             svnSaveVar.VarName = activity.SaveVarName;

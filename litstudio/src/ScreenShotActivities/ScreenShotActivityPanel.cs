@@ -50,11 +50,11 @@ namespace ScreenShotActivities
             }));
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
             // SetActivity expects a ScreenShot; any other activity type makes the cast yield null
             // and the next line throws.
-            this.screenShot = a as ScreenShot;
+            this.screenShot = activity as ScreenShot;
             this.tbActivityName.Text = this.screenShot.Name;
             this.tbFrameName.Text = this.screenShot.FrameName;
 

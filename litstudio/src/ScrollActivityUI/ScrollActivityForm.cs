@@ -33,9 +33,9 @@ namespace ScrollActivityUI
                 if (c is RadioButton b) BindCheckedChanged(b, new EventHandler(OnScrollTypeChanged));
             SaveActivity = new Action(SaveScroll);
         }
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
-            scroll = a as Scroll;
+            scroll = activity as Scroll;
             // A ScrollType outside these four cases leaves every button unchecked, so the amount
             // controls keep whatever visibility they had.
             switch (scroll.ScrollType)
@@ -48,7 +48,7 @@ namespace ScrollActivityUI
                 case ScrollType.Up: SetChecked(rbUp, true); break;
             }
             tbScrollBy.Text = scroll.ScrollBy;
-            tbActivityName.Text = a.Name;
+            tbActivityName.Text = activity.Name;
         }
         private void OnScrollTypeChanged(object sender, EventArgs e)
         {

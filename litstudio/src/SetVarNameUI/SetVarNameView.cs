@@ -45,11 +45,11 @@ namespace SetVarNameUI
             };
         }
 
-        public override void SetActivity(litsdk.Activity a)
+        public override void SetActivity(litsdk.Activity step)
         {
             // The cast yields null for any activity that is not a ReSetVarActivity, and the next
             // lines then fail.
-            activity = a as ReSetVarActivity;
+            activity = step as ReSetVarActivity;
 			
 			tbActivityName.Text = activity.Name;
 

@@ -48,10 +48,10 @@ namespace SnifferActivityUI
             this.ivUrls.ShowVarName(true, false, false, this.tbUrls);
         }
 
-        override public void SetActivity(litsdk.Activity a)
+        override public void SetActivity(litsdk.Activity activity)
         {
             // A non-Sniffer activity makes the cast yield null, and the next line then throws.
-            _activity = a as litcore.iecef.Sniffer;
+            _activity = activity as litcore.iecef.Sniffer;
             tbActivityName.Text = _activity.Name;
             tbUrls.Text = _activity.Urls;
             // cbEncodings is a DropDownList, so setting Text to a value outside the four listed

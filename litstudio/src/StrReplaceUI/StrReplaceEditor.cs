@@ -32,11 +32,11 @@ namespace StrReplaceUI
             SaveActivity = Save;
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
             // The step passed in must be a StrReplaceActivity, because the field reads below
             // assume the cast succeeded.
-            _activity = a as StrReplaceActivity;
+            _activity = activity as StrReplaceActivity;
             tb_old.Text = _activity.OldStr;
             svnStrVar.VarName = _activity.StrVarName;
             svnSaveVar.VarName = _activity.StrSaveVarName;

@@ -46,9 +46,9 @@ namespace TrimListUI
             this.SaveActivity = new Action(this.SaveToActivity);
         }
 
-        public override void SetActivity(litsdk.Activity a)
+        public override void SetActivity(litsdk.Activity step)
         {
-            this.activity = a as TrimListActivity;
+            this.activity = step as TrimListActivity;
             // When none of the four get modes is set, fall back to taking the first item. This
             // keeps one radio button checked, so SaveToActivity always writes back exactly one
             // mode.
