@@ -109,8 +109,8 @@ namespace ClickDownUi
 
             // The decimal value is whole seconds within 1 to 36000, so the cast cannot overflow.
             clickDown.TimeOutSecond = (int)numTimeOut.Value;
-            clickDown.FrameName = ((string)txtFrameName.Text).Trim();
-            ((Activity)clickDown).Name = ((string)tbActivityName.Text).Trim();
+            clickDown.FrameName = txtFrameName.Text.Trim();
+            clickDown.Name = tbActivityName.Text.Trim();
 
         }
 

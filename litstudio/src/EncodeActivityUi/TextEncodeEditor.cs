@@ -52,7 +52,7 @@ namespace EncodeActivityUi
 				Act.Encoding = cbEncoding.Text;
 				Act.StrVarName = svnTextVar.VarName;
 				Act.SaveVarName = svnSaveVar.VarName;
-				((litsdk.Activity)Act).Name = tbActivityName.Text.Trim();
+				Act.Name = tbActivityName.Text.Trim();
 			};
 
 			ShowSelectVarName(svnTextVar, true, false, false, false);
@@ -98,7 +98,7 @@ namespace EncodeActivityUi
 			cbEncoding.Text = Act.Encoding;
 			svnTextVar.VarName = Act.StrVarName;
 			svnSaveVar.VarName = Act.SaveVarName;
-			tbActivityName.Text = ((litsdk.Activity)Act).Name;
+			tbActivityName.Text = Act.Name;
 		}
 
 		/// <summary>

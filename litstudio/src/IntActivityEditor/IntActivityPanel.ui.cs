@@ -69,7 +69,7 @@ namespace IntActivityEditor
             // Minimum..Maximum, so a stored SetValue of 0, a negative number, or anything above
             // 1,000,000,000 makes loading the step fail here. Keep this range in step with the
             // limits set in InitializeComponents.
-            nudSetValue.Value =     (decimal)activity.SetValue;
+            nudSetValue.Value =     activity.SetValue;
         }
 
         #region Windows Form 디자이너에서 생성한 코드

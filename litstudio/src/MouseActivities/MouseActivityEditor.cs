@@ -33,7 +33,7 @@ namespace MouseActivities {
             this.tbPosY.Text = this.mouse.PosY;
             this.cbHotKey.Text = this.mouse.HotKey;
             this.tbTextInput.Text = this.mouse.TextInPut;
-            this.tbActivityName.Text = ((litsdk.Activity)this.mouse).Name;
+            this.tbActivityName.Text = this.mouse.Name;
         }
         private void SaveMouseActivity() {
             // With no radio button checked, MouseType keeps its previous value.
@@ -50,7 +50,7 @@ namespace MouseActivities {
             this.mouse.PosY = this.tbPosY.Text.Trim();
             this.mouse.TextInPut = this.tbTextInput.Text;
             this.mouse.HotKey = this.cbHotKey.Text;
-            ((litsdk.Activity)this.mouse).Name = this.tbActivityName.Text;
+            this.mouse.Name = this.tbActivityName.Text;
         }
     }
 }

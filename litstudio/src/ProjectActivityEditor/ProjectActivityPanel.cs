@@ -242,7 +242,7 @@ namespace ProjectActivityEditor
             projectActivity.UseAsyn = cbUseAsync.Checked;
             // The control shows no decimal places, so the cast keeps the displayed whole number.
             projectActivity.ThreadNum = (int)nudThreadNumber.Value;
-            ((Activity)projectActivity).Name = tbActivityName.Text;
+            projectActivity.Name = tbActivityName.Text;
         }
 
     }

@@ -76,7 +76,7 @@ namespace TrimListUI
             // would fail at this line.
             this.nudPosNum.Value = this.activity.PosNum;
             TrimListForm.SetCheckBox(this.cbListEmptyReturnEmpty, this.activity.ListEmptyReturnEmpty);
-            this.tbActivityName.Text = ((litsdk.Activity)this.activity).Name;
+            this.tbActivityName.Text = this.activity.Name;
         }
 
         private void InitializeComponent()
@@ -361,7 +361,7 @@ namespace TrimListUI
             // The cast drops no digits. The control's range is 2..10000, and DecimalPlaces is left
             // at its default of 0.
             this.activity.PosNum = (int)this.nudPosNum.Value;
-            ((litsdk.Activity)this.activity).Name = this.tbActivityName.Text.Trim();
+            this.activity.Name = this.tbActivityName.Text.Trim();
             this.activity.ListEmptyReturnEmpty = this.cbListEmptyReturnEmpty.Checked;
         }
 
