@@ -295,8 +295,7 @@ namespace TrimListUI
         /// </summary>
         private void cbAsc_CheckedChanged(object sender, EventArgs e)
         {
-            bool @checked = this.cbAsc.Checked;
-            if (@checked)
+            if (this.cbAsc.Checked)
             {
                 // Clearing the other boxes raises their CheckedChanged handlers. Those handlers
                 // act only when their own box becomes checked, so the changes don't bounce back
@@ -307,8 +306,7 @@ namespace TrimListUI
 
         private void cbDesc_CheckedChanged(object sender, EventArgs e)
         {
-            bool @checked = this.cbDesc.Checked;
-            if (@checked)
+            if (this.cbDesc.Checked)
             {
                 TrimListForm.SetCheckBox(this.cbAsc, this.cbReverse.Checked = false);
             }
@@ -320,13 +318,9 @@ namespace TrimListUI
         /// </summary>
         private void cbReverse_CheckedChanged(object sender, EventArgs e)
         {
-            bool @checked = this.cbReverse.Checked;
-            if (@checked)
+            if (this.cbReverse.Checked)
             {
-                System.Windows.Forms.CheckBox descBox = this.cbDesc;
-                bool flag;
-                this.cbAsc.Checked = (flag = false);
-                descBox.Checked = flag;
+                this.cbDesc.Checked = (this.cbAsc.Checked = false);
             }
         }
 
