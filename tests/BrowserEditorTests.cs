@@ -99,16 +99,16 @@ namespace tests
             var step = new Cookies { FilePath = "c.txt" };
             Editors.Edit(step, e =>
             {
-                Assert.True(e.Field<Panel>("Panel1").Visible);
+                Assert.True(e.Field<Panel>("pnlFilePath").Visible);
                 Check(e, "rbSetGetCookieFromVariable");
-                Assert.False(e.Field<Panel>("Panel1").Visible);
+                Assert.False(e.Field<Panel>("pnlFilePath").Visible);
                 Assert.True(e.Field<SelectVarName>("selectVarName").Visible);
                 e.Field<SelectVarName>("selectVarName").VarName = "ck";
             });
             Assert.Equal((CookieType.SetGetCookieFromVariable, "ck"), (step.CookieType, step.SaveVarName));
 
             // A step that saves its cookies to a file shows the file path.
-            Editors.Edit(new Cookies { CookieType = CookieType.SetSaveCookieToFile }, e => Assert.True(e.Field<Panel>("Panel1").Visible));
+            Editors.Edit(new Cookies { CookieType = CookieType.SetSaveCookieToFile }, e => Assert.True(e.Field<Panel>("pnlFilePath").Visible));
         }
 
         [Fact]

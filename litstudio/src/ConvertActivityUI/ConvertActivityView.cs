@@ -177,9 +177,9 @@ namespace ConvertActivityUI
             }
             // Only joining and splitting need a separator, so its label and box are hidden for
             // every other kind.
-            bool flag = this.rbListJoin.Checked || this.rbStrSplit.Checked;
-            this.txtJoinStr.Visible = flag;
-            this.labJoinStr.Visible = flag;
+            bool showSeparator = this.rbListJoin.Checked || this.rbStrSplit.Checked;
+            this.txtJoinStr.Visible = showSeparator;
+            this.labJoinStr.Visible = showSeparator;
         }
 
         private void VarNameA_Load(object sender, System.EventArgs e)

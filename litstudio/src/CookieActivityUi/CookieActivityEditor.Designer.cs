@@ -22,7 +22,7 @@ namespace CookieActivityUi
         private litsdk.SelectVarName selectVarName;
         private System.Windows.Forms.Label lblVarName;
         private System.Windows.Forms.Label lblRemarks;
-        private System.Windows.Forms.Panel Panel1;
+        private System.Windows.Forms.Panel pnlFilePath;
         private System.Windows.Forms.RadioButton rbSaveCookieToFile;
         private System.Windows.Forms.RadioButton rbSetGetCookieFromVariable;
         private System.Windows.Forms.LinkLabel llBrowse;
@@ -44,7 +44,7 @@ namespace CookieActivityUi
             this.rbSetGetCookieFromFile = new System.Windows.Forms.RadioButton();
             this.selectVarName = new litsdk.SelectVarName();
             this.lblRemarks = new System.Windows.Forms.Label();
-            this.Panel1 = new System.Windows.Forms.Panel();
+            this.pnlFilePath = new System.Windows.Forms.Panel();
             this.insertVarName = new litsdk.InsertVarName();
             this.llInsertText = new System.Windows.Forms.LinkLabel();
             this.rbSaveCookieToFile = new System.Windows.Forms.RadioButton();
@@ -56,7 +56,7 @@ namespace CookieActivityUi
             this.scActivityUI.Panel1.SuspendLayout();
             this.scActivityUI.Panel2.SuspendLayout();
             this.scActivityUI.SuspendLayout();
-            this.Panel1.SuspendLayout();
+            this.pnlFilePath.SuspendLayout();
             this.SuspendLayout();
             // 
             // scActivityUI.Panel1
@@ -65,7 +65,7 @@ namespace CookieActivityUi
             this.scActivityUI.Panel1.Controls.Add(this.rbLoadCookieFromVariable);
             this.scActivityUI.Panel1.Controls.Add(this.rbSetGetCookieFromVariable);
             this.scActivityUI.Panel1.Controls.Add(this.rbSaveCookieToFile);
-            this.scActivityUI.Panel1.Controls.Add(this.Panel1);
+            this.scActivityUI.Panel1.Controls.Add(this.pnlFilePath);
             this.scActivityUI.Panel1.Controls.Add(this.lblRemarks);
             this.scActivityUI.Panel1.Controls.Add(this.selectVarName);
             this.scActivityUI.Panel1.Controls.Add(this.rbAddCookieFromVariable);
@@ -174,17 +174,17 @@ namespace CookieActivityUi
             this.lblRemarks.Text = "Remarks: When you set Save cookie to variable action, the cookies will be save t" +
     "o variable as string.";
             // 
-            // Panel1
+            // pnlFilePath
             // 
-            this.Panel1.Controls.Add(this.llBrowse);
-            this.Panel1.Controls.Add(this.tbFilePath);
-            this.Panel1.Controls.Add(this.lblFileName);
-            this.Panel1.Controls.Add(this.llInsertText);
-            this.Panel1.Controls.Add(this.insertVarName);
-            this.Panel1.Location = new System.Drawing.Point(17, 127);
-            this.Panel1.Name = "Panel1";
-            this.Panel1.Size = new System.Drawing.Size(554, 28);
-            this.Panel1.TabIndex = 8;
+            this.pnlFilePath.Controls.Add(this.llBrowse);
+            this.pnlFilePath.Controls.Add(this.tbFilePath);
+            this.pnlFilePath.Controls.Add(this.lblFileName);
+            this.pnlFilePath.Controls.Add(this.llInsertText);
+            this.pnlFilePath.Controls.Add(this.insertVarName);
+            this.pnlFilePath.Location = new System.Drawing.Point(17, 127);
+            this.pnlFilePath.Name = "Panel1";
+            this.pnlFilePath.Size = new System.Drawing.Size(554, 28);
+            this.pnlFilePath.TabIndex = 8;
             // 
             // insertVarName
             // 
@@ -275,8 +275,8 @@ namespace CookieActivityUi
             this.scActivityUI.Panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scActivityUI)).EndInit();
             this.scActivityUI.ResumeLayout(false);
-            this.Panel1.ResumeLayout(false);
-            this.Panel1.PerformLayout();
+            this.pnlFilePath.ResumeLayout(false);
+            this.pnlFilePath.PerformLayout();
             this.ResumeLayout(false);
 
         }

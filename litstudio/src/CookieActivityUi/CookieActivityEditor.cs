@@ -114,7 +114,7 @@ namespace CookieActivityUi
         {
             if (rbAddCookieToFile.Checked || rbSetGetCookieFromFile.Checked || rbSaveCookieToFile.Checked || rbLoadCookieFromFile.Checked)
             {
-                Panel1.Visible = true;
+                pnlFilePath.Visible = true;
 
                 this.selectVarName.Visible = lblVarName.Visible = false;
 
@@ -123,7 +123,7 @@ namespace CookieActivityUi
 
             if (rbSaveCookieToVariable.Checked || rbSetGetCookieFromVariable.Checked || rbAddCookieFromVariable.Checked || rbLoadCookieFromVariable.Checked)
             {
-                Panel1.Visible = false;
+                pnlFilePath.Visible = false;
 
                 lblVarName.Visible = this.selectVarName.Visible = true;
 
@@ -132,7 +132,7 @@ namespace CookieActivityUi
 
             // Any choice not listed above, or no choice at all, hides both the file path panel and
             // the variable picker.
-            this.Panel1.Visible = this.lblVarName.Visible = this.selectVarName.Visible = false;
+            this.pnlFilePath.Visible = this.lblVarName.Visible = this.selectVarName.Visible = false;
 
         }
 

@@ -39,14 +39,14 @@ namespace ResourceActivityEditor
                 activity.HtmlVarName = svnHtmlVar.VarName;
                 // Trim removes leading and trailing blank lines, so only inner blank lines can
                 // produce empty entries.
-                var ctxt = tbContains.Text.Trim();
-                var notCtxt = tbNotContains.Text.Trim();
-                if (!string.IsNullOrEmpty(ctxt))
+                var containsText = tbContains.Text.Trim();
+                var notContainsText = tbNotContains.Text.Trim();
+                if (!string.IsNullOrEmpty(containsText))
                 {
                     // Drops "\r" before splitting on "\n", so Windows line breaks from the TextBox
                     // give clean entries; a blank line in the middle still yields an empty string
                     // entry.
-                    activity.Contains = ctxt.Replace("\r", "").Split('\n').ToList();
+                    activity.Contains = containsText.Replace("\r", "").Split('\n').ToList();
                 }
                 else
                 {
@@ -63,9 +63,9 @@ namespace ResourceActivityEditor
                     activity.SourceTypes.Add(SourceType.Clipboard);
                 if (cbCapture.Checked)
                     activity.SourceTypes.Add(SourceType.Capture);
-                if (!string.IsNullOrEmpty(notCtxt))
+                if (!string.IsNullOrEmpty(notContainsText))
                 {
-                    activity.NotContains = notCtxt.Replace("\r", "").Split('\n').ToList();
+                    activity.NotContains = notContainsText.Replace("\r", "").Split('\n').ToList();
                 }
                 else
                 {

@@ -11,10 +11,10 @@ namespace SnifferActivityUI
         private litsdk.SelectVarName svName;
         private CheckBox cbUseRegex;
         private TextBox tbUrls;
-        private Label label1;
-        private Label label2;
+        private Label lblUrls;
+        private Label lblDataVar;
         private Label lbHint;
-        private Label label3;
+        private Label lblEncoding;
         private ComboBox cbEncodings;
         private CheckBox cbDataIsFile;
         private litsdk.InsertVarName ivUrls;
@@ -67,7 +67,7 @@ namespace SnifferActivityUI
             // When captured data is kept as a file no text decoding applies, so the encoding
             // picker and its label are hidden.
             cbEncodings.Visible = !cbDataIsFile.Checked;
-            label3.Visible = !cbDataIsFile.Checked;
+            lblEncoding.Visible = !cbDataIsFile.Checked;
         }
 
         protected override void Dispose(bool disposing)
@@ -86,14 +86,14 @@ namespace SnifferActivityUI
 
         private void InitializeComponent()
         {
-            this.label1 = new Label();
+            this.lblUrls = new Label();
             this.tbUrls = new TextBox();
             this.cbUseRegex = new CheckBox();
-            this.label2 = new Label();
+            this.lblDataVar = new Label();
             this.svName = new litsdk.SelectVarName();
             this.lbHint = new Label();
             this.cbDataIsFile = new CheckBox();
-            this.label3 = new Label();
+            this.lblEncoding = new Label();
             this.cbEncodings = new ComboBox();
             this.ivUrls = new litsdk.InsertVarName();
             ((System.ComponentModel.ISupportInitialize)this.scActivityUI).BeginInit();
@@ -105,24 +105,24 @@ namespace SnifferActivityUI
             // scActivityUI.Panel1
             // 
             this.scActivityUI.Panel1.Controls.Add(this.ivUrls);
-            this.scActivityUI.Panel1.Controls.Add(this.label3);
+            this.scActivityUI.Panel1.Controls.Add(this.lblEncoding);
             this.scActivityUI.Panel1.Controls.Add(this.cbDataIsFile);
             this.scActivityUI.Panel1.Controls.Add(this.cbEncodings);
             this.scActivityUI.Panel1.Controls.Add(this.svName);
             this.scActivityUI.Panel1.Controls.Add(this.cbUseRegex);
             this.scActivityUI.Panel1.Controls.Add(this.tbUrls);
-            this.scActivityUI.Panel1.Controls.Add(this.label1);
+            this.scActivityUI.Panel1.Controls.Add(this.lblUrls);
             this.scActivityUI.Panel1.Controls.Add(this.lbHint);
-            this.scActivityUI.Panel1.Controls.Add(this.label2);
+            this.scActivityUI.Panel1.Controls.Add(this.lblDataVar);
             // 
-            // label1
+            // lblUrls
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(18, 17);
-            this.label1.Name = GetLocalizedText(30064);
-            this.label1.Size = new Size(53, 24);
-            this.label1.TabIndex = 0;
-            this.label1.Text = GetLocalizedText(30080);
+            this.lblUrls.AutoSize = true;
+            this.lblUrls.Location = new Point(18, 17);
+            this.lblUrls.Name = GetLocalizedText(30064);
+            this.lblUrls.Size = new Size(53, 24);
+            this.lblUrls.TabIndex = 0;
+            this.lblUrls.Text = GetLocalizedText(30080);
             // 
             // tbUrls
             // 
@@ -142,14 +142,14 @@ namespace SnifferActivityUI
             this.cbUseRegex.Text = GetLocalizedText(30148);
             this.cbUseRegex.UseVisualStyleBackColor = true;
             // 
-            // label2
+            // lblDataVar
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(18, 125);
-            this.label2.Name = GetLocalizedText(30160);
-            this.label2.Size = new Size(53, 12);
-            this.label2.TabIndex = 0;
-            this.label2.Text = GetLocalizedText(6892);
+            this.lblDataVar.AutoSize = true;
+            this.lblDataVar.Location = new Point(18, 125);
+            this.lblDataVar.Name = GetLocalizedText(30160);
+            this.lblDataVar.Size = new Size(53, 12);
+            this.lblDataVar.TabIndex = 0;
+            this.lblDataVar.Text = GetLocalizedText(6892);
             // 
             // svName
             // 
@@ -179,14 +179,14 @@ namespace SnifferActivityUI
             this.cbDataIsFile.UseVisualStyleBackColor = true;
             this.cbDataIsFile.CheckedChanged += new EventHandler(this.cbDataIsFile_CheckedChanged);
             // 
-            // label3
+            // lblEncoding
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(18, 163);
-            this.label3.Name = GetLocalizedText(30432);
-            this.label3.Size = new Size(53, 12);
-            this.label3.TabIndex = 6;
-            this.label3.Text = GetLocalizedText(19680);
+            this.lblEncoding.AutoSize = true;
+            this.lblEncoding.Location = new Point(18, 163);
+            this.lblEncoding.Name = GetLocalizedText(30432);
+            this.lblEncoding.Size = new Size(53, 12);
+            this.lblEncoding.TabIndex = 6;
+            this.lblEncoding.Text = GetLocalizedText(19680);
             // 
             // cbEncodings
             // 
