@@ -43,7 +43,7 @@ namespace tests
         internal static List<string> JobLog()
         {
             var lines = new List<string>();
-            JobManager.jGy6FwJAJI().Log = (id, text) => { lock (lines) lines.Add(id + " " + text); };
+            JobManager.GetInstance().Log = (id, text) => { lock (lines) lines.Add(id + " " + text); };
             return lines;
         }
 

@@ -40,7 +40,7 @@ namespace Jobs
         /// </summary>
         public Action<int, string> Log;
 
-        public static JobManager jGy6FwJAJI()
+        public static JobManager GetInstance()
         {
             return instance;
         }
@@ -82,15 +82,15 @@ namespace Jobs
             File.WriteAllText(JobFile, JsonConvert.SerializeObject(JobList.Values, Formatting.Indented), Encoding.UTF8);
         }
 
-        public void AFACY22aRR(int jobId, List<string> logs)
+        public void WriteLogs(int jobId, List<string> logs)
         {
             foreach (string log in logs)
             {
-                this.K5FCX6Egoc(jobId, log);
+                this.WriteLog(jobId, log);
             }
         }
 
-        public void K5FCX6Egoc(int jobId, string text)
+        public void WriteLog(int jobId, string text)
         {
             this.Log?.Invoke(jobId, text);
         }

@@ -127,7 +127,7 @@ namespace SocketHost
 				{
 					text = StringTable.KW522t4fIA(12156) + JsonConvert.SerializeObject(BotSession.A16IlyOVx);
 				}
-				JobManager.jGy6FwJAJI().AFACY22aRR(0, new List<string>()
+				JobManager.GetInstance().WriteLogs(0, new List<string>()
 				{
 					text
 				});
@@ -168,12 +168,12 @@ namespace SocketHost
 			{
 				if (context.Message.Logs.Count > 0)
 				{
-					JobManager.jGy6FwJAJI().AFACY22aRR(session.JobId,
+					JobManager.GetInstance().WriteLogs(session.JobId,
 						context.Message.Logs);
 				}
 				else
 				{
-					JobManager.jGy6FwJAJI().K5FCX6Egoc(session.JobId, context.Message.Data);
+					JobManager.GetInstance().WriteLog(session.JobId, context.Message.Data);
 				}
 			}
 			else if (context.Message.BotMsgType == BotMsgType.ChangeVariables)

@@ -52,7 +52,7 @@ namespace litrunner
         {
             this.InitializeComponent();
             JobManager.Load();
-            JobManager.jGy6FwJAJI().Log = this.WriteLog;
+            JobManager.GetInstance().Log = this.WriteLog;
             this.ShowJobs();
             try
             {
