@@ -66,7 +66,7 @@ namespace tests
             List<string> log = JobLog();
             var session = new BotSession(41, "{\"Nodes\":[]}", false, "");
             var other = new BotSession(42, "", false, "");
-            BotSession.A16IlyOVx.AddRange(new[] { session, other });
+            BotSession.All.AddRange(new[] { session, other });
             var replies = new BlockingCollection<BotMsg>();
             using (var ws = new WebSocket(hubAddress))
             {
@@ -91,9 +91,9 @@ namespace tests
             Assert.Equal(new[] { "41 one", "41 two", "41 three" }, log.Where(l => l.StartsWith("41 ")));
             Assert.StartsWith("0 12156[", log.Last());
             Assert.Equal("done", session.Variables.Single(v => v.Name == "v").StrValue);
-            Assert.Contains(session, BotSession.A16IlyOVx);
-            Assert.DoesNotContain(other, BotSession.A16IlyOVx);
-            BotSession.A16IlyOVx.Remove(session);
+            Assert.Contains(session, BotSession.All);
+            Assert.DoesNotContain(other, BotSession.All);
+            BotSession.All.Remove(session);
         }
 
         [Fact]
@@ -103,12 +103,12 @@ namespace tests
             List<string> log = JobLog();
             Project project = SqlProject("select 'hello {$who}'", new Variable { Name = "greeting" }, new Variable { Name = "who", InitStrValue = "world" });
             var session = new BotSession(44, project.ToJson(), false, "");
-            BotSession.A16IlyOVx.Add(session);
+            BotSession.All.Add(session);
             session.Start();
             Ui.WaitUntil(() => session.End, 30000);
             Assert.Equal("hello world", session.Variables.Single(v => v.Name == "greeting").StrValue);
             Assert.Contains("44 ▶ Sqlite", log);
-            Assert.DoesNotContain(session, BotSession.A16IlyOVx);
+            Assert.DoesNotContain(session, BotSession.All);
         }
 
         [Fact]
@@ -160,12 +160,12 @@ namespace tests
             // The bot reaches the hub that the window started on the HubAddress setting and runs its step.
             Ui.WaitUntil(() => Ui.Get<TextBox>(main, "logTextBox").Text.Contains("▶ Sqlite"), 30000);
             Assert.Equal("127.0.0.1", BotSocketBehavior.Server.Address.ToString());
-            BotSession session = BotSession.A16IlyOVx.Single(s => s.JobId == job.JobId);
+            BotSession session = BotSession.All.Single(s => s.JobId == job.JobId);
             Assert.Equal("praused", press("pauseButton"));
             Assert.Equal("doing", press("startButton"));
             Assert.Equal("donothing", press("stopButton"));
             Ui.WaitUntil(() => session.End);
-            Assert.DoesNotContain(session, BotSession.A16IlyOVx);
+            Assert.DoesNotContain(session, BotSession.All);
             string[] lines = Ui.Run(() => Ui.Get<TextBox>(main, "logTextBox").Lines);
             // The job's messages and its bot's log line.
             Assert.Equal(new[] { "11398", "▶ Sqlite", "11364", "11382", "11548" }, lines.Where(l => l.Contains(" [1] ")).Select(l => l.Substring(13)));
@@ -181,13 +181,13 @@ namespace tests
             Func<int> runs = () => log.Lines.Count(l => l.EndsWith("▶ Sqlite"));
             Assert.Equal("doing", press("startButton"));
             int jobId = job.JobId;
-            Ui.WaitUntil(() => BotSession.A16IlyOVx.Any(s => s.JobId == jobId));
+            Ui.WaitUntil(() => BotSession.All.Any(s => s.JobId == jobId));
             Assert.Equal("praused", press("pauseButton"));
             // The first run ends and its session leaves the list; no other starts while paused.
-            Ui.WaitUntil(() => runs() == 1 && !BotSession.A16IlyOVx.Any(s => s.JobId == jobId));
+            Ui.WaitUntil(() => runs() == 1 && !BotSession.All.Any(s => s.JobId == jobId));
             System.Threading.Thread.Sleep(1500);
             Assert.Equal(1, Ui.Run(runs));
-            Assert.DoesNotContain(BotSession.A16IlyOVx, s => s.JobId == jobId);
+            Assert.DoesNotContain(BotSession.All, s => s.JobId == jobId);
             Assert.Equal("doing", press("startButton"));
             Ui.WaitUntil(() => log.Text.Contains("11528"));
             Assert.Equal(3, Ui.Run(runs));

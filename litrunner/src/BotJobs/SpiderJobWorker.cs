@@ -130,16 +130,16 @@ namespace BotJobs
             List<BotSession> list;
             // The session list is shared with other jobs, the API and the bots' exit handlers, so
             // every reader and writer takes its lock.
-            lock (BotSession.A16IlyOVx)
+            lock (BotSession.All)
             {
-                list = BotSession.A16IlyOVx.FindAll(f => f.JobId == this.job.JobId);
+                list = BotSession.All.FindAll(f => f.JobId == this.job.JobId);
             }
             foreach (BotSession session in list.ToArray())
             {
                 BotSocketBehavior.SendBotPing(session);
-                lock (BotSession.A16IlyOVx)
+                lock (BotSession.All)
                 {
-                    BotSession.A16IlyOVx.Remove(session);
+                    BotSession.All.Remove(session);
                 }
             }
             BotRunner runner = new BotRunner(this.project);
@@ -196,18 +196,18 @@ namespace BotJobs
                     }
                     List<BotSession> list;
                     BotSession session = new BotSession(this.job.JobId, str, this.jobData.FixedCache, this.jobData.CefUserAgent);
-                    lock (BotSession.A16IlyOVx)
+                    lock (BotSession.All)
                     {
-                        BotSession.A16IlyOVx.Add(session);
+                        BotSession.All.Add(session);
                     }
                     session.Start();
                     while (true)
                     {
                         // Active means the session belongs to this job and neither qnqlJF8Ee nor
                         // End is set.
-                        lock (BotSession.A16IlyOVx)
+                        lock (BotSession.All)
                         {
-                            list = BotSession.A16IlyOVx.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                            list = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
                         }
                         // With RunMax 3, the loop waits after the third launch until one of them
                         // ends. The Count > 0 check means a RunMax of zero still lets a launch
@@ -225,9 +225,9 @@ namespace BotJobs
                 while (true)
                 {
                     List<BotSession> list2;
-                    lock (BotSession.A16IlyOVx)
+                    lock (BotSession.All)
                     {
-                        list2 = BotSession.A16IlyOVx.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                        list2 = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
                     }
                     if (list2.Count > 0)
                     {
@@ -261,19 +261,19 @@ namespace BotJobs
             {
                 // FindAll throws on a null entry because the lambda reads f.JobId. The retry
                 // removes one null entry and tries again.
-                lock (BotSession.A16IlyOVx)
+                lock (BotSession.All)
                 {
-                    list = BotSession.A16IlyOVx.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                    list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
                 }
             }
             catch
             {
                 try
                 {
-                    lock (BotSession.A16IlyOVx)
+                    lock (BotSession.All)
                     {
-                        BotSession.A16IlyOVx.Remove(null);
-                        list = BotSession.A16IlyOVx.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                        BotSession.All.Remove(null);
+                        list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
                     }
                 }
                 catch
@@ -295,9 +295,9 @@ namespace BotJobs
                     // Each session gets a 300 ms pause between the ping and the close.
                     Thread.Sleep(300);
                     session.Close();
-                    lock (BotSession.A16IlyOVx)
+                    lock (BotSession.All)
                     {
-                        BotSession.A16IlyOVx.Remove(session);
+                        BotSession.All.Remove(session);
                     }
                 }
             }

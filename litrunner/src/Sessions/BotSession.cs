@@ -48,12 +48,7 @@ namespace Sessions
         /// <summary>
         /// The sessions of every job and of the HTTP API.
         /// </summary>
-        public static List<BotSession> A16IlyOVx = new List<BotSession>();
-
-        public static List<BotSession> Sbfs
-        {
-            get { return A16IlyOVx; }
-        }
+        public static List<BotSession> All = new List<BotSession>();
 
         private Process process;
 
@@ -114,9 +109,9 @@ namespace Sessions
             this.process.EnableRaisingEvents = true;
             this.process.Exited += (s, e) =>
             {
-                lock (A16IlyOVx)
+                lock (All)
                 {
-                    A16IlyOVx.Remove(this);
+                    All.Remove(this);
                 }
                 this.End = true;
             };

@@ -110,9 +110,9 @@ namespace SocketHost
 			};
 			BotSession session;
 			string text = null;
-			lock (BotSession.A16IlyOVx)
+			lock (BotSession.All)
 			{
-				session = BotSession.A16IlyOVx.Find(context.MatchesBotId);
+				session = BotSession.All.Find(context.MatchesBotId);
 			}
 			if (session == null)
 			{
@@ -123,9 +123,9 @@ namespace SocketHost
 					return;
 				}
 
-				lock (BotSession.A16IlyOVx)
+				lock (BotSession.All)
 				{
-					text = StringTable.KW522t4fIA(12156) + JsonConvert.SerializeObject(BotSession.A16IlyOVx);
+					text = StringTable.KW522t4fIA(12156) + JsonConvert.SerializeObject(BotSession.All);
 				}
 				JobManager.GetInstance().WriteLogs(0, new List<string>()
 				{
@@ -137,18 +137,18 @@ namespace SocketHost
 					return;
 				}
 
-				lock (BotSession.A16IlyOVx)
+				lock (BotSession.All)
 				{
-					session = BotSession.A16IlyOVx.Find(context.MatchesData);
+					session = BotSession.All.Find(context.MatchesData);
 				}
 				if (session == null)
 				{
 					return;
 				}
 
-				lock (BotSession.A16IlyOVx)
+				lock (BotSession.All)
 				{
-					BotSession.A16IlyOVx.Remove(session);
+					BotSession.All.Remove(session);
 				}
 				return;
 			}

@@ -105,9 +105,9 @@ namespace litrunner {
 			//执行工程
 			BotSession b = new BotSession(jobIndex, prj.ToJson(), job.FixedCache,job.CefUserAgent);
 			b.DoingFromApi = true;
-			lock (BotSession.Sbfs)
+			lock (BotSession.All)
 			{
-				BotSession.Sbfs.Add(b);
+				BotSession.All.Add(b);
 			}
 			b.Start();
 
@@ -119,9 +119,9 @@ namespace litrunner {
 				System.Threading.Thread.Sleep(500);
 			}
 
-			lock (BotSession.Sbfs)
+			lock (BotSession.All)
 			{
-				BotSession.Sbfs.Remove(b);
+				BotSession.All.Remove(b);
 			}
 			//检查是否有返回结果需要收集
 			if ((prj.ReturnVars != null) && (prj.ReturnVars.Count > 0))
