@@ -74,7 +74,7 @@ namespace tests
                 ws.Connect();
                 Action<string, BotMsgType, string, string[]> send = (id, type, data, logs) =>
                     ws.Send(JsonConvert.SerializeObject(new BotMsg { BotId = id, BotMsgType = type, Data = data, Logs = logs.ToList() }));
-                string bot = session.syOkrAMLP();
+                string bot = session.GetBotId();
                 send("unknown", BotMsgType.Info, null, new string[0]);
                 send(bot, BotMsgType.Info, null, new string[0]);
                 Assert.True(replies.TryTake(out BotMsg reply, 10000));
@@ -83,7 +83,7 @@ namespace tests
                 send(bot, BotMsgType.Log, "", new[] { "two", "three" });
                 send(bot, BotMsgType.ChangeVariables, JsonConvert.SerializeObject(new[] { new Variable { Name = "v", StrValue = "done" } }), new string[0]);
                 // Bot id "0" asks for the session list and drops the session named in Data.
-                send(StringTable.KW522t4fIA(0), BotMsgType.Log, other.syOkrAMLP(), new string[0]);
+                send(StringTable.KW522t4fIA(0), BotMsgType.Log, other.GetBotId(), new string[0]);
                 // The hub handles one connection's messages in order: this answer comes after all.
                 send(bot, BotMsgType.Info, null, new string[0]);
                 Assert.True(replies.TryTake(out reply, 10000));

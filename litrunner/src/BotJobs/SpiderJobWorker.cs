@@ -203,11 +203,11 @@ namespace BotJobs
                     session.Start();
                     while (true)
                     {
-                        // Active means the session belongs to this job and neither qnqlJF8Ee nor
+                        // Active means the session belongs to this job and neither Closed nor
                         // End is set.
                         lock (BotSession.All)
                         {
-                            list = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                            list = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.Closed && !s.End));
                         }
                         // With RunMax 3, the loop waits after the third launch until one of them
                         // ends. The Count > 0 check means a RunMax of zero still lets a launch
@@ -227,7 +227,7 @@ namespace BotJobs
                     List<BotSession> list2;
                     lock (BotSession.All)
                     {
-                        list2 = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.qnqlJF8Ee && !s.End));
+                        list2 = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.Closed && !s.End));
                     }
                     if (list2.Count > 0)
                     {
@@ -263,7 +263,7 @@ namespace BotJobs
                 // removes one null entry and tries again.
                 lock (BotSession.All)
                 {
-                    list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                    list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.Closed);
                 }
             }
             catch
@@ -273,7 +273,7 @@ namespace BotJobs
                     lock (BotSession.All)
                     {
                         BotSession.All.Remove(null);
-                        list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.qnqlJF8Ee);
+                        list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.Closed);
                     }
                 }
                 catch

@@ -75,24 +75,24 @@ namespace Sessions
         /// <summary>
         /// Closed by the runner.
         /// </summary>
-        public bool qnqlJF8Ee { get; set; }
+        public bool Closed { get; set; }
 
         /// <summary>
         /// The bot process has exited.
         /// </summary>
         public bool End { get; set; }
 
-        public string syOkrAMLP()
+        public string GetBotId()
         {
             return this.BotStart.BotId;
         }
 
-        public BotSocketBehavior yT1RNFiuJ()
+        public BotSocketBehavior GetConnection()
         {
             return this.connection;
         }
 
-        public void YV5cAHoCP(BotSocketBehavior connection)
+        public void SetConnection(BotSocketBehavior connection)
         {
             this.connection = connection;
         }
@@ -105,7 +105,7 @@ namespace Sessions
         {
             string hub = "ws://" + BotSocketBehavior.Address + ":" + BotSocketBehavior.BasePort + BotSocketBehavior.ServicePath;
             this.process = new Process();
-            this.process.StartInfo = new ProcessStartInfo(BotFile, hub + " " + this.syOkrAMLP()) { UseShellExecute = false, CreateNoWindow = true };
+            this.process.StartInfo = new ProcessStartInfo(BotFile, hub + " " + this.GetBotId()) { UseShellExecute = false, CreateNoWindow = true };
             this.process.EnableRaisingEvents = true;
             this.process.Exited += (s, e) =>
             {
@@ -123,7 +123,7 @@ namespace Sessions
         /// </summary>
         public void Close()
         {
-            this.qnqlJF8Ee = true;
+            this.Closed = true;
             try
             {
                 if (this.process != null && !this.process.HasExited)

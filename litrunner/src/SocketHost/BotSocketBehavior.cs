@@ -154,9 +154,9 @@ namespace SocketHost
 			}
 
 			// Binds the session to the connection that sent this message, so later sends reach it.
-			if (session.yT1RNFiuJ() == null || !session.yT1RNFiuJ().Equals(this))
+			if (session.GetConnection() == null || !session.GetConnection().Equals(this))
 			{
-				session.YV5cAHoCP(this);
+				session.SetConnection(this);
 			}
 
 			if (context.Message.BotMsgType == BotMsgType.Info)
@@ -192,17 +192,17 @@ namespace SocketHost
 		{
 			var msg = new BotMsg
 			{
-				BotId = session.syOkrAMLP(),
+				BotId = session.GetBotId(),
 				BotMsgType = BotMsgType.Close
 			};
-			if (session.yT1RNFiuJ() == null)
+			if (session.GetConnection() == null)
 			{
 				return;
 			}
 
-			if (session.yT1RNFiuJ().State == WebSocketState.Open)
+			if (session.GetConnection().State == WebSocketState.Open)
 			{
-				session.yT1RNFiuJ().Send(JsonConvert.SerializeObject(msg));
+				session.GetConnection().Send(JsonConvert.SerializeObject(msg));
 			}
 		}
 
@@ -213,18 +213,18 @@ namespace SocketHost
 		{
 			var msg = new BotMsg
 			{
-				BotId = session.syOkrAMLP(),
+				BotId = session.GetBotId(),
 				BotMsgType = BotMsgType.WorkerStatus
 			};
 			
-			if (session.yT1RNFiuJ() == null)
+			if (session.GetConnection() == null)
 			{
 				return;
 			}
 
-			if (session.yT1RNFiuJ().State == WebSocketState.Open)
+			if (session.GetConnection().State == WebSocketState.Open)
 			{
-				session.yT1RNFiuJ().Send(JsonConvert.SerializeObject(msg));
+				session.GetConnection().Send(JsonConvert.SerializeObject(msg));
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace SocketHost
 
 			internal bool MatchesData(BotSession session)
 			{
-				return session.syOkrAMLP() == this.Message.Data;
+				return session.GetBotId() == this.Message.Data;
 			}
 		}
 
