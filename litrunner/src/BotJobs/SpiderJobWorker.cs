@@ -136,7 +136,7 @@ namespace BotJobs
             }
             foreach (BotSession session in list.ToArray())
             {
-                BotSocketBehavior.SendBotPing(session);
+                BotSocketBehavior.SendBotClose(session);
                 lock (BotSession.All)
                 {
                     BotSession.All.Remove(session);
@@ -291,7 +291,7 @@ namespace BotJobs
                         break;
                     }
                     session = enumerator.Current;
-                    BotSocketBehavior.SendBotPing(session);
+                    BotSocketBehavior.SendBotClose(session);
                     // Each session gets a 300 ms pause between the ping and the close.
                     Thread.Sleep(300);
                     session.Close();

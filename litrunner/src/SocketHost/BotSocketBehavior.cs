@@ -188,7 +188,7 @@ namespace SocketHost
 
 
 
-		public static void SendBotPing(BotSession session)
+		public static void SendBotClose(BotSession session)
 		{
 			var msg = new BotMsg
 			{
