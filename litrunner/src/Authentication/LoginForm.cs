@@ -7,7 +7,6 @@ using System.Drawing;
 using Registration;
 using LoginClient;
 using Strings;
-using ief01Ep954c8EAICtl;
 using litrunner;
 using litwos;
 

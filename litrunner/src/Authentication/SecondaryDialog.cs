@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace ief01Ep954c8EAICtl
+namespace Authentication
 {
     /// <summary>
     /// Stand-in for the dialog shown after a sign-in that returns no user id: what it showed is
