@@ -67,12 +67,12 @@ namespace BotJobs
         public JobStatus GetJobStatus() => 
             this.status;
 
-        public SpiderJobWorker(IJob f)
+        public SpiderJobWorker(IJob job)
         {
-            this.job = f;
+            this.job = job;
             // The job settings are parsed once here and reused by every session this worker
             // launches.
-            this.jobData = JsonConvert.DeserializeObject<Job>(f.JsonData);
+            this.jobData = JsonConvert.DeserializeObject<Job>(job.JsonData);
         }
 
         public void PauseJob()
@@ -91,10 +91,10 @@ namespace BotJobs
         /// Keeps the stored status and the host's view in step, so GetJobStatus matches the last
         /// reported change.
         /// </summary>
-        private void SetStatus(JobStatus f)
+        private void SetStatus(JobStatus status)
         {
-            this.status = f;
-            this.jobStatusChange(this.job.JobId, f);
+            this.status = status;
+            this.jobStatusChange(this.job.JobId, status);
         }
 
         public void StartJob()
@@ -132,7 +132,7 @@ namespace BotJobs
             // every reader and writer takes its lock.
             lock (BotSession.All)
             {
-                list = BotSession.All.FindAll(f => f.JobId == this.job.JobId);
+                list = BotSession.All.FindAll(s => s.JobId == this.job.JobId);
             }
             foreach (BotSession session in list.ToArray())
             {
@@ -150,25 +150,25 @@ namespace BotJobs
             {
                 if (this.project.StartVars.Count > 0)
                 {
-                    foreach (string str2 in this.project.StartVars)
+                    foreach (string name in this.project.StartVars)
                     {
                         // A start variable that the project no longer has, or that the job holds
                         // no value for, keeps the project's own value.
-                        Variable variable = this.project.Variables.Find(v => v.Name == str2);
-                        if (variable == null || !this.jobData.StartVars.ContainsKey(str2))
+                        Variable variable = this.project.Variables.Find(v => v.Name == name);
+                        if (variable == null || !this.jobData.StartVars.ContainsKey(name))
                         {
                             continue;
                         }
                         switch (variable.VariableType)
                         {
                             case VariableType.String:
-                                variable.InitStrValue = this.jobData.StartVars[str2];
+                                variable.InitStrValue = this.jobData.StartVars[name];
                                 break;
 
                             default:
                                 // Non-string variables take the value through Convert.ToInt32, so
                                 // a non-numeric value throws FormatException.
-                                variable.InitIntValue = Convert.ToInt32(this.jobData.StartVars[str2]);
+                                variable.InitIntValue = Convert.ToInt32(this.jobData.StartVars[name]);
                                 break;
                         }
                     }
@@ -180,9 +180,9 @@ namespace BotJobs
             this.workerThread.Start(this.project.ToJson());
         }
 
-        private void RunJobThread(object f)
+        private void RunJobThread(object projectJson)
         {
-            string str = f.ToString();
+            string json = projectJson.ToString();
             // StopJob aborts this thread, and the empty catch swallows that abort.
             try
             {
@@ -194,8 +194,8 @@ namespace BotJobs
                     {
                         Thread.Sleep(300);
                     }
-                    List<BotSession> list;
-                    BotSession session = new BotSession(this.job.JobId, str, this.jobData.FixedCache, this.jobData.CefUserAgent);
+                    List<BotSession> active;
+                    BotSession session = new BotSession(this.job.JobId, json, this.jobData.FixedCache, this.jobData.CefUserAgent);
                     lock (BotSession.All)
                     {
                         BotSession.All.Add(session);
@@ -207,12 +207,12 @@ namespace BotJobs
                         // End is set.
                         lock (BotSession.All)
                         {
-                            list = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.Closed && !s.End));
+                            active = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.Closed && !s.End));
                         }
                         // With RunMax 3, the loop waits after the third launch until one of them
                         // ends. The Count > 0 check means a RunMax of zero still lets a launch
                         // through when nothing is running.
-                        if ((list.Count >= this.jobData.RunMax) && (list.Count > 0))
+                        if ((active.Count >= this.jobData.RunMax) && (active.Count > 0))
                         {
                             Thread.Sleep(300);
                             continue;
@@ -224,12 +224,12 @@ namespace BotJobs
                 // reporting.
                 while (true)
                 {
-                    List<BotSession> list2;
+                    List<BotSession> active;
                     lock (BotSession.All)
                     {
-                        list2 = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.Closed && !s.End));
+                        active = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && (!s.Closed && !s.End));
                     }
-                    if (list2.Count > 0)
+                    if (active.Count > 0)
                     {
                         Thread.Sleep(300);
                         continue;
@@ -259,11 +259,11 @@ namespace BotJobs
             List<BotSession> list = new List<BotSession>();
             try
             {
-                // FindAll throws on a null entry because the lambda reads f.JobId. The retry
+                // FindAll throws on a null entry because the lambda reads s.JobId. The retry
                 // removes one null entry and tries again.
                 lock (BotSession.All)
                 {
-                    list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.Closed);
+                    list = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && !s.Closed);
                 }
             }
             catch
@@ -273,7 +273,7 @@ namespace BotJobs
                     lock (BotSession.All)
                     {
                         BotSession.All.Remove(null);
-                        list = BotSession.All.FindAll(f => (f.JobId == this.job.JobId) && !f.Closed);
+                        list = BotSession.All.FindAll(s => (s.JobId == this.job.JobId) && !s.Closed);
                     }
                 }
                 catch
