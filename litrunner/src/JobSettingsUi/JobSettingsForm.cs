@@ -145,14 +145,14 @@ namespace JobSettingsUi
         private void JobSettingsForm_Load(object sender, EventArgs e)
         {
             string[] files;
-            string str = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "projects");
-            if (Directory.Exists(str))
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "projects");
+            if (Directory.Exists(folder))
             {
-                files = Directory.GetFiles(str, "*.prj");
+                files = Directory.GetFiles(folder, "*.prj");
                 for (int i = 0; i < files.Length; i++)
                 {
-                    string str1 = Path.GetFileNameWithoutExtension(files[i]);
-                    this.comboProject.Items.Add(str1);
+                    string name = Path.GetFileNameWithoutExtension(files[i]);
+                    this.comboProject.Items.Add(name);
                 }
             }
             if (!string.IsNullOrEmpty(this.job.Project))
@@ -210,8 +210,8 @@ namespace JobSettingsUi
             {
                 return;
             }
-            string str = File.ReadAllText(path, Encoding.UTF8);
-            this.project = Project.GetProject(str);
+            string json = File.ReadAllText(path, Encoding.UTF8);
+            this.project = Project.GetProject(json);
             if (this.project == null || this.project.StartVars == null || this.project.StartVars.Count <= 0)
             {
                 return;
