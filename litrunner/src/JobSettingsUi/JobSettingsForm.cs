@@ -170,13 +170,13 @@ namespace JobSettingsUi
                 this.comboProject.SelectedIndex = 0;
             }
             this.textBoxPage.Text = this.jobInfo.JobName;
-            this.numericTaskCount.Value = (decimal)this.job.RunMax;
+            this.numericTaskCount.Value = this.job.RunMax;
             // Same guard as RunMax: numericRunTimes has range 1 to 1000.
             if (this.job.RunTimes == 0)
             {
                 this.job.RunTimes = 1;
             }
-            this.numericRunTimes.Value = (decimal)this.job.RunTimes;
+            this.numericRunTimes.Value = this.job.RunTimes;
             this.checkBoxCache.Checked = this.job.FixedCache;
         }
 

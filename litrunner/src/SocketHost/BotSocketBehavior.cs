@@ -161,7 +161,7 @@ namespace SocketHost
 
 			if (context.Message.BotMsgType == BotMsgType.Info)
 			{
-				context.Message.Data = ((Boter) session).Project;
+				context.Message.Data = session.Project;
 				Send(JsonConvert.SerializeObject(context.Message));
 			}
 			else if (context.Message.BotMsgType == BotMsgType.Log)

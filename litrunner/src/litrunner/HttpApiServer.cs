@@ -257,7 +257,7 @@ namespace litrunner {
 				//需要支持 x-www-form-urlencoded 和 json 两种格式，判断是否是JSON格式
 				if (postdata.StartsWith(lang.nmeE2893c0bsc) && postdata.EndsWith(StringTable.KW522t4fIA(11334)))
 				{
-					var tokenList = (JObject.Parse(postdata) as JToken).Children();
+					var tokenList = JObject.Parse(postdata).Children();
 
 					foreach (var kvToken in tokenList)
 					{
