@@ -127,7 +127,7 @@ namespace tests
 
                 // A user registered from the link is signed in, and the dialog closes and saves it.
                 Ui.Run(() => Ui.Get<CheckBox>(login, "autoLoginCheckBox").Checked = false);
-                var form = Ui.Open<CredentialsForm>(() => Ui.Call(login, "SettingsLink_LinkClicked", null, null));
+                var form = Ui.Open<CredentialsForm>(() => Ui.Call(login, "RegisterLink_LinkClicked", null, null));
                 Ui.Run(() =>
                 {
                     Ui.Get<TextBox>(form, "txt_user_name").Text = "alice";
@@ -160,7 +160,7 @@ namespace tests
         public void RegistrationRefusesShortNameAndUnequalPasswords()
         {
             var login = Ui.Open<LoginForm>(() => new LoginForm(LoginSettings.Load()).ShowDialog());
-            var form = Ui.Open<CredentialsForm>(() => Ui.Call(login, "SettingsLink_LinkClicked", null, null));
+            var form = Ui.Open<CredentialsForm>(() => Ui.Call(login, "RegisterLink_LinkClicked", null, null));
             Func<string, string, string, string> register = (user, password, again) =>
             {
                 Ui.Run(() =>

@@ -27,7 +27,7 @@ namespace Authentication
         
         private TextBox passwordTextBox;
         
-        private LinkLabel settingsLink;
+        private LinkLabel registerLink;
         
         private LinkLabel forgotPasswordLink;
         
@@ -128,7 +128,7 @@ namespace Authentication
             Icon = litrunner.API.RunnerIcon;
         }
         
-        private void SettingsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void RegisterLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             CredentialsForm credentialsForm = new CredentialsForm();
             if (credentialsForm.ShowDialog() != DialogResult.OK)
@@ -171,7 +171,7 @@ namespace Authentication
             this.passwordLabel = new global::System.Windows.Forms.Label();
             this.userNameTextBox = new global::System.Windows.Forms.TextBox();
             this.passwordTextBox = new global::System.Windows.Forms.TextBox();
-            this.settingsLink = new global::System.Windows.Forms.LinkLabel();
+            this.registerLink = new global::System.Windows.Forms.LinkLabel();
             this.forgotPasswordLink = new global::System.Windows.Forms.LinkLabel();
             this.rememberCheckBox = new global::System.Windows.Forms.CheckBox();
             this.autoLoginCheckBox = new global::System.Windows.Forms.CheckBox();
@@ -202,13 +202,13 @@ namespace Authentication
             this.passwordTextBox.Size = new global::System.Drawing.Size(167, 21);
             this.passwordTextBox.TabIndex = 1;
             this.passwordTextBox.PasswordChar = '*';
-            this.settingsLink.AutoSize = true;
-            this.settingsLink.Location = new global::System.Drawing.Point(296, 109);
-            this.settingsLink.Name = StringTable.KW522t4fIA(3474);
-            this.settingsLink.Size = new global::System.Drawing.Size(53, 12);
-            this.settingsLink.TabIndex = 2;
-            this.settingsLink.TabStop = true;
-            this.settingsLink.Text = StringTable.KW522t4fIA(3490);
+            this.registerLink.AutoSize = true;
+            this.registerLink.Location = new global::System.Drawing.Point(296, 109);
+            this.registerLink.Name = StringTable.KW522t4fIA(3474);
+            this.registerLink.Size = new global::System.Drawing.Size(53, 12);
+            this.registerLink.TabIndex = 2;
+            this.registerLink.TabStop = true;
+            this.registerLink.Text = StringTable.KW522t4fIA(3490);
             this.forgotPasswordLink.AutoSize = true;
             this.forgotPasswordLink.Location = new global::System.Drawing.Point(296, 149);
             this.forgotPasswordLink.Name = StringTable.KW522t4fIA(3502);
@@ -269,7 +269,7 @@ namespace Authentication
             base.Controls.Add(this.autoLoginCheckBox);
             base.Controls.Add(this.rememberCheckBox);
             base.Controls.Add(this.forgotPasswordLink);
-            base.Controls.Add(this.settingsLink);
+            base.Controls.Add(this.registerLink);
             base.Controls.Add(this.passwordTextBox);
             base.Controls.Add(this.userNameTextBox);
             base.Controls.Add(this.passwordLabel);
@@ -282,7 +282,7 @@ namespace Authentication
             base.Load += new global::System.EventHandler(this.LoginForm_Load);
             this.downloadLink.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.DownloadLink_LinkClicked);
             this.loginButton.Click += new global::System.EventHandler(this.LoginButton_Click);
-            this.settingsLink.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.SettingsLink_LinkClicked);
+            this.registerLink.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.RegisterLink_LinkClicked);
             this.aboutLink.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.AboutLink_LinkClicked);
             this.forgotPasswordLink.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ForgotPasswordLink_LinkClicked);
             ((global::System.ComponentModel.ISupportInitialize)this.logoPictureBox).EndInit();
