@@ -103,32 +103,32 @@ namespace litrunner {
 			}
 
 			//执行工程
-			BotSession b = new BotSession(jobIndex, prj.ToJson(), job.FixedCache,job.CefUserAgent);
-			b.DoingFromApi = true;
+			BotSession session = new BotSession(jobIndex, prj.ToJson(), job.FixedCache,job.CefUserAgent);
+			session.DoingFromApi = true;
 			lock (BotSession.All)
 			{
-				BotSession.All.Add(b);
+				BotSession.All.Add(session);
 			}
-			b.Start();
+			session.Start();
 
 			SetLog(jobIndex, lang.nmeE2893c0bwe);
 
 			//等待这个Boter工作结束
-			while (!b.End)
+			while (!session.End)
 			{
 				System.Threading.Thread.Sleep(500);
 			}
 
 			lock (BotSession.All)
 			{
-				BotSession.All.Remove(b);
+				BotSession.All.Remove(session);
 			}
 			//检查是否有返回结果需要收集
 			if ((prj.ReturnVars != null) && (prj.ReturnVars.Count > 0))
 			{
 				//需要检查返回变量
 				List<String> ReturnVars = prj.ReturnVars;
-				foreach (Variable v in b.Variables)
+				foreach (Variable v in session.Variables)
 				{
 					//如果有返回变量
 					if (ReturnVars.Contains(v.Name))
