@@ -74,7 +74,7 @@ namespace tests
                 }
                 Assert.True(File.Exists(dll));
                 Assert.True(ActivityLoader.Contains(NowStep));
-                var tree = Ui.Get<TreeView>(ActivityDesigner3.ActivityDesignerForm.Instance, "activityTreeView");
+                var tree = Ui.Get<TreeView>(ActivityToolbox.ActivityDesignerForm.Instance, "activityTreeView");
                 Assert.NotEmpty(Ui.Run(() => tree.Nodes.Find(NowStep, true)));
                 Assert.Equal(NowStep, Ui.Run(() => form.AddNode(NowStep, new Point(200, 100)).Activity.GetType().FullName));
             }

@@ -212,7 +212,7 @@ namespace tests
                 Ui.Call(form, "ThirdSubMenuItem1_Click", null, EventArgs.Empty);
                 Ui.Call(form, "ThirdSubMenu_DropDownOpening", null, EventArgs.Empty);
                 Assert.False(winForm.Checked);
-                ActivityDesigner3.ActivityDesignerForm.Instance.RefreshActivities();
+                ActivityToolbox.ActivityDesignerForm.Instance.RefreshActivities();
                 Ui.Call(form, "ThirdSubMenu_DropDownOpening", null, EventArgs.Empty);
                 Assert.True(winForm.Checked);
             });

@@ -7,7 +7,7 @@ using System.IO.Compression;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
-using ActivityDesigner3;
+using ActivityToolbox;
 using ActivityStoreLoading;
 using litcore;
 using litsdk;

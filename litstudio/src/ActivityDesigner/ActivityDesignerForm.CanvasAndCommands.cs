@@ -124,7 +124,7 @@ namespace ActivityDesigner
 
         private void ActivityDesignerForm_Load(object sender, EventArgs e)
         {
-            leftPanel.Controls.Add(ActivityDesigner3.ActivityDesignerForm.GetDesignerPanel());
+            leftPanel.Controls.Add(ActivityToolbox.ActivityDesignerForm.GetDesignerPanel());
             litsdk.API.WriteLog = WriteLog;
             litsdk.API.GetMainForm = () => this;
             litsdk.API.GetDesignActivityContext = () => project.GetContext();
@@ -537,7 +537,7 @@ namespace ActivityDesigner
         /// The toolbox keeps the platform filters (a store install resets them); the menu shows and
         /// toggles its flags.
         /// </summary>
-        private static ActivityDesigner3.ActivityDesignerForm Toolbox { get { return ActivityDesigner3.ActivityDesignerForm.Instance; } }
+        private static ActivityToolbox.ActivityDesignerForm Toolbox { get { return ActivityToolbox.ActivityDesignerForm.Instance; } }
 
         private void ThirdSubMenu_DropDownOpening(object sender, EventArgs e)
         {

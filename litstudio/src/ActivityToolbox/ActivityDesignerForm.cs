@@ -10,7 +10,7 @@ using litcore.activity;
 using ProductInfo;
 
 
-namespace ActivityDesigner3
+namespace ActivityToolbox
 {
     internal sealed class ActivityDesignerForm : Form
     {
