@@ -55,7 +55,7 @@ namespace ActivityDesigner
 
             // Browser and desktop steps
             { typeof(litcore.iecef.Exist), typeof(ActivityEditor.ExistActivityEditor) },
-            { typeof(litcore.iecef.Commond), typeof(ActivityEditor2.ActivityEditorForm) },
+            { typeof(litcore.iecef.Commond), typeof(ActivityEditor.ActivityEditorForm) },
             { typeof(litcore.activity.FormActivity), typeof(ActivityForms.FormActivityEditor) },
             { typeof(litcore.iecef.FormState), typeof(ActivityShowForms.ActivityShowForm) },
             { typeof(litcore.iecef.ClickDown), typeof(ClickDownUi.ClickDownEditor) },

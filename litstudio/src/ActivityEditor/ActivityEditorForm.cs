@@ -5,7 +5,7 @@ using litcore.iecef;
 using litcore.ictype;
 using litsdk;
 
-namespace ActivityEditor2
+namespace ActivityEditor
 {
     internal class ActivityEditorForm : IActivityView
     {
