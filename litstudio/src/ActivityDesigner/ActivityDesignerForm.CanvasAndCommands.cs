@@ -157,7 +157,7 @@ namespace ActivityDesigner
         #region Canvas
 
         internal static readonly Size NodeSize = new Size(160, 40);
-        private readonly DTMJmZwY775WGgQkjQ.基础线 line = new DTMJmZwY775WGgQkjQ.基础线();
+        private readonly 基础线 line = new 基础线();
         private GraphicsPath[] connectors = new GraphicsPath[0];
         private Point dragOffset;
         private bool moving;

@@ -1,8 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using DrawingResources;
 
-namespace DTMJmZwY775WGgQkjQ
+namespace DrawingResources
 {
     /// <summary>
     /// 基础线
