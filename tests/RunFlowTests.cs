@@ -38,7 +38,7 @@ namespace tests
 
         static void WaitForEnd(ActivityDesignerForm form)
         {
-            Ui.WaitUntil(() => form.bot.State != BotState.Running && Ui.Get<ToolStripButton>(form, "fourthToolButton").Enabled);
+            Ui.WaitUntil(() => form.bot.State != BotState.Running && Ui.Get<ToolStripButton>(form, "runToolButton").Enabled);
         }
 
         [Fact]

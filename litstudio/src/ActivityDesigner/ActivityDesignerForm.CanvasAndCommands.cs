@@ -36,7 +36,7 @@ namespace ActivityDesigner
         private ToolStripSeparator sixthSeparator1, sixthSeparator2;
         private StatusStrip statusStrip;
         private ToolStrip toolStrip;
-        private ToolStripButton firstToolButton, openToolButton, saveToolButton, fourthToolButton, pauseToolButton,
+        private ToolStripButton firstToolButton, openToolButton, saveToolButton, runToolButton, pauseToolButton,
             stopToolButton, variablesToolButton, eighthToolButton, ninthToolButton;
         private ToolStripSeparator toolSeparator1, toolSeparator2;
         private NotifyIcon notifyIcon;
@@ -54,11 +54,11 @@ namespace ActivityDesigner
             public litcore.Node CurrentNode { get; set; }
         }
 
-        private readonly RunState CfmZQWg5uh = new RunState();
+        private readonly RunState runState = new RunState();
         /// <summary>
         /// The thread of a single-step run; null when none runs.
         /// </summary>
-        private Thread ni4ZPLeKwr;
+        private Thread stepThread;
         /// <summary>
         /// The open project and its file (null until saved).
         /// </summary>
@@ -68,11 +68,6 @@ namespace ActivityDesigner
         /// The selected node on the canvas.
         /// </summary>
         internal litcore.Node selectedNode;
-
-        private ToolStripButton tJdZXTJs22 { get { return fourthToolButton; } }
-        private ToolStripButton HpsZdYPMnA { get { return pauseToolButton; } }
-        private ToolStripButton R3WZqsG0OX { get { return stopToolButton; } }
-        private TextBox K2V1V25PhC { get { return outputTextBox; } }
 
         public ActivityDesignerForm()
         {
@@ -96,7 +91,7 @@ namespace ActivityDesigner
             return litstudio.Properties.Resources.打开;
         }
 
-        private object GetFourthToolButtonImage()
+        private object GetRunToolButtonImage()
         {
             return litstudio.Properties.Resources.暂停;
         }
@@ -474,7 +469,7 @@ namespace ActivityDesigner
                 bot.Continue();
                 return;
             }
-            if (bot != null && bot.State == litsdk.BotState.Running || ni4ZPLeKwr != null) return;
+            if (bot != null && bot.State == litsdk.BotState.Running || stepThread != null) return;
             BotRunner runner = new BotRunner(project);
             runner.InitAction();
             Node failed = null;
@@ -507,10 +502,10 @@ namespace ActivityDesigner
         private void StopCommand()
         {
             bot?.Stop();
-            Thread step = ni4ZPLeKwr;
+            Thread step = stepThread;
             if (step != null)
             {
-                CfmZQWg5uh.ctsStop?.Cancel();
+                runState.ctsStop?.Cancel();
                 step.Abort();
             }
         }
@@ -520,17 +515,17 @@ namespace ActivityDesigner
         /// </summary>
         private void RunSelectedStepCommand()
         {
-            if (selectedNode == null || ni4ZPLeKwr != null || bot != null && bot.State != litsdk.BotState.Idle && bot.State != litsdk.BotState.Stopped) return;
+            if (selectedNode == null || stepThread != null || bot != null && bot.State != litsdk.BotState.Idle && bot.State != litsdk.BotState.Stopped) return;
             if (!(selectedNode.Activity is litsdk.ProcessActivity process))
             {
                 WriteLog(selectedNode.Activity.Name + ": this step does not run on its own.");
                 return;
             }
             ActivityRunner runner = new ActivityRunner { Process = process, Owner = this, CurrentNode = selectedNode, ShouldActivate = true };
-            CfmZQWg5uh.CurrentNode = selectedNode;
-            tJdZXTJs22.Enabled = false;
-            ni4ZPLeKwr = new Thread(runner.Run) { IsBackground = true };
-            ni4ZPLeKwr.Start();
+            runState.CurrentNode = selectedNode;
+            runToolButton.Enabled = false;
+            stepThread = new Thread(runner.Run) { IsBackground = true };
+            stepThread.Start();
         }
 
         /// <summary>
@@ -620,7 +615,7 @@ namespace ActivityDesigner
         private void SixthMenuItem3_Click(object sender, EventArgs e) { ActivityStoreCommand(); }
         private void SixthMenuItem4_Click(object sender, EventArgs e) { CaptchaProfilesCommand(); }
         private void SixthMenuItem5_Click(object sender, EventArgs e) { AboutCommand(); }
-        private void FourthToolButton_Click(object sender, EventArgs e) { RunCommand(); }
+        private void RunToolButton_Click(object sender, EventArgs e) { RunCommand(); }
         private void PauseToolButton_Click(object sender, EventArgs e) { PauseCommand(); }
         private void StopToolButton_Click(object sender, EventArgs e) { StopCommand(); }
         private void VariablesToolButton_Click(object sender, EventArgs e) { VariablesCommand(); }

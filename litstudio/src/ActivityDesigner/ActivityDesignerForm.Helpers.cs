@@ -21,15 +21,15 @@ namespace ActivityDesigner
                     ActivityScope scope = new ActivityScope();
                     scope.Runner = this;
                     scope.Context = litsdk.API.GetDesignActivityContext.Invoke();
-                    ((litsdk.Activity)Process).Validate(scope.Context);
+                    Process.Validate(scope.Context);
                     // A new token source is created for each run so a stop request can be told
                     // apart from a real failure in the catch below.
-                    Owner.CfmZQWg5uh.ctsStop = new CancellationTokenSource();
-                    // Steps in groups 20, 21 and 22 run on the main form's thread; every other
-                    // step runs on the calling thread.
-                    if (CurrentNode.Activity.Group == (litsdk.ActivityGroup)20
-                        || CurrentNode.Activity.Group == (litsdk.ActivityGroup)21
-                        || CurrentNode.Activity.Group == (litsdk.ActivityGroup)22)
+                    Owner.runState.ctsStop = new CancellationTokenSource();
+                    // Steps in the three browser groups run on the main form's thread; every
+                    // other step runs on the calling thread.
+                    if (CurrentNode.Activity.Group == litsdk.ActivityGroup.Browser
+                        || CurrentNode.Activity.Group == litsdk.ActivityGroup.BrowserAction
+                        || CurrentNode.Activity.Group == litsdk.ActivityGroup.BrowserAccessibility)
                     {
                         // Control.Invoke blocks until RunProcess finishes, so the finally block
                         // still runs after the step ends, and an exception from the step comes
@@ -45,20 +45,20 @@ namespace ActivityDesigner
                 {
                     // A failure caused by a stop request is not logged. With no token source at
                     // all, the error is still written.
-                    if (Owner.CfmZQWg5uh.ctsStop == null || !Owner.CfmZQWg5uh.ctsStop.IsCancellationRequested)
+                    if (Owner.runState.ctsStop == null || !Owner.runState.ctsStop.IsCancellationRequested)
                     {
                         litsdk.API.WriteLog.Invoke(StringResources.StringTable.iJJv37ax8o(34868) + e.Message);
                     }
                 }
                 finally
                 {
-                    // The cleanup runs only while ni4ZPLeKwr is still set, and clearing it first
+                    // The cleanup runs only while stepThread is still set, and clearing it first
                     // means the cleanup runs at most once per run.
-                    if (Owner.ni4ZPLeKwr != null)
+                    if (Owner.stepThread != null)
                     {
-                        Owner.ni4ZPLeKwr = null;
-                        Owner.CfmZQWg5uh.CurrentNode = null;
-                        Owner.CfmZQWg5uh.ctsStop = null;
+                        Owner.stepThread = null;
+                        Owner.runState.CurrentNode = null;
+                        Owner.runState.ctsStop = null;
                         // Invoking on a disposed or disposing form would throw, so restoring the
                         // window is skipped then, but the final log line is still written.
                         if (!Owner.IsDisposed && !Owner.Disposing)
@@ -66,7 +66,7 @@ namespace ActivityDesigner
                             // The handler is created once and reused.
                             if (RestoreHandler == null)
                             {
-                                RestoreHandler = new EventHandler(OnFormResized);
+                                RestoreHandler = new EventHandler(OnRunFinished);
                             }
                             Owner.Invoke(RestoreHandler);
                         }
@@ -76,12 +76,12 @@ namespace ActivityDesigner
             }
 
             /// <summary>
-            /// Runs on the form's thread. It turns tJdZXTJs22 back on and puts the window back at
+            /// Runs on the form's thread. It turns runToolButton back on and puts the window back at
             /// its saved location and size if it was minimized for the run.
             /// </summary>
-            internal void OnFormResized(object sender, EventArgs e)
+            internal void OnRunFinished(object sender, EventArgs e)
             {
-                Owner.tJdZXTJs22.Enabled = true;
+                Owner.runToolButton.Enabled = true;
                 if (WasMinimized)
                 {
                     Owner.WindowState = FormWindowState.Normal;
@@ -113,15 +113,15 @@ namespace ActivityDesigner
 
             internal void UpdateBotButtons(object sender, EventArgs e)
             {
-                // States 0 and 3 turn on only tJdZXTJs22, state 1 turns on the other two, and
-                // state 2 turns off only HpsZdYPMnA. Any other state leaves the buttons as they
-                // are.
+                // Idle and Stopped turn on only runToolButton, Running turns on the other two,
+                // and Paused turns off only pauseToolButton. Any other state leaves the buttons as
+                // they are.
                 switch (Bot.State)
                 {
-                    case (litsdk.BotState)0:
-                    case (litsdk.BotState)3:
-                        MainForm.tJdZXTJs22.Enabled = true;
-                        MainForm.HpsZdYPMnA.Enabled = MainForm.R3WZqsG0OX.Enabled = false;
+                    case litsdk.BotState.Idle:
+                    case litsdk.BotState.Stopped:
+                        MainForm.runToolButton.Enabled = true;
+                        MainForm.pauseToolButton.Enabled = MainForm.stopToolButton.Enabled = false;
                         // The form can be disposed between the check and the Invoke, so any
                         // exception from restoring the window is ignored.
                         try
@@ -135,13 +135,13 @@ namespace ActivityDesigner
                         {
                         }
                         break;
-                    case (litsdk.BotState)1:
-                        MainForm.tJdZXTJs22.Enabled = false;
-                        MainForm.HpsZdYPMnA.Enabled = MainForm.R3WZqsG0OX.Enabled = true;
+                    case litsdk.BotState.Running:
+                        MainForm.runToolButton.Enabled = false;
+                        MainForm.pauseToolButton.Enabled = MainForm.stopToolButton.Enabled = true;
                         break;
-                    case (litsdk.BotState)2:
-                        MainForm.HpsZdYPMnA.Enabled = false;
-                        MainForm.tJdZXTJs22.Enabled = MainForm.R3WZqsG0OX.Enabled = true;
+                    case litsdk.BotState.Paused:
+                        MainForm.pauseToolButton.Enabled = false;
+                        MainForm.runToolButton.Enabled = MainForm.stopToolButton.Enabled = true;
                         break;
                 }
             }
@@ -168,11 +168,11 @@ namespace ActivityDesigner
             {
                 // Once the log has more than 5000 lines it is cleared completely before the new
                 // text is added, not trimmed.
-                if (Form.K2V1V25PhC.Lines.Length > 5000)
+                if (Form.outputTextBox.Lines.Length > 5000)
                 {
-                    Form.K2V1V25PhC.Clear();
+                    Form.outputTextBox.Clear();
                 }
-                Form.K2V1V25PhC.AppendText(Text + StringResources.StringTable.iJJv37ax8o(1436));
+                Form.outputTextBox.AppendText(Text + StringResources.StringTable.iJJv37ax8o(1436));
             }
         }
 

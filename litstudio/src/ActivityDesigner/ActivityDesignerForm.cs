@@ -77,7 +77,7 @@ namespace ActivityDesigner
             openToolButton = new global::System.Windows.Forms.ToolStripButton();
             saveToolButton = new global::System.Windows.Forms.ToolStripButton();
             toolSeparator1 = new global::System.Windows.Forms.ToolStripSeparator();
-            fourthToolButton = new global::System.Windows.Forms.ToolStripButton();
+            runToolButton = new global::System.Windows.Forms.ToolStripButton();
             pauseToolButton = new global::System.Windows.Forms.ToolStripButton();
             stopToolButton = new global::System.Windows.Forms.ToolStripButton();
             toolSeparator2 = new global::System.Windows.Forms.ToolStripSeparator();
@@ -419,7 +419,7 @@ namespace ActivityDesigner
 
             toolStrip.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[]
             {
-                firstToolButton, openToolButton, saveToolButton, toolSeparator1, fourthToolButton, pauseToolButton,
+                firstToolButton, openToolButton, saveToolButton, toolSeparator1, runToolButton, pauseToolButton,
                 stopToolButton, toolSeparator2, variablesToolButton, eighthToolButton, ninthToolButton,
             });
             toolStrip.Location = new global::System.Drawing.Point(0, 25);
@@ -453,12 +453,12 @@ namespace ActivityDesigner
             toolSeparator1.Name = StringResources.StringTable.Get(16570);
             toolSeparator1.Size = new global::System.Drawing.Size(6, 25);
 
-            fourthToolButton.Image = (global::System.Drawing.Image)GetFourthToolButtonImage();
-            fourthToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
-            fourthToolButton.Name = StringResources.StringTable.Get(16594);
-            fourthToolButton.Size = new global::System.Drawing.Size(52, 22);
-            fourthToolButton.Text = StringResources.StringTable.Get(11482);
-            fourthToolButton.Click += new global::System.EventHandler(FourthToolButton_Click);
+            runToolButton.Image = (global::System.Drawing.Image)GetRunToolButtonImage();
+            runToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
+            runToolButton.Name = StringResources.StringTable.Get(16594);
+            runToolButton.Size = new global::System.Drawing.Size(52, 22);
+            runToolButton.Text = StringResources.StringTable.Get(11482);
+            runToolButton.Click += new global::System.EventHandler(RunToolButton_Click);
 
             pauseToolButton.Image = (global::System.Drawing.Image)global::litstudio.Properties.Resources.暂停;
             pauseToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
