@@ -58,7 +58,7 @@ namespace tests
         /// </summary>
         static void Run(IActivityView editor, Action whileRunning = null)
         {
-            var run = F<Button>(editor, "browseButton");
+            var run = F<Button>(editor, "runButton");
             run.PerformClick();
             Assert.False(run.Enabled);
             var until = DateTime.Now.AddSeconds(20);

@@ -19,9 +19,9 @@ namespace Forms.Options
             addressTextBox = new TextBox();
             encodingComboBox = new ComboBox();
             titleLabel = new Label();
-            firstSelectName = new litsdk.SelectVarName();
+            saveToVarSelector = new litsdk.SelectVarName();
             methodComboBox = new ComboBox();
-            browseButton = new Button();
+            runButton = new Button();
             outerSplit = new SplitContainer();
             innerSplit = new SplitContainer();
             pageInsertName = new litsdk.InsertVarName();
@@ -31,26 +31,26 @@ namespace Forms.Options
             nameColumn = new ColumnHeader();
             valueColumn = new ColumnHeader();
             contextMenu = new ContextMenuStrip(components);
-            copyItem = new ToolStripMenuItem();
+            newMenuItem = new ToolStripMenuItem();
             editMenuItem = new ToolStripMenuItem();
-            copyMenuItem = new ToolStripMenuItem();
+            removeMenuItem = new ToolStripMenuItem();
             menuSeparator = new ToolStripSeparator();
             moveUpMenuItem = new ToolStripMenuItem();
-            contextItemD = new ToolStripMenuItem();
+            moveDownMenuItem = new ToolStripMenuItem();
             secondMenuSeparator = new ToolStripSeparator();
             moreMenuItem = new ToolStripMenuItem();
-            contextItemA = new ToolStripMenuItem();
-            addItemMenuItem = new ToolStripMenuItem();
-            contextItemB = new ToolStripMenuItem();
+            toVariablesMenuItem = new ToolStripMenuItem();
+            copyMenuItem = new ToolStripMenuItem();
+            addDefaultItemMenuItem = new ToolStripMenuItem();
             bodyTabPage = new TabPage();
             bodyTypeTabControl = new TabControl();
             nestedFirstTab = new TabPage();
             nestedLabel = new Label();
-            formDataTabPage = new TabPage();
+            formUrlEncodedTabPage = new TabPage();
             formUrlEncodedListView = new ListView();
             nestedNameColumn = new ColumnHeader();
             nestedValueColumn = new ColumnHeader();
-            thirdTab = new TabPage();
+            formDataTabPage = new TabPage();
             formDataListView = new ListView();
             thirdNameColumn = new ColumnHeader();
             thirdValueColumn = new ColumnHeader();
@@ -121,8 +121,8 @@ namespace Forms.Options
             bodyTabPage.SuspendLayout();
             bodyTypeTabControl.SuspendLayout();
             nestedFirstTab.SuspendLayout();
+            formUrlEncodedTabPage.SuspendLayout();
             formDataTabPage.SuspendLayout();
-            thirdTab.SuspendLayout();
             fourthTab.SuspendLayout();
             fifthTab.SuspendLayout();
             sixthTab.SuspendLayout();
@@ -148,11 +148,11 @@ namespace Forms.Options
             titleLabel.Size = new Size(53, 12);
             titleLabel.TabIndex = 0;
             titleLabel.Text = StringTable.GetString(17296);
-            firstSelectName.Location = new Point(59, 3);
-            firstSelectName.Name = StringTable.GetString(1642);
-            firstSelectName.Size = new Size(142, 23);
-            firstSelectName.TabIndex = 4;
-            firstSelectName.VarName = "";
+            saveToVarSelector.Location = new Point(59, 3);
+            saveToVarSelector.Name = StringTable.GetString(1642);
+            saveToVarSelector.Size = new Size(142, 23);
+            saveToVarSelector.TabIndex = 4;
+            saveToVarSelector.VarName = "";
             methodComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             methodComboBox.FormattingEnabled = true;
             methodComboBox.Items.AddRange(new object[]
@@ -166,15 +166,15 @@ namespace Forms.Options
             methodComboBox.Name = StringTable.GetString(17356);
             methodComboBox.Size = new Size(69, 20);
             methodComboBox.TabIndex = 5;
-            methodComboBox.SelectedIndexChanged += new EventHandler(OnBlankClick);
-            browseButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            browseButton.Location = new Point(518, 1);
-            browseButton.Name = StringTable.GetString(17376);
-            browseButton.Size = new Size(60, 23);
-            browseButton.TabIndex = 6;
-            browseButton.Text = StringTable.GetString(17394);
-            browseButton.UseVisualStyleBackColor = true;
-            browseButton.Click += new EventHandler(OnRunClick);
+            methodComboBox.SelectedIndexChanged += new EventHandler(OnMethodChanged);
+            runButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            runButton.Location = new Point(518, 1);
+            runButton.Name = StringTable.GetString(17376);
+            runButton.Size = new Size(60, 23);
+            runButton.TabIndex = 6;
+            runButton.Text = StringTable.GetString(17394);
+            runButton.UseVisualStyleBackColor = true;
+            runButton.Click += new EventHandler(OnRunClick);
             outerSplit.Dock = DockStyle.Fill;
             outerSplit.FixedPanel = FixedPanel.Panel2;
             outerSplit.Location = new Point(0, 0);
@@ -184,7 +184,7 @@ namespace Forms.Options
             outerSplit.Panel2.Controls.Add(allowRedirectCheckBox);
             outerSplit.Panel2.Controls.Add(limitNumeric);
             outerSplit.Panel2.Controls.Add(countLabel);
-            outerSplit.Panel2.Controls.Add(firstSelectName);
+            outerSplit.Panel2.Controls.Add(saveToVarSelector);
             outerSplit.Panel2.Controls.Add(titleLabel);
             outerSplit.Panel2.Controls.Add(encodingComboBox);
             outerSplit.Panel2.Controls.Add(hintLabel);
@@ -199,7 +199,7 @@ namespace Forms.Options
             innerSplit.Panel1.Controls.Add(pageInsertName);
             innerSplit.Panel1.Controls.Add(addressTextBox);
             innerSplit.Panel1.Controls.Add(methodComboBox);
-            innerSplit.Panel1.Controls.Add(browseButton);
+            innerSplit.Panel1.Controls.Add(runButton);
             innerSplit.Panel2.Controls.Add(mainTabs);
             innerSplit.Size = new Size(580, 209);
             innerSplit.SplitterDistance = 25;
@@ -244,68 +244,68 @@ namespace Forms.Options
             itemsList.TabIndex = 0;
             itemsList.UseCompatibleStateImageBehavior = false;
             itemsList.View = View.Details;
-            itemsList.DoubleClick += new EventHandler(AssignMenuSource);
+            itemsList.DoubleClick += new EventHandler(OnListDoubleClick);
             nameColumn.Text = StringTable.GetString(17516);
             nameColumn.Width = 105;
             valueColumn.Text = StringTable.GetString(17526);
             valueColumn.Width = 417;
             contextMenu.Items.AddRange(new ToolStripItem[]
             {
-                copyItem,
+                newMenuItem,
                 editMenuItem,
-                copyMenuItem,
+                removeMenuItem,
                 menuSeparator,
                 moveUpMenuItem,
-                contextItemD,
+                moveDownMenuItem,
                 secondMenuSeparator,
                 moreMenuItem,
-                contextItemA,
-                addItemMenuItem,
-                contextItemB,
+                toVariablesMenuItem,
+                copyMenuItem,
+                addDefaultItemMenuItem,
             });
             contextMenu.Name = StringTable.GetString(17540);
             contextMenu.Size = new Size(149, 214);
             contextMenu.Opening += new CancelEventHandler(OnContextMenuOpening);
-            copyItem.Name = StringTable.GetString(17566);
-            copyItem.Size = new Size(148, 22);
-            copyItem.Text = StringTable.GetString(17584);
-            copyItem.Click += new EventHandler(OnSelectedTabChanged);
+            newMenuItem.Name = StringTable.GetString(17566);
+            newMenuItem.Size = new Size(148, 22);
+            newMenuItem.Text = StringTable.GetString(17584);
+            newMenuItem.Click += new EventHandler(OnNewMenuClick);
             editMenuItem.Name = StringTable.GetString(17592);
             editMenuItem.Size = new Size(148, 22);
             editMenuItem.Text = StringTable.GetString(17612);
-            editMenuItem.Click += new EventHandler(OnSelectedItemChanged);
-            copyMenuItem.Name = (string)GetString(14756);
-            copyMenuItem.Size = new Size(148, 22);
-            copyMenuItem.Text = StringTable.GetString(17620);
-            copyMenuItem.Click += new EventHandler(RemoveSelectedItems);
+            editMenuItem.Click += new EventHandler(OnEditMenuClick);
+            removeMenuItem.Name = (string)GetString(14756);
+            removeMenuItem.Size = new Size(148, 22);
+            removeMenuItem.Text = StringTable.GetString(17620);
+            removeMenuItem.Click += new EventHandler(RemoveSelectedItems);
             menuSeparator.Name = StringTable.GetString(10542);
             menuSeparator.Size = new Size(145, 6);
             moveUpMenuItem.Name = StringTable.GetString(17628);
             moveUpMenuItem.Size = new Size(148, 22);
             moveUpMenuItem.Text = StringTable.GetString(17644);
             moveUpMenuItem.Click += new EventHandler(MoveItemUp);
-            contextItemD.Name = StringTable.GetString(17652);
-            contextItemD.Size = new Size(148, 22);
-            contextItemD.Text = StringTable.GetString(17672);
-            contextItemD.Click += new EventHandler(MoveItemDown);
+            moveDownMenuItem.Name = StringTable.GetString(17652);
+            moveDownMenuItem.Size = new Size(148, 22);
+            moveDownMenuItem.Text = StringTable.GetString(17672);
+            moveDownMenuItem.Click += new EventHandler(MoveItemDown);
             secondMenuSeparator.Name = StringTable.GetString(10658);
             secondMenuSeparator.Size = new Size(145, 6);
             moreMenuItem.Name = (string)GetString(17680);
             moreMenuItem.Size = new Size(148, 22);
             moreMenuItem.Text = (string)GetString(17704);
             moreMenuItem.Click += new EventHandler(OnMoreMenuClick);
-            contextItemA.Name = StringTable.GetString(17718);
-            contextItemA.Size = new Size(148, 22);
-            contextItemA.Text = StringTable.GetString(17750);
-            contextItemA.Click += new EventHandler(ImportSelectedVariables);
-            addItemMenuItem.Name = (string)GetString(17764);
-            addItemMenuItem.Size = new Size(148, 22);
-            addItemMenuItem.Text = StringTable.GetString(17790);
-            addItemMenuItem.Click += new EventHandler(CopySelectedToClipboard);
-            contextItemB.Name = StringTable.GetString(17806);
-            contextItemB.Size = new Size(148, 22);
-            contextItemB.Text = StringTable.GetString(17834);
-            contextItemB.Click += new EventHandler(AddNewItem);
+            toVariablesMenuItem.Name = StringTable.GetString(17718);
+            toVariablesMenuItem.Size = new Size(148, 22);
+            toVariablesMenuItem.Text = StringTable.GetString(17750);
+            toVariablesMenuItem.Click += new EventHandler(ImportSelectedVariables);
+            copyMenuItem.Name = (string)GetString(17764);
+            copyMenuItem.Size = new Size(148, 22);
+            copyMenuItem.Text = StringTable.GetString(17790);
+            copyMenuItem.Click += new EventHandler(CopySelectedToClipboard);
+            addDefaultItemMenuItem.Name = StringTable.GetString(17806);
+            addDefaultItemMenuItem.Size = new Size(148, 22);
+            addDefaultItemMenuItem.Text = StringTable.GetString(17834);
+            addDefaultItemMenuItem.Click += new EventHandler(AddNewItem);
             bodyTabPage.Controls.Add(bodyTypeTabControl);
             bodyTabPage.Location = new Point(4, 25);
             bodyTabPage.Name = StringTable.GetString(17846);
@@ -315,8 +315,8 @@ namespace Forms.Options
             bodyTabPage.Text = StringTable.GetString(17862);
             bodyTabPage.UseVisualStyleBackColor = true;
             bodyTypeTabControl.Controls.Add(nestedFirstTab);
+            bodyTypeTabControl.Controls.Add(formUrlEncodedTabPage);
             bodyTypeTabControl.Controls.Add(formDataTabPage);
-            bodyTypeTabControl.Controls.Add(thirdTab);
             bodyTypeTabControl.Controls.Add(fourthTab);
             bodyTypeTabControl.Controls.Add(fifthTab);
             bodyTypeTabControl.Dock = DockStyle.Fill;
@@ -340,14 +340,14 @@ namespace Forms.Options
             nestedLabel.Size = new Size(149, 12);
             nestedLabel.TabIndex = 0;
             nestedLabel.Text = StringTable.GetString(17934);
-            formDataTabPage.Controls.Add(formUrlEncodedListView);
-            formDataTabPage.Location = new Point(4, 22);
-            formDataTabPage.Name = StringTable.GetString(17962);
-            formDataTabPage.Padding = new Padding(3);
-            formDataTabPage.Size = new Size(558, 119);
-            formDataTabPage.TabIndex = 0;
-            formDataTabPage.Text = (string)GetString(17988);
-            formDataTabPage.UseVisualStyleBackColor = true;
+            formUrlEncodedTabPage.Controls.Add(formUrlEncodedListView);
+            formUrlEncodedTabPage.Location = new Point(4, 22);
+            formUrlEncodedTabPage.Name = StringTable.GetString(17962);
+            formUrlEncodedTabPage.Padding = new Padding(3);
+            formUrlEncodedTabPage.Size = new Size(558, 119);
+            formUrlEncodedTabPage.TabIndex = 0;
+            formUrlEncodedTabPage.Text = (string)GetString(17988);
+            formUrlEncodedTabPage.UseVisualStyleBackColor = true;
             formUrlEncodedListView.Columns.AddRange(new ColumnHeader[]
             {
                 nestedNameColumn,
@@ -363,19 +363,19 @@ namespace Forms.Options
             formUrlEncodedListView.TabIndex = 1;
             formUrlEncodedListView.UseCompatibleStateImageBehavior = false;
             formUrlEncodedListView.View = View.Details;
-            formUrlEncodedListView.DoubleClick += new EventHandler(AssignMenuSource);
+            formUrlEncodedListView.DoubleClick += new EventHandler(OnListDoubleClick);
             nestedNameColumn.Text = StringTable.GetString(17516);
             nestedNameColumn.Width = 101;
             nestedValueColumn.Text = StringTable.GetString(17526);
             nestedValueColumn.Width = 405;
-            thirdTab.Controls.Add(formDataListView);
-            thirdTab.Location = new Point(4, 22);
-            thirdTab.Name = StringTable.GetString(18060);
-            thirdTab.Padding = new Padding(3);
-            thirdTab.Size = new Size(558, 119);
-            thirdTab.TabIndex = 1;
-            thirdTab.Text = StringTable.GetString(18084);
-            thirdTab.UseVisualStyleBackColor = true;
+            formDataTabPage.Controls.Add(formDataListView);
+            formDataTabPage.Location = new Point(4, 22);
+            formDataTabPage.Name = StringTable.GetString(18060);
+            formDataTabPage.Padding = new Padding(3);
+            formDataTabPage.Size = new Size(558, 119);
+            formDataTabPage.TabIndex = 1;
+            formDataTabPage.Text = StringTable.GetString(18084);
+            formDataTabPage.UseVisualStyleBackColor = true;
             formDataListView.CheckBoxes = true;
             formDataListView.Columns.AddRange(new ColumnHeader[]
             {
@@ -393,7 +393,7 @@ namespace Forms.Options
             formDataListView.TabIndex = 2;
             formDataListView.UseCompatibleStateImageBehavior = false;
             formDataListView.View = View.Details;
-            formDataListView.DoubleClick += new EventHandler(AssignMenuSource);
+            formDataListView.DoubleClick += new EventHandler(OnListDoubleClick);
             formDataListView.MouseDown += new MouseEventHandler(ToggleCheckOnDoubleClick);
             thirdNameColumn.Text = (string)GetString(18132);
             thirdNameColumn.Width = 52;
@@ -667,7 +667,7 @@ namespace Forms.Options
             firstButton.TabIndex = 10;
             firstButton.Text = StringTable.GetString(19418);
             firstButton.UseVisualStyleBackColor = true;
-            firstButton.Click += new EventHandler(OnToggleDetailClick);
+            firstButton.Click += new EventHandler(OnCancelEditClick);
             secondButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             secondButton.Location = new Point(413, 108);
             secondButton.Name = StringTable.GetString(19426);
@@ -675,7 +675,7 @@ namespace Forms.Options
             secondButton.TabIndex = 10;
             secondButton.Text = StringTable.GetString(19440);
             secondButton.UseVisualStyleBackColor = true;
-            secondButton.Click += new EventHandler(OnRemoveDetailClick);
+            secondButton.Click += new EventHandler(OnSaveEditClick);
             checkColumnCheckBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             checkColumnCheckBox.AutoSize = true;
             checkColumnCheckBox.Location = new Point(434, 13);
@@ -777,8 +777,8 @@ namespace Forms.Options
             bodyTypeTabControl.ResumeLayout(false);
             nestedFirstTab.ResumeLayout(false);
             nestedFirstTab.PerformLayout();
+            formUrlEncodedTabPage.ResumeLayout(false);
             formDataTabPage.ResumeLayout(false);
-            thirdTab.ResumeLayout(false);
             fourthTab.ResumeLayout(false);
             fourthTab.PerformLayout();
             fifthTab.ResumeLayout(false);

@@ -13,7 +13,7 @@ namespace Forms.Options {
 			httpActivity = activity as HttpRequestActivity;
 			addressTextBox.Text = httpActivity.Address;
 			methodComboBox.Text = httpActivity.Method;
-			firstSelectName.VarName = httpActivity.SaveToVarName;
+			saveToVarSelector.VarName = httpActivity.SaveToVarName;
 			tbActivityName.Text = httpActivity.Name;
 			allowRedirectCheckBox.Checked = httpActivity.AllowAutoRedirect;
 			limitNumeric.Value = (decimal)httpActivity.TimeOutSecond;
@@ -58,7 +58,7 @@ namespace Forms.Options {
 		private void ApplyToActivity(HttpRequestActivity activity) {
 			activity.Address = addressTextBox.Text;
 			activity.Method = methodComboBox.Text;
-			activity.SaveToVarName = firstSelectName.VarName;
+			activity.SaveToVarName = saveToVarSelector.VarName;
 			activity.AllowAutoRedirect = allowRedirectCheckBox.Checked;
 			activity.TimeOutSecond = (int)limitNumeric.Value;
 			activity.PostTableVar = postTableSelector.VarName;
@@ -115,30 +115,29 @@ namespace Forms.Options {
 			scope.Context.Variables.Add(scope.TempVariable);
 			// The button stays disabled until the background run re-enables it, which stops
 			// overlapping test runs.
-			browseButton.Enabled = false;
+			runButton.Enabled = false;
 			new Thread(new ThreadStart(scope.Run)).Start();
 		}
-		private void OnBlankClick(object sender, EventArgs e) {
+		private void OnMethodChanged(object sender, EventArgs e) {
 		}
 		private void OnContextMenuOpening(object sender, CancelEventArgs e) {
 			ListView listView = contextMenu.SourceControl as ListView;
 			editMenuItem.Enabled = listView.SelectedItems.Count == 1;
-			ToolStripMenuItem copyItem = copyMenuItem;
-			contextItemA.Enabled = copyItem.Enabled = listView.SelectedItems.Count > 0;
+			toVariablesMenuItem.Enabled = removeMenuItem.Enabled = listView.SelectedItems.Count > 0;
 			// Move-up needs exactly one selected row that is not first; move-down, on the next
 			// line, needs one that is not last.
 			moveUpMenuItem.Enabled = listView.Items.Count > 0 && listView.SelectedItems.Count == 1 && listView.Items.IndexOf(listView.SelectedItems[0]) > 0;
-			contextItemD.Enabled = listView.Items.Count > 0 && listView.SelectedItems.Count == 1 && listView.Items.IndexOf(listView.SelectedItems[0]) < listView.Items.Count - 1;
+			moveDownMenuItem.Enabled = listView.Items.Count > 0 && listView.SelectedItems.Count == 1 && listView.Items.IndexOf(listView.SelectedItems[0]) < listView.Items.Count - 1;
 			// The source list is remembered in Tag because the edit-pane handlers read it after
 			// the menu has closed.
 			contextMenu.Tag = contextMenu.SourceControl;
-			contextItemB.Visible = listView.Equals(itemsList);
-			addItemMenuItem.Visible = listView.SelectedItems.Count > 0 && ((mainTabs.SelectedTab == bodyTabPage && bodyTypeTabControl.SelectedTab == formDataTabPage) || mainTabs.SelectedTab == itemsTab);
+			addDefaultItemMenuItem.Visible = listView.Equals(itemsList);
+			copyMenuItem.Visible = listView.SelectedItems.Count > 0 && ((mainTabs.SelectedTab == bodyTabPage && bodyTypeTabControl.SelectedTab == formUrlEncodedTabPage) || mainTabs.SelectedTab == itemsTab);
 		}
 		private void OnBinaryPathLinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			InsertVarName.InsertTextBox(binaryFilePathTextBox, fifthLink.Text);
 		}
-		private void OnRemoveDetailClick(object sender, EventArgs e) {
+		private void OnSaveEditClick(object sender, EventArgs e) {
 			ListView listView = contextMenu.Tag as ListView;
 			SyncListRows(listView);
 			contentPanel.Parent.Controls.Remove(contentPanel);
@@ -188,13 +187,13 @@ namespace Forms.Options {
 			found.SubItems.Add(value);
 			listView.Items.Add(found);
 		}
-		private void OnToggleDetailClick(object sender, EventArgs e) {
+		private void OnCancelEditClick(object sender, EventArgs e) {
 			contentPanel.Parent.Controls.Remove(contentPanel);
 		}
 		private void OnValueLinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			InsertVarName.InsertTextBox(insertTextA, insertVarLinkLabel.Text);
 		}
-		private void OnSelectedTabChanged(object sender, EventArgs e) {
+		private void OnNewMenuClick(object sender, EventArgs e) {
 			ListView listView = contextMenu.Tag as ListView;
 			insertTextA.ResetText();
 			innerSplit.Panel2.Controls.Add(contentPanel);
@@ -205,7 +204,7 @@ namespace Forms.Options {
 			checkColumnCheckBox.Visible = listView.Columns.Count == 3;
 			insertTextB.ResetText();
 		}
-		private void OnSelectedItemChanged(object sender, EventArgs e) {
+		private void OnEditMenuClick(object sender, EventArgs e) {
 			ListView listView = contextMenu.Tag as ListView;
 			// SelectedItems[0] is read without a count check. The edit entry is enabled only when
 			// exactly one row is selected.

@@ -17,7 +17,7 @@ namespace Forms.Options
             // Selected items are copied out first because removing an item changes SelectedItems,
             // and removing while enumerating that collection would skip items or throw.
             List<ListViewItem> selected = new List<ListViewItem>();
-            // The menu's Tag holds the list view that opened it, set by AssignMenuSource, so this
+            // The menu's Tag holds the list view that opened it, set by OnListDoubleClick, so this
             // handler acts on whichever list was right-clicked.
             ListView listView = this.contextMenu.Tag as System.Windows.Forms.ListView;
             foreach (ListViewItem item in listView.SelectedItems)
@@ -57,12 +57,12 @@ namespace Forms.Options
 
         static internal object GetString(int id) { return StringResources.StringTable.iJJv37ax8o(id); }
 
-        private void AssignMenuSource(object sender, EventArgs e)
+        private void OnListDoubleClick(object sender, EventArgs e)
         {
             // The sender is stored so the remove, move and copy handlers know which list view the
             // menu belongs to. The selection refresh that follows runs with null arguments.
             this.contextMenu.Tag = sender;
-            this.OnSelectedItemChanged(null, null);
+            this.OnEditMenuClick(null, null);
         }
 
         private void OnThirdLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -87,14 +87,14 @@ namespace Forms.Options
             // tabs are ignored, and on any other tab nothing is imported.
             if (this.mainTabs.SelectedTab == this.bodyTabPage)
             {
-                if (this.bodyTypeTabControl.SelectedTab == this.formDataTabPage)
+                if (this.bodyTypeTabControl.SelectedTab == this.formUrlEncodedTabPage)
                 {
                     foreach (ListViewItem item in this.formUrlEncodedListView.SelectedItems)
                     {
                         items.Add(item);
                     }
                 }
-                else if (this.bodyTypeTabControl.SelectedTab == this.thirdTab)
+                else if (this.bodyTypeTabControl.SelectedTab == this.formDataTabPage)
                 {
                     foreach (ListViewItem item in this.formDataListView.SelectedItems)
                     {
@@ -201,7 +201,7 @@ namespace Forms.Options
             // result stays empty and the clipboard is left untouched.
             if (this.mainTabs.SelectedTab == this.bodyTabPage)
             {
-                if (this.bodyTypeTabControl.SelectedTab == this.formDataTabPage)
+                if (this.bodyTypeTabControl.SelectedTab == this.formUrlEncodedTabPage)
                 {
                     foreach (ListViewItem item in this.formUrlEncodedListView.SelectedItems)
                     {

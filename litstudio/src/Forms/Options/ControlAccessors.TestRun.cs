@@ -192,7 +192,7 @@ namespace Forms.Options {
                             this.CompletedHandler = value = new EventHandler(this.EnableOwnerControl);
                             handler = value;
                         }
-                        // Invoke marshals the call onto the owner's UI thread, since the browse
+                        // Invoke marshals the call onto the owner's UI thread, since the run
                         // button may only be touched there. Invoke blocks until the handler has
                         // run.
                         InvokeOnControl(owner, handler);
@@ -205,7 +205,7 @@ namespace Forms.Options {
             /// InvokeOnControl.
             /// </summary>
             internal void EnableOwnerControl(object a, EventArgs c) {
-                this.Owner.browseButton.Enabled = true;
+                this.Owner.runButton.Enabled = true;
             }
             internal static void InitializeDependencies() {
                 StaticHelpers.Initialize();

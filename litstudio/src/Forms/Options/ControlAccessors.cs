@@ -14,8 +14,8 @@ namespace Forms.Options
         private TextBox addressTextBox;
         private ComboBox encodingComboBox;
         private Label titleLabel;
-        private SelectVarName firstSelectName;
-        private Button browseButton;
+        private SelectVarName saveToVarSelector;
+        private Button runButton;
         private ComboBox methodComboBox;
         private SplitContainer outerSplit;
         private SplitContainer innerSplit;
@@ -26,9 +26,9 @@ namespace Forms.Options
         private Label hintLabel;
         private ContextMenuStrip contextMenu;
         private System.ComponentModel.IContainer components;
-        private ToolStripMenuItem copyItem;
+        private ToolStripMenuItem newMenuItem;
         private ToolStripMenuItem editMenuItem;
-        private ToolStripMenuItem copyMenuItem;
+        private ToolStripMenuItem removeMenuItem;
         private ToolStripSeparator menuSeparator;
         private ToolStripMenuItem moveUpMenuItem;
         private TabControl mainTabs;
@@ -42,11 +42,11 @@ namespace Forms.Options
         private TabControl bodyTypeTabControl;
         private TabPage nestedFirstTab;
         private Label nestedLabel;
-        private TabPage formDataTabPage;
+        private TabPage formUrlEncodedTabPage;
         private ListView formUrlEncodedListView;
         private ColumnHeader nestedNameColumn;
         private ColumnHeader nestedValueColumn;
-        private TabPage thirdTab;
+        private TabPage formDataTabPage;
         private ListView formDataListView;
         private ColumnHeader thirdNameColumn;
         private ColumnHeader thirdValueColumn;
@@ -94,11 +94,11 @@ namespace Forms.Options
         private TextBox insertTextB;
         private Label lastLabelA;
         private Label lastLabelB;
-        private ToolStripMenuItem contextItemA;
+        private ToolStripMenuItem toVariablesMenuItem;
         private LinkLabel fourthLink;
-        private ToolStripMenuItem contextItemB;
-        private ToolStripMenuItem addItemMenuItem;
-        private ToolStripMenuItem contextItemD;
+        private ToolStripMenuItem addDefaultItemMenuItem;
+        private ToolStripMenuItem copyMenuItem;
+        private ToolStripMenuItem moveDownMenuItem;
         private HttpRequestActivity httpActivity;
 
         public ControlAccessors()
@@ -118,7 +118,7 @@ namespace Forms.Options
             // Each InsertVarName is bound to the text box it writes into, so a chosen variable
             // name lands in that field.
             pageInsertName.ShowVarName(true, false, true, addressTextBox);
-            firstSelectName.ShowVarName(true, false, false, false);
+            saveToVarSelector.ShowVarName(true, false, false, false);
             cookieSelector.ShowVarName(true, false, false, false);
             saveToFileSelector.ShowVarName(true, false, false, false);
             responseHeaderSelector.ShowVarName(true, false, false, false);
