@@ -160,19 +160,18 @@ namespace Forms.Options {
             /// sent or any file is written.
             /// </summary>
             internal void Run() {
-                EventHandler value;
                 try {
-                    ((litsdk.Activity)this.Activity).Validate(this.Context);
+                    this.Activity.Validate(this.Context);
                     ExecuteProcess(this.Activity, this.Context);
                     // The response text is read back from the variable named by SaveToVarName, so
                     // that variable has to exist in Context when Execute returns.
-                    string @string = this.Context.GetStr(this.Activity.SaveToVarName);
+                    string response = this.Context.GetStr(this.Activity.SaveToVarName);
                     // The file path is the program folder plus a fixed name, so every test run
                     // overwrites the same file.
-                    string text = AppDomain.CurrentDomain.BaseDirectory + StringTable.iJJv37ax8o(34906);
-                    WriteTextFile(text, @string, Encoding.UTF8);
+                    string file = AppDomain.CurrentDomain.BaseDirectory + StringTable.iJJv37ax8o(34906);
+                    WriteTextFile(file, response, Encoding.UTF8);
                     // The file is opened with its default associated program, not run directly.
-                    StartProcess(text);
+                    StartProcess(file);
                 } catch (Exception ex) {
                     // Any failure in validating, executing, writing or opening ends up here, and
                     // only the exception message is shown.
@@ -184,18 +183,16 @@ namespace Forms.Options {
                     // Failures while re-enabling the button are swallowed so that the finally
                     // block never throws out of the worker.
                     try {
-                        ControlAccessors owner = this.Owner;
                         EventHandler handler = this.CompletedHandler;
                         // The handler is created on first use and cached, so a second Run reuses
                         // the same delegate.
                         if (handler == null) {
-                            this.CompletedHandler = value = new EventHandler(this.EnableOwnerControl);
-                            handler = value;
+                            handler = this.CompletedHandler = new EventHandler(this.EnableOwnerControl);
                         }
                         // Invoke marshals the call onto the owner's UI thread, since the run
                         // button may only be touched there. Invoke blocks until the handler has
                         // run.
-                        InvokeOnControl(owner, handler);
+                        InvokeOnControl(this.Owner, handler);
                     } catch {
                     }
                 }
@@ -204,28 +201,28 @@ namespace Forms.Options {
             /// This is the completion callback, and it always runs on the UI thread through
             /// InvokeOnControl.
             /// </summary>
-            internal void EnableOwnerControl(object a, EventArgs c) {
+            internal void EnableOwnerControl(object sender, EventArgs e) {
                 this.Owner.runButton.Enabled = true;
             }
             internal static void InitializeDependencies() {
                 StaticHelpers.Initialize();
             }
-            internal static void ExecuteProcess(object a, object c) {
-                ((ProcessActivity)a).Execute((ActivityContext)c);
+            internal static void ExecuteProcess(object activity, object context) {
+                ((ProcessActivity)activity).Execute((ActivityContext)context);
             }
-            internal static void WriteTextFile(object a, object c, object e) {
-                File.WriteAllText((string)a, (string)c, (Encoding)e);
+            internal static void WriteTextFile(object path, object contents, object encoding) {
+                File.WriteAllText((string)path, (string)contents, (Encoding)encoding);
             }
-            internal static object StartProcess(object a) {
+            internal static object StartProcess(object file) {
                 // Mono opens no document through the shell, so there the desktop's opener does.
-                if (Environment.OSVersion.Platform == PlatformID.Unix) return System.Diagnostics.Process.Start("xdg-open", "\"" + a + "\"");
-                return System.Diagnostics.Process.Start((string)a);
+                if (Environment.OSVersion.Platform == PlatformID.Unix) return System.Diagnostics.Process.Start("xdg-open", "\"" + file + "\"");
+                return System.Diagnostics.Process.Start((string)file);
             }
             /// <summary>
             /// Control.Invoke throws if the control's handle is gone, and the caller swallows that.
             /// </summary>
-            internal static object InvokeOnControl(object a, object c) {
-                return ((Control)a).Invoke((Delegate)c);
+            internal static object InvokeOnControl(object control, object method) {
+                return ((Control)control).Invoke((Delegate)method);
             }
             public HttpRequestActivity Activity;
             public ActivityContext Context;
