@@ -21,14 +21,14 @@ namespace Pathfinding
         /// Grid of cells indexed [row, col]; a null entry is a free cell not yet touched by a
         /// search, and cells are created lazily as the search reaches them.
         /// </summary>
-        private PlacedItem[,] nodes;
+        private PlacedItem[,] grid;
         private int rows;
         private int cols;
         /// <summary>
-        /// Run marker compared against each cell's key, so costs and parents left from an earlier
+        /// Run marker compared against each cell's run id, so costs and parents left from an earlier
         /// FindPath call are reset on first touch instead of clearing the whole grid.
         /// </summary>
-        private Guid timestamp;
+        private Guid runId;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PathFinder"/>
@@ -62,7 +62,7 @@ namespace Pathfinding
 
             // Cells at index rows or cols fall outside this array, although the bounds check
             // further down lets those indexes through.
-            this.nodes = new PlacedItem[this.rows, this.cols];
+            this.grid = new PlacedItem[this.rows, this.cols];
 
             foreach (var node in nodes)
             {
@@ -77,12 +77,12 @@ namespace Pathfinding
 
                         if (row >= 0 && col >= 0 && row <= this.rows && col <= this.cols)
                         {
-                            // Cells under a box start closed and marked active. Active cells are
+                            // Cells under a box start closed and marked blocked. Blocked cells are
                             // treated as obstacles by GetNeighbors unless they are the end cell.
-                            this.nodes[row, col] = new PlacedItem(row, col)
+                            this.grid[row, col] = new PlacedItem(row, col)
                             {
-                                IsVisible = false,
-                                IsActive = true,
+                                IsOpen = false,
+                                IsBlocked = true,
                             };
                         }
                     }
@@ -98,9 +98,9 @@ namespace Pathfinding
         /// <returns>A path between the points.</returns>
         public GraphicsPath FindPath(Point start, Point end)
         {
-            // Set the timestamp to a new GUID, so we can tell which nodes
+            // Set the run id to a new GUID, so we can tell which nodes
             // belong to this run
-            this.timestamp = Guid.NewGuid();
+            this.runId = Guid.NewGuid();
 
             // Pixel coordinates are scaled by 1 / ArrowSize to give the grid cell, with Y as the
             // row and X as the column.
@@ -109,15 +109,15 @@ namespace Pathfinding
 
             // The lookup happens before any null check, so points outside the grid throw here.
             // Inside the grid, a null result means the point is not covered by a box.
-            var startNode = this.nodes[startCell.GetXCoord(), startCell.GetYCoord()];
-            var endNode = this.nodes[endCell.GetXCoord(), endCell.GetYCoord()];
+            var startNode = this.grid[startCell.GetXCoord(), startCell.GetYCoord()];
+            var endNode = this.grid[endCell.GetXCoord(), endCell.GetYCoord()];
 
             // Make both endpoints reachable and link them directly, so a
             // straight connection remains if the search gives up
             if (startNode != null && endNode != null)
             {
-                startNode.IsVisible = true;
-                endNode.IsVisible = true;
+                startNode.IsOpen = true;
+                endNode.IsOpen = true;
                 // This parent link lets TracePath stop after a single step when the search never
                 // reaches the end.
                 endNode.Parent = startNode;
@@ -160,16 +160,16 @@ namespace Pathfinding
             var watch = Stopwatch.StartNew();
 
             var queue = new BucketQueue<PlacedItem>();
-            // The start cell keeps the Rank and Slot left from earlier runs, because only
-            // neighbors are reset when their key is stale.
-            queue.Enqueue(start, start.Rank);
+            // The start cell keeps the TotalCost and StepCost left from earlier runs, because only
+            // neighbors are reset when their run id is stale.
+            queue.Enqueue(start, start.TotalCost);
 
             // Loop until we either hit the 10ms timeout, run out of nodes or
             // find the end node
             while (watch.ElapsedMilliseconds < 10 && queue.BucketCount() > 0)
             {
                 // A cell may be queued several times as its cost improves. Copies that are already
-                // closed are skipped by the IsVisible check below.
+                // closed are skipped by the IsOpen check below.
                 var node = queue.Dequeue();
 
                 // If we stumbled upon the end node, it's time to build a
@@ -179,14 +179,14 @@ namespace Pathfinding
                     break;
                 }
 
-                if (node.IsVisible)
+                if (node.IsOpen)
                 {
                     // Close the node, so it is not expanded again
-                    node.IsVisible = false;
+                    node.IsOpen = false;
 
                     foreach (var neighbor in this.GetNeighbors(node, end))
                     {
-                        queue.Enqueue(neighbor, neighbor.Rank);
+                        queue.Enqueue(neighbor, neighbor.TotalCost);
                     }
                 }
             }
@@ -209,7 +209,7 @@ namespace Pathfinding
             PlacedItem end)
         {
             // List of neighbor nodes
-            var n = new List<PlacedItem>();
+            var improved = new List<PlacedItem>();
 
             // Each anchor is a direction offset added to the current cell to reach an adjacent
             // cell.
@@ -221,51 +221,51 @@ namespace Pathfinding
                 if (i >= 0 && j >= 0 && i < this.rows && j < this.cols)
                 {
                     // If this node does not exist..
-                    if (this.nodes[i, j] == null)
+                    if (this.grid[i, j] == null)
                     {
-                        this.nodes[i, j] = new PlacedItem(i, j);
+                        this.grid[i, j] = new PlacedItem(i, j);
                     }
 
-                    var neighbor = this.nodes[i, j];
+                    var neighbor = this.grid[i, j];
 
                     // If the node we are working with is from another
                     // algorithm run, invalidate not only the computed costs,
                     // but also find out if we should consider this node
-                    if (neighbor.Key != this.timestamp)
+                    if (neighbor.RunId != this.runId)
                     {
                         neighbor.Parent = null;
-                        neighbor.Slot = 0;
+                        neighbor.StepCost = 0;
                         // Only free cells and the end cell are open. Cells under a box stay
                         // closed, so the route goes around boxes but can enter the target.
-                        neighbor.IsVisible = ReferenceEquals(neighbor, end) || !neighbor.IsActive;
-                        neighbor.Key = this.timestamp;
+                        neighbor.IsOpen = ReferenceEquals(neighbor, end) || !neighbor.IsBlocked;
+                        neighbor.RunId = this.runId;
                     }
 
                     // If the node is free to move to, compute the estimates
                     // towards the end node and handle the total cost based on
                     // previous costs.
-                    if (neighbor.IsVisible)
+                    if (neighbor.IsOpen)
                     {
                         // The estimate is built from two measures toward the end cell, and both
-                        // are added to the step cost in Rank.
-                        neighbor.Weight = neighbor.Location.DistanceX(end.Location);
-                        neighbor.Count = neighbor.Location.DistanceY(end.Location);
+                        // are added to the step cost in TotalCost.
+                        neighbor.EstimateX = neighbor.Location.DistanceX(end.Location);
+                        neighbor.EstimateY = neighbor.Location.DistanceY(end.Location);
 
                         // Every step between adjacent cells costs one
-                        var g = node.Slot + 1;
+                        var g = node.StepCost + 1;
 
                         // If this node has not been reached yet or a shorter
                         // route to it has been found, update the node value
-                        if (neighbor.Slot == 0 || g < neighbor.Slot)
+                        if (neighbor.StepCost == 0 || g < neighbor.StepCost)
                         {
-                            neighbor.Slot = g;
+                            neighbor.StepCost = g;
                             // The direction used to enter the cell is stored so later steps can
                             // prefer going straight, and TracePath can detect turns.
-                            neighbor.Pivot = adjacent;
-                            neighbor.Rank = g + neighbor.Weight + neighbor.Count;
+                            neighbor.Direction = adjacent;
+                            neighbor.TotalCost = g + neighbor.EstimateX + neighbor.EstimateY;
                             neighbor.Parent = node;
 
-                            n.Add(neighbor);
+                            improved.Add(neighbor);
                         }
                     }
                 }
@@ -274,8 +274,8 @@ namespace Pathfinding
             // With equal ranks, a neighbor that keeps the current heading comes first, so ties
             // favour straight runs. Only the order within one bucket is affected.
             return
-                from neighbor in n
-                orderby neighbor.Rank, neighbor.Pivot == node.Pivot descending
+                from neighbor in improved
+                orderby neighbor.TotalCost, neighbor.Direction == node.Direction descending
                 select neighbor;
         }
 
@@ -289,13 +289,13 @@ namespace Pathfinding
         private GraphicsPath TracePath(PlacedItem start, PlacedItem end)
         {
             var path = new GraphicsPath();
-            var b = end;
+            var cell = end;
 
             // The walk stops at the start cell or at the first cell without a parent, so an
             // unfinished search still yields a partial path.
-            while (!ReferenceEquals(b, start))
+            while (!ReferenceEquals(cell, start))
             {
-                var parent = b.Parent;
+                var parent = cell.Parent;
 
                 if (parent == null)
                 {
@@ -303,9 +303,9 @@ namespace Pathfinding
                 }
 
                 // Determine the directions into this node and into its parent
-                var endDirection = b.Pivot.Scale(-1d);
+                var endDirection = cell.Direction.Scale(-1d);
                 // Both headings are negated so each points back toward the previous cell.
-                var startDirection = parent.Pivot.Scale(-1d);
+                var startDirection = parent.Direction.Scale(-1d);
 
                 // The arc is drawn in the cell spanned by both nodes and the
                 // corner between them
@@ -317,10 +317,10 @@ namespace Pathfinding
                 // the node, its parent and the corner cell, scaled back to pixels.
                 var bounds = new Rectangle(
                     ArrowSize * Math.Min(
-                        b.Location.GetYCoord(),
+                        cell.Location.GetYCoord(),
                         Math.Min(parent.Location.GetYCoord(), corner.GetYCoord())),
                     ArrowSize * Math.Min(
-                        b.Location.GetXCoord(),
+                        cell.Location.GetXCoord(),
                         Math.Min(parent.Location.GetXCoord(), corner.GetXCoord())),
                     ArrowSize,
                     ArrowSize);
@@ -328,48 +328,48 @@ namespace Pathfinding
                 // Each pair of incoming and outgoing directions maps to a start angle and sweep
                 // that rounds that turn. Straight steps match no case and add nothing, because the
                 // next figure segment connects the arcs.
-                if (endDirection == PlacedItem.Origin &&
-                    startDirection == PlacedItem.Extent)
+                if (endDirection == PlacedItem.Up &&
+                    startDirection == PlacedItem.Left)
                 {
                     path.AddArc(bounds, 0, -90);
                 }
-                else if (endDirection == PlacedItem.Origin &&
-                    startDirection == PlacedItem.Offset)
+                else if (endDirection == PlacedItem.Up &&
+                    startDirection == PlacedItem.Right)
                 {
                     path.AddArc(bounds, 180, 90);
                 }
-                else if (endDirection == PlacedItem.Empty &&
-                    startDirection == PlacedItem.Extent)
+                else if (endDirection == PlacedItem.Down &&
+                    startDirection == PlacedItem.Left)
                 {
                     path.AddArc(bounds, 0, 90);
                 }
-                else if (endDirection == PlacedItem.Empty &&
-                    startDirection == PlacedItem.Offset)
+                else if (endDirection == PlacedItem.Down &&
+                    startDirection == PlacedItem.Right)
                 {
                     path.AddArc(bounds, 180, -90);
                 }
-                else if (endDirection == PlacedItem.Extent &&
-                    startDirection == PlacedItem.Origin)
+                else if (endDirection == PlacedItem.Left &&
+                    startDirection == PlacedItem.Up)
                 {
                     path.AddArc(bounds, 90, 90);
                 }
-                else if (endDirection == PlacedItem.Extent &&
-                    startDirection == PlacedItem.Empty)
+                else if (endDirection == PlacedItem.Left &&
+                    startDirection == PlacedItem.Down)
                 {
                     path.AddArc(bounds, -90, -90);
                 }
-                else if (endDirection == PlacedItem.Offset &&
-                    startDirection == PlacedItem.Origin)
+                else if (endDirection == PlacedItem.Right &&
+                    startDirection == PlacedItem.Up)
                 {
                     path.AddArc(bounds, 90, -90);
                 }
-                else if (endDirection == PlacedItem.Offset &&
-                    startDirection == PlacedItem.Empty)
+                else if (endDirection == PlacedItem.Right &&
+                    startDirection == PlacedItem.Down)
                 {
                     path.AddArc(bounds, -90, 90);
                 }
 
-                b = parent;
+                cell = parent;
             }
 
             return path;

@@ -3,31 +3,31 @@ using System;
 namespace Placement
 {
     /// <summary>
-    /// Each instance holds a grid location, a pivot, a key, an optional parent and several
-    /// counters, plus active and visible flags that can be described as text.
+    /// Each instance holds a grid location, a direction, a run id, an optional parent and several
+    /// counters, plus blocked and open flags that can be described as text.
     /// </summary>
     internal class PlacedItem
     {
         // The four unit steps as (row, column): up, down, left, right.
-        public static readonly Geometry.GridPoint Origin = new Geometry.GridPoint(-1, 0);
-        public static readonly Geometry.GridPoint Empty = new Geometry.GridPoint(1, 0);
-        public static readonly Geometry.GridPoint Extent = new Geometry.GridPoint(0, -1);
-        public static readonly Geometry.GridPoint Offset = new Geometry.GridPoint(0, 1);
-        public static readonly Geometry.GridPoint[] Anchors = { Origin, Empty, Extent, Offset };
+        public static readonly Geometry.GridPoint Up = new Geometry.GridPoint(-1, 0);
+        public static readonly Geometry.GridPoint Down = new Geometry.GridPoint(1, 0);
+        public static readonly Geometry.GridPoint Left = new Geometry.GridPoint(0, -1);
+        public static readonly Geometry.GridPoint Right = new Geometry.GridPoint(0, 1);
+        public static readonly Geometry.GridPoint[] Anchors = { Up, Down, Left, Right };
 
         private Geometry.GridPoint location;
-        private Geometry.GridPoint pivot;
-        private Guid key;
+        private Geometry.GridPoint direction;
+        private Guid runId;
         private PlacedItem parent;
-        private int rank;
-        private int slot;
-        private int weight;
-        private int count;
-        private bool isActive;
-        private bool isVisible;
+        private int totalCost;
+        private int stepCost;
+        private int estimateX;
+        private int estimateY;
+        private bool isBlocked;
+        private bool isOpen;
 
         /// <summary>
-        /// A new item starts inactive and visible, whatever the coordinates. The other fields keep
+        /// A new item starts unblocked and open, whatever the coordinates. The other fields keep
         /// their type defaults until set.
         /// </summary>
         public PlacedItem(int x, int y)
@@ -36,16 +36,16 @@ namespace Placement
             // construction, not just the first.
             Initialize();
             this.Location = new Geometry.GridPoint(x, y);
-            this.IsActive = false;
-            this.IsVisible = true;
+            this.IsBlocked = false;
+            this.IsOpen = true;
         }
 
         public override string ToString()
         {
             // The format string comes from the resource table. It receives four arguments in fixed
-            // order: the two location values, then IsActive, then IsVisible. Changing that order
+            // order: the two location values, then IsBlocked, then IsOpen. Changing that order
             // must match the placeholders in the stored text.
-            return string.Format(StringResources.StringTable.iJJv37ax8o(9530), new object[] { this.Location.GetXCoord(), this.Location.GetYCoord(), this.IsActive, this.IsVisible });
+            return string.Format(StringResources.StringTable.iJJv37ax8o(9530), new object[] { this.Location.GetXCoord(), this.Location.GetYCoord(), this.IsBlocked, this.IsOpen });
         }
 
         public Geometry.GridPoint Location
@@ -60,27 +60,27 @@ namespace Placement
             }
         }
 
-        public Geometry.GridPoint Pivot
+        public Geometry.GridPoint Direction
         {
             get
             {
-                return this.pivot;
+                return this.direction;
             }
             set
             {
-                this.pivot = value;
+                this.direction = value;
             }
         }
 
-        public Guid Key
+        public Guid RunId
         {
             get
             {
-                return this.key;
+                return this.runId;
             }
             set
             {
-                this.key = value;
+                this.runId = value;
             }
         }
 
@@ -99,75 +99,75 @@ namespace Placement
             }
         }
 
-        public int Rank
+        public int TotalCost
         {
             get
             {
-                return this.rank;
+                return this.totalCost;
             }
             set
             {
-                this.rank = value;
+                this.totalCost = value;
             }
         }
 
-        public int Slot
+        public int StepCost
         {
             get
             {
-                return this.slot;
+                return this.stepCost;
             }
             set
             {
-                this.slot = value;
+                this.stepCost = value;
             }
         }
 
-        public int Weight
+        public int EstimateX
         {
             get
             {
-                return this.weight;
+                return this.estimateX;
             }
             set
             {
-                this.weight = value;
+                this.estimateX = value;
             }
         }
 
-        public int Count
+        public int EstimateY
         {
             get
             {
-                return this.count;
+                return this.estimateY;
             }
             set
             {
-                this.count = value;
+                this.estimateY = value;
             }
         }
 
-        public bool IsActive
+        public bool IsBlocked
         {
             get
             {
-                return this.isActive;
+                return this.isBlocked;
             }
             set
             {
-                this.isActive = value;
+                this.isBlocked = value;
             }
         }
 
-        public bool IsVisible
+        public bool IsOpen
         {
             get
             {
-                return this.isVisible;
+                return this.isOpen;
             }
             set
             {
-                this.isVisible = value;
+                this.isOpen = value;
             }
         }
 
