@@ -124,7 +124,7 @@ namespace ActivityBrowser
 				item.SubItems.Add(store.website);
 				if (store.size > 1024)
 				{
-					item.SubItems.Add(string.Format(StringTable.iJJv37ax8o(10276), Math.Round((double)store.size / 1024.0, 2)));
+					item.SubItems.Add(string.Format(StringTable.iJJv37ax8o(10276), Math.Round(store.size / 1024.0, 2)));
 				}
 				else
 				{
@@ -174,28 +174,28 @@ namespace ActivityBrowser
 				try
 				{
 					using WebClient client = new WebClient();
-					byte[] array = client.DownloadData(store.downurl);
+					byte[] data = client.DownloadData(store.downurl);
 					string tempFileName = Path.GetTempFileName();
-					File.WriteAllBytes(tempFileName, array);
+					File.WriteAllBytes(tempFileName, data);
 					using (ZipArchive archive = ZipFile.OpenRead(tempFileName))
 					foreach (ZipArchiveEntry item in archive.Entries)
 					{
 						using Stream stream = item.Open();
-						byte[] array2 = new byte[item.Length];
-						string text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, item.Name);
+						byte[] content = new byte[item.Length];
+						string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, item.Name);
 						int offset = 0;
-						while (offset < array2.Length)
+						while (offset < content.Length)
 						{
-							int read = stream.Read(array2, offset, array2.Length - offset);
+							int read = stream.Read(content, offset, content.Length - offset);
 							if (read <= 0)
 							{
 								break;
 							}
 							offset += read;
 						}
-						if (!File.Exists(text))
+						if (!File.Exists(path))
 						{
-							File.WriteAllBytes(text, array2);
+							File.WriteAllBytes(path, content);
 						}
 					}
 					File.Delete(tempFileName);
