@@ -15,14 +15,14 @@ namespace Collections
     {
         // The actual storage structure used for the queue is a sorted list
         // that maps priority to a queue declared using the element type.
-        private readonly SortedList<int, Queue<T>> dictz;
+        private readonly SortedList<int, Queue<T>> buckets;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="BucketQueue{T}"/> class.
         /// </summary>
         public BucketQueue()
         {
-            this.dictz = new SortedList<int, Queue<T>>();
+            this.buckets = new SortedList<int, Queue<T>>();
         }
 
         /// <summary> 
@@ -33,7 +33,7 @@ namespace Collections
         {
             // This is zero exactly when the queue is empty, because empty buckets are always
             // removed.
-            return this.dictz.Count;
+            return this.buckets.Count;
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Collections
 
             // if the priority is already present in the list
             Queue<T> bucket;
-            if (this.dictz.TryGetValue(priority, out bucket))
+            if (this.buckets.TryGetValue(priority, out bucket))
             {
                 bucket.Enqueue(item);
                 return;
@@ -63,7 +63,7 @@ namespace Collections
             // If the priority is not present, create a new queue and add it
             // to the list.
             bucket = new Queue<T>();
-            this.dictz.Add(priority, bucket);
+            this.buckets.Add(priority, bucket);
             bucket.Enqueue(item);
         }
 
@@ -77,7 +77,7 @@ namespace Collections
         {
             // This throws when the queue is empty, so callers must check BucketCount first.
             // SortedList keeps the lowest key first.
-            var first = this.dictz.First();
+            var first = this.buckets.First();
             var bucket = first.Value;
             var item = bucket.Dequeue();
 
@@ -86,7 +86,7 @@ namespace Collections
             {
                 // Empty buckets are removed at once, which keeps BucketCount equal to zero only
                 // when no items remain.
-                this.dictz.Remove(first.Key);
+                this.buckets.Remove(first.Key);
             }
 
             return item;
@@ -97,7 +97,7 @@ namespace Collections
         /// </summary>
         public void Clear()
         {
-            this.dictz.Clear();
+            this.buckets.Clear();
         }
     }
 }

@@ -67,19 +67,19 @@ namespace Geometry
         /// <summary>
         /// equals
         /// </summary>
-        public static bool operator == (GridPoint a, GridPoint c)
+        public static bool operator == (GridPoint left, GridPoint right)
         {
-            // Boxing c routes the comparison through Equals(object), so both operators share one
-            // definition of equality.
-            return a.Equals ((object)c);
+            // Boxing right routes the comparison through Equals(object), so both operators share
+            // one definition of equality.
+            return left.Equals (right);
         }
 
         /// <summary>
         /// not equals
         /// </summary>
-        public static bool operator != (GridPoint a, GridPoint c)
+        public static bool operator != (GridPoint left, GridPoint right)
         {
-            return !a.Equals((object)c);
+            return !left.Equals(right);
         }
 
         /// <summary>
