@@ -32,7 +32,7 @@ namespace ActivityEditor
             this.svrYPos.ShowVarName(false, false, true, false);
             this.ivxPath.ShowVarName(true, false, true, this.txtXPath);
             base.SaveActivity = delegate {
-                ((Activity) this.activity).Name = base.tbActivityName.Text;
+                this.activity.Name = base.tbActivityName.Text;
                 // Trim keeps stray whitespace or trailing newlines out of the saved path and
                 // frame.
                 this.activity.XPathStr = this.txtXPath.Text.Trim();
@@ -72,11 +72,11 @@ namespace ActivityEditor
             }
         }
 
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
-            this.activity = a as Exist;
+            this.activity = activity as Exist;
             this.txtXPath.Text = this.activity.XPathStr;
-            base.tbActivityName.Text = ((Activity) this.activity).Name;
+            base.tbActivityName.Text = this.activity.Name;
             this.txtFrame.Text = this.activity.FrameName;
             this.svrXPos.VarName = this.activity.XPosVarName;
             this.svrYPos.VarName = this.activity.YPosVarName;

@@ -21,21 +21,21 @@ namespace ActivityShowForms
             formState.Show = rbShow.Checked;
             formState.Name = tbActivityName.Text;
         }
-        public override void SetActivity(Activity a)
+        public override void SetActivity(Activity activity)
         {
             // A cast with as yields null for any activity that is not a FormState, so the next
             // line then throws.
-            formState = (a as FormState);
+            formState = (activity as FormState);
             rbShow.Checked = formState.Show;
             // Both buttons are set so the pair always matches Show.
             rbHide.Checked = !formState.Show;
             tbActivityName.Text = formState.Name;
         }
 
-        protected override void Dispose(bool a)
+        protected override void Dispose(bool disposing)
         {
-            if (a && components != null) components.Dispose();
-            base.Dispose(a);
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -60,9 +60,9 @@ namespace belbetia.UI
 
         }
 
-        public override void SetActivity(litsdk.Activity a)
+        public override void SetActivity(litsdk.Activity activity)
         {
-            _activity = a as litcore.activity.TableActivity;
+            _activity = activity as litcore.activity.TableActivity;
 
 
             SelectedTableVarName.VarName = _activity.TableVarName;
