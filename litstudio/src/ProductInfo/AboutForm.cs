@@ -38,7 +38,7 @@ namespace ProductInfo
       this.InitializeComponent();
       // Set after InitializeComponent so the running version replaces the placeholder text loaded
       // from the string table.
-      AboutForm.SetControlText((object) this.lblVersion, (object) Application.ProductVersion.ToString());
+      AboutForm.SetControlText(this.lblVersion, Application.ProductVersion);
     }
 
     private void btnClose_Click(object sender, EventArgs e)
@@ -78,7 +78,7 @@ namespace ProductInfo
     protected override void Dispose(bool disposing)
     {
       if (disposing && this.components != null)
-        AboutForm.DisposeObject((object) this.components);
+        AboutForm.DisposeObject(this.components);
       base.Dispose(disposing);
     }
 
@@ -102,20 +102,20 @@ namespace ProductInfo
       this.lblNameCaption.AutoSize = true;
       this.lblNameCaption.Location = new Point(21, 20);
       this.lblNameCaption.Name = StringResources.StringTable.GetString(0);
-      AboutForm.SetControlSize((object) this.lblNameCaption, new Size(41, 12));
+      AboutForm.SetControlSize(this.lblNameCaption, new Size(41, 12));
       this.lblNameCaption.TabIndex = 0;
       this.lblNameCaption.Text = StringResources.StringTable.GetString(7730);
       this.lblCaption2.AutoSize = true;
       this.lblCaption2.Location = new Point(21, 110);
       this.lblCaption2.Name = (string) AboutForm.LookupText(296);
-      AboutForm.SetControlSize((object) this.lblCaption2, new Size(41, 12));
+      AboutForm.SetControlSize(this.lblCaption2, new Size(41, 12));
       this.lblCaption2.TabIndex = 0;
       this.lblCaption2.Text = StringResources.StringTable.GetString(7740);
       this.lblValue2.AutoSize = true;
-      AboutForm.SetControlLocation((object) this.lblValue2, new Point(68, 110));
-      AboutForm.SetControlName((object) this.lblValue2, StringResources.StringTable.GetString(866));
+      AboutForm.SetControlLocation(this.lblValue2, new Point(68, 110));
+      AboutForm.SetControlName(this.lblValue2, StringResources.StringTable.GetString(866));
       this.lblValue2.Size = new Size(77, 12);
-      AboutForm.SetTabIndex((object) this.lblValue2, 0);
+      AboutForm.SetTabIndex(this.lblValue2, 0);
       this.lblValue2.Text = StringResources.StringTable.GetString(7750);
       this.lblVersionCaption.AutoSize = true;
       this.lblVersionCaption.Location = new Point(21, 168);
@@ -125,25 +125,25 @@ namespace ProductInfo
       this.lblVersionCaption.Text = (string) AboutForm.LookupText(7776);
       this.lblDescription.Location = new Point(68, 20);
       this.lblDescription.Name = (string) AboutForm.LookupText(7786);
-      AboutForm.SetControlSize((object) this.lblDescription, new Size(320, 89));
-      AboutForm.SetTabIndex((object) this.lblDescription, 0);
+      AboutForm.SetControlSize(this.lblDescription, new Size(320, 89));
+      AboutForm.SetTabIndex(this.lblDescription, 0);
       this.lblDescription.Text = (string) AboutForm.LookupText(7800);
       this.lblDescription.DoubleClick += new EventHandler(this.lblDescription_DoubleClick);
-      AboutForm.SetAutoSize((object) this.lblVersion, true);
+      AboutForm.SetAutoSize(this.lblVersion, true);
       this.lblVersion.Location = new Point(72, 168);
       this.lblVersion.Name = StringResources.StringTable.GetString(8090);
-      AboutForm.SetControlSize((object) this.lblVersion, new Size(23, 12));
+      AboutForm.SetControlSize(this.lblVersion, new Size(23, 12));
       this.lblVersion.TabIndex = 0;
       this.lblVersion.Text = StringResources.StringTable.GetString(8104);
       this.btnClose.AccessibleDescription = "";
       this.btnClose.Location = new Point(123, 274);
       this.btnClose.Name = (string) AboutForm.LookupText(8114);
-      AboutForm.SetControlSize((object) this.btnClose, new Size(75, 23));
-      AboutForm.SetTabIndex((object) this.btnClose, 1);
+      AboutForm.SetControlSize(this.btnClose, new Size(75, 23));
+      AboutForm.SetTabIndex(this.btnClose, 1);
       this.btnClose.Text = StringResources.StringTable.GetString(8134);
       this.btnClose.UseVisualStyleBackColor = true;
       this.btnClose.Click += new EventHandler(this.btnClose_Click);
-      AboutForm.SetAutoSize((object) this.lnkHidden, true);
+      AboutForm.SetAutoSize(this.lnkHidden, true);
       this.lnkHidden.Location = new Point(172, 369);
       this.lnkHidden.Name = StringResources.StringTable.GetString(8142);
       this.lnkHidden.Size = new Size(65, 12);
@@ -153,50 +153,50 @@ namespace ProductInfo
       this.lnkHidden.Visible = false;
       this.lnkHidden.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkHidden_LinkClicked);
       this.lblLinkCaption.AutoSize = true;
-      AboutForm.SetControlLocation((object) this.lblLinkCaption, new Point(21, 138));
+      AboutForm.SetControlLocation(this.lblLinkCaption, new Point(21, 138));
       this.lblLinkCaption.Name = StringResources.StringTable.GetString(850);
       this.lblLinkCaption.Size = new Size(41, 12);
       this.lblLinkCaption.TabIndex = 0;
       this.lblLinkCaption.Text = StringResources.StringTable.GetString(8170);
       this.lnkWebsite.AutoSize = true;
-      AboutForm.SetControlLocation((object) this.lnkWebsite, new Point(69, 138));
-      AboutForm.SetControlName((object) this.lnkWebsite, AboutForm.LookupText(8180));
+      AboutForm.SetControlLocation(this.lnkWebsite, new Point(69, 138));
+      AboutForm.SetControlName(this.lnkWebsite, AboutForm.LookupText(8180));
       this.lnkWebsite.Size = new Size(89, 12);
       this.lnkWebsite.TabIndex = 3;
-      AboutForm.SetLinkTabStop((object) this.lnkWebsite, true);
+      AboutForm.SetLinkTabStop(this.lnkWebsite, true);
       this.lnkWebsite.Text = StringResources.StringTable.GetString(8198);
       this.lnkWebsite.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkWebsite_LinkClicked);
-      AboutForm.SetImage((object) this.picLogo, (Image) resources.GetObject(StringResources.StringTable.GetString(8230)));
+      AboutForm.SetImage(this.picLogo, (Image) resources.GetObject(StringResources.StringTable.GetString(8230)));
       this.picLogo.Location = new Point(253, 93);
-      AboutForm.SetControlName((object) this.picLogo, StringResources.StringTable.GetString(8262));
-      AboutForm.SetControlSize((object) this.picLogo, new Size(125, 125));
+      AboutForm.SetControlName(this.picLogo, StringResources.StringTable.GetString(8262));
+      AboutForm.SetControlSize(this.picLogo, new Size(125, 125));
       this.picLogo.SizeMode = PictureBoxSizeMode.Zoom;
-      AboutForm.SetImageBoxTabIndex((object) this.picLogo, 4);
+      AboutForm.SetImageBoxTabIndex(this.picLogo, 4);
       this.picLogo.TabStop = false;
       this.picLogo.DoubleClick += new EventHandler(this.picLogo_DoubleClick);
-      AboutForm.SetAutoSize((object) this.lblFooter, true);
+      AboutForm.SetAutoSize(this.lblFooter, true);
       this.lblFooter.Location = new Point(21, 197);
       this.lblFooter.Name = (string) AboutForm.LookupText(7176);
       this.lblFooter.Size = new Size(197, 12);
       this.lblFooter.TabIndex = 0;
       this.lblFooter.Text = StringResources.StringTable.GetString(8282);
       this.AutoScaleDimensions = new SizeF(6f, 12f);
-      AboutForm.SetAutoScaleMode((object) this, AutoScaleMode.Font);
-      AboutForm.SetClientSize((object) this, new Size(401, 238));
-      this.Controls.Add((Control) this.picLogo);
-      AboutForm.AddControl((object) this.Controls, (object) this.lnkWebsite);
-      ((Control.ControlCollection) AboutForm.GetControls((object) this)).Add((Control) this.lnkHidden);
-      this.Controls.Add((Control) this.btnClose);
-      this.Controls.Add((Control) this.lblVersion);
-      this.Controls.Add((Control) this.lblFooter);
-      this.Controls.Add((Control) this.lblVersionCaption);
-      this.Controls.Add((Control) this.lblValue2);
-      AboutForm.AddControl(AboutForm.GetControls((object) this), (object) this.lblLinkCaption);
-      this.Controls.Add((Control) this.lblCaption2);
-      this.Controls.Add((Control) this.lblDescription);
-      this.Controls.Add((Control) this.lblNameCaption);
+      AboutForm.SetAutoScaleMode(this, AutoScaleMode.Font);
+      AboutForm.SetClientSize(this, new Size(401, 238));
+      this.Controls.Add(this.picLogo);
+      AboutForm.AddControl(this.Controls, this.lnkWebsite);
+      ((Control.ControlCollection) AboutForm.GetControls(this)).Add(this.lnkHidden);
+      this.Controls.Add(this.btnClose);
+      this.Controls.Add(this.lblVersion);
+      this.Controls.Add(this.lblFooter);
+      this.Controls.Add(this.lblVersionCaption);
+      this.Controls.Add(this.lblValue2);
+      AboutForm.AddControl(AboutForm.GetControls(this), this.lblLinkCaption);
+      this.Controls.Add(this.lblCaption2);
+      this.Controls.Add(this.lblDescription);
+      this.Controls.Add(this.lblNameCaption);
       this.MaximizeBox = false;
-      AboutForm.SetMinimizeBox((object) this, false);
+      AboutForm.SetMinimizeBox(this, false);
       this.Name = StringResources.StringTable.GetString(8320);
       this.ShowIcon = false;
       this.StartPosition = FormStartPosition.CenterParent;
@@ -211,89 +211,89 @@ namespace ProductInfo
       Support.StaticHelpers.Initialize();
     }
 
-    internal static void SetControlText(object a, object c)
+    internal static void SetControlText(object control, object text)
     {
-      ((Control) a).Text = (string) c;
+      ((Control) control).Text = (string) text;
     }
 
-    internal static void DisposeObject(object a)
+    internal static void DisposeObject(object target)
     {
-      ((IDisposable) a).Dispose();
+      ((IDisposable) target).Dispose();
     }
 
-    internal static Type ResolveType(RuntimeTypeHandle a)
+    internal static Type ResolveType(RuntimeTypeHandle handle)
     {
-      return Type.GetTypeFromHandle(a);
+      return Type.GetTypeFromHandle(handle);
     }
 
-    internal static void SetControlSize(object a, Size c)
+    internal static void SetControlSize(object control, Size size)
     {
-      ((Control) a).Size = c;
+      ((Control) control).Size = size;
     }
 
-    internal static object LookupText(int a)
+    internal static object LookupText(int id)
     {
-      return StringResources.StringTable.GetString(a);
+      return StringResources.StringTable.GetString(id);
     }
 
-    internal static void SetControlLocation(object a, Point c)
+    internal static void SetControlLocation(object control, Point location)
     {
-      ((Control) a).Location = c;
+      ((Control) control).Location = location;
     }
 
-    internal static void SetControlName(object a, object c)
+    internal static void SetControlName(object control, object name)
     {
-      ((Control) a).Name = (string) c;
+      ((Control) control).Name = (string) name;
     }
 
-    internal static void SetTabIndex(object a, int c)
+    internal static void SetTabIndex(object control, int tabIndex)
     {
-      ((Control) a).TabIndex = c;
+      ((Control) control).TabIndex = tabIndex;
     }
 
-    internal static void SetAutoSize(object a, bool c)
+    internal static void SetAutoSize(object control, bool autoSize)
     {
-      ((Control) a).AutoSize = c;
+      ((Control) control).AutoSize = autoSize;
     }
 
-    internal static void SetLinkTabStop(object a, bool c)
+    internal static void SetLinkTabStop(object linkLabel, bool tabStop)
     {
-      ((LinkLabel) a).TabStop = c;
+      ((LinkLabel) linkLabel).TabStop = tabStop;
     }
 
-    internal static void SetImage(object a, object c)
+    internal static void SetImage(object pictureBox, object image)
     {
-      ((PictureBox) a).Image = (Image) c;
+      ((PictureBox) pictureBox).Image = (Image) image;
     }
 
-    internal static void SetImageBoxTabIndex(object a, int c)
+    internal static void SetImageBoxTabIndex(object pictureBox, int tabIndex)
     {
-      ((PictureBox) a).TabIndex = c;
+      ((PictureBox) pictureBox).TabIndex = tabIndex;
     }
 
-    internal static void SetAutoScaleMode(object a, AutoScaleMode c)
+    internal static void SetAutoScaleMode(object control, AutoScaleMode mode)
     {
-      ((ContainerControl) a).AutoScaleMode = c;
+      ((ContainerControl) control).AutoScaleMode = mode;
     }
 
-    internal static void SetClientSize(object a, Size c)
+    internal static void SetClientSize(object form, Size size)
     {
-      ((Form) a).ClientSize = c;
+      ((Form) form).ClientSize = size;
     }
 
-    internal static void AddControl(object a, object c)
+    internal static void AddControl(object controls, object control)
     {
-      ((Control.ControlCollection) a).Add((Control) c);
+      ((Control.ControlCollection) controls).Add((Control) control);
     }
 
-    internal static object GetControls(object a)
+    internal static object GetControls(object control)
     {
-      return ((Control) a).Controls;
+      return ((Control) control).Controls;
     }
 
-    internal static void SetMinimizeBox(object a, bool c)
+    internal static void SetMinimizeBox(object form, bool value)
     {
-      ((Form) a).MinimizeBox = c;
+      ((Form) form).MinimizeBox = value;
     }
   }
 }
