@@ -81,7 +81,7 @@ namespace ActivityDesigner
             return false;
         }
 
-        private object GetText(int id)
+        private string GetText(int id)
         {
             return StringResources.StringTable.Get(id);
         }
@@ -91,7 +91,7 @@ namespace ActivityDesigner
             return litstudio.Properties.Resources.打开;
         }
 
-        private object GetRunToolButtonImage()
+        private Image GetRunToolButtonImage()
         {
             return litstudio.Properties.Resources.暂停;
         }

@@ -135,7 +135,7 @@ namespace ActivityDesigner
             designPanel.BorderStyle = global::System.Windows.Forms.BorderStyle.FixedSingle;
             designPanel.Dock = global::System.Windows.Forms.DockStyle.Fill;
             designPanel.Location = new global::System.Drawing.Point(0, 0);
-            designPanel.Name = (string)GetText(14068);
+            designPanel.Name = GetText(14068);
             designPanel.Size = new global::System.Drawing.Size(604, 448);
             designPanel.TabIndex = 1;
 
@@ -169,7 +169,7 @@ namespace ActivityDesigner
 
             fileMenuItem1.Name = StringResources.StringTable.Get(14180);
             fileMenuItem1.Size = new global::System.Drawing.Size(177, 22);
-            fileMenuItem1.Text = (string)GetText(14198);
+            fileMenuItem1.Text = GetText(14198);
             fileMenuItem1.Click += new global::System.EventHandler(FileMenuItem1_Click);
 
             openMenuItem.Name = StringResources.StringTable.Get(14214);
@@ -182,7 +182,7 @@ namespace ActivityDesigner
             saveMenuItem.Text = StringResources.StringTable.Get(14270);
             saveMenuItem.Click += new global::System.EventHandler(SaveMenuItem_Click);
 
-            fileMenuItem4.Name = (string)GetText(14286);
+            fileMenuItem4.Name = GetText(14286);
             fileMenuItem4.Size = new global::System.Drawing.Size(177, 22);
             fileMenuItem4.Text = StringResources.StringTable.Get(14310);
             fileMenuItem4.Click += new global::System.EventHandler(FileMenuItem4_Click);
@@ -197,14 +197,14 @@ namespace ActivityDesigner
             fileSeparator2.Name = StringResources.StringTable.Get(14402);
             fileSeparator2.Size = new global::System.Drawing.Size(174, 6);
 
-            fileMenuItem6.Name = (string)GetText(14442);
+            fileMenuItem6.Name = GetText(14442);
             fileMenuItem6.Size = new global::System.Drawing.Size(177, 22);
             fileMenuItem6.Text = StringResources.StringTable.Get(14472);
             fileMenuItem6.Click += new global::System.EventHandler(FileMenuItem6_Click);
 
-            fileMenuItem7.Name = (string)GetText(14498);
+            fileMenuItem7.Name = GetText(14498);
             fileMenuItem7.Size = new global::System.Drawing.Size(177, 22);
-            fileMenuItem7.Text = (string)GetText(14524);
+            fileMenuItem7.Text = GetText(14524);
             fileMenuItem7.Click += new global::System.EventHandler(FileMenuItem7_Click);
 
             fileSeparator3.Name = StringResources.StringTable.Get(10542);
@@ -215,7 +215,7 @@ namespace ActivityDesigner
             fileMenuItem8.Text = StringResources.StringTable.Get(14572);
             fileMenuItem8.Click += new global::System.EventHandler(FileMenuItem8_Click);
 
-            fileMenuItem9.Name = (string)GetText(14588);
+            fileMenuItem9.Name = GetText(14588);
             fileMenuItem9.Size = new global::System.Drawing.Size(177, 22);
             fileMenuItem9.Text = StringResources.StringTable.Get(14608);
             fileMenuItem9.Click += new global::System.EventHandler(FileMenuItem9_Click);
@@ -228,14 +228,14 @@ namespace ActivityDesigner
             secondMenu.Size = new global::System.Drawing.Size(59, 21);
             secondMenu.Text = StringResources.StringTable.Get(14666);
 
-            secondMenuItem1.Name = (string)GetText(14682);
+            secondMenuItem1.Name = GetText(14682);
             secondMenuItem1.Size = new global::System.Drawing.Size(140, 22);
-            secondMenuItem1.Text = (string)GetText(14702);
+            secondMenuItem1.Text = GetText(14702);
             secondMenuItem1.Click += new global::System.EventHandler(SecondMenuItem1_Click);
 
             secondMenuItem2.Name = StringResources.StringTable.Get(14718);
             secondMenuItem2.Size = new global::System.Drawing.Size(140, 22);
-            secondMenuItem2.Text = (string)GetText(14740);
+            secondMenuItem2.Text = GetText(14740);
             secondMenuItem2.Click += new global::System.EventHandler(SecondMenuItem2_Click);
 
             secondMenuItem3.Name = StringResources.StringTable.Get(14756);
@@ -251,7 +251,7 @@ namespace ActivityDesigner
             secondMenuItem4.Text = StringResources.StringTable.Get(14868);
             secondMenuItem4.Click += new global::System.EventHandler(SecondMenuItem4_Click);
 
-            secondMenuItem5.Name = (string)GetText(14888);
+            secondMenuItem5.Name = GetText(14888);
             secondMenuItem5.Size = new global::System.Drawing.Size(140, 22);
             secondMenuItem5.Text = StringResources.StringTable.Get(14914);
             secondMenuItem5.Click += new global::System.EventHandler(SecondMenuItem5_Click);
@@ -319,9 +319,9 @@ namespace ActivityDesigner
             fourthMenuItem1.Text = StringResources.StringTable.Get(15482);
             fourthMenuItem1.Click += new global::System.EventHandler(FourthMenuItem1_Click);
 
-            fourthMenuItem2.Name = (string)GetText(15506);
+            fourthMenuItem2.Name = GetText(15506);
             fourthMenuItem2.Size = new global::System.Drawing.Size(180, 22);
-            fourthMenuItem2.Text = (string)GetText(15546);
+            fourthMenuItem2.Text = GetText(15546);
             fourthMenuItem2.Click += new global::System.EventHandler(FourthMenuItem2_Click);
 
             fourthMenuItem3.Name = StringResources.StringTable.Get(15568);
@@ -329,7 +329,7 @@ namespace ActivityDesigner
             fourthMenuItem3.Text = StringResources.StringTable.Get(15610);
             fourthMenuItem3.Click += new global::System.EventHandler(FourthMenuItem3_Click);
 
-            fourthMenuItem4.Name = (string)GetText(15630);
+            fourthMenuItem4.Name = GetText(15630);
             fourthMenuItem4.Size = new global::System.Drawing.Size(180, 22);
             fourthMenuItem4.Text = StringResources.StringTable.Get(15672);
             fourthMenuItem4.Click += new global::System.EventHandler(FourthMenuItem4_Click);
@@ -347,7 +347,7 @@ namespace ActivityDesigner
             fifthMenuItem1.Text = StringResources.StringTable.Get(15768);
             fifthMenuItem1.Click += new global::System.EventHandler(FifthMenuItem1_Click);
 
-            fifthSeparator1.Name = (string)GetText(15790);
+            fifthSeparator1.Name = GetText(15790);
             fifthSeparator1.Size = new global::System.Drawing.Size(154, 6);
 
             fifthMenuItem2.Name = StringResources.StringTable.Get(15830);
@@ -398,12 +398,12 @@ namespace ActivityDesigner
             sixthSeparator1.Name = StringResources.StringTable.Get(16242);
             sixthSeparator1.Size = new global::System.Drawing.Size(141, 6);
 
-            sixthMenuItem4.Name = (string)GetText(16282);
+            sixthMenuItem4.Name = GetText(16282);
             sixthMenuItem4.Size = new global::System.Drawing.Size(144, 22);
-            sixthMenuItem4.Text = (string)GetText(16316);
+            sixthMenuItem4.Text = GetText(16316);
             sixthMenuItem4.Click += new global::System.EventHandler(SixthMenuItem4_Click);
 
-            sixthSeparator2.Name = (string)GetText(16336);
+            sixthSeparator2.Name = GetText(16336);
             sixthSeparator2.Size = new global::System.Drawing.Size(141, 6);
 
             sixthMenuItem5.Name = StringResources.StringTable.Get(16376);
@@ -436,7 +436,7 @@ namespace ActivityDesigner
             firstToolButton.Text = StringResources.StringTable.Get(16518);
             firstToolButton.Click += new global::System.EventHandler(FileMenuItem1_Click);
 
-            openToolButton.Image = (global::System.Drawing.Image)global::litstudio.Properties.Resources.打开;
+            openToolButton.Image = global::litstudio.Properties.Resources.打开;
             openToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
             openToolButton.Name = StringResources.StringTable.Get(16526);
             openToolButton.Size = new global::System.Drawing.Size(52, 22);
@@ -453,35 +453,35 @@ namespace ActivityDesigner
             toolSeparator1.Name = StringResources.StringTable.Get(16570);
             toolSeparator1.Size = new global::System.Drawing.Size(6, 25);
 
-            runToolButton.Image = (global::System.Drawing.Image)GetRunToolButtonImage();
+            runToolButton.Image = GetRunToolButtonImage();
             runToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
             runToolButton.Name = StringResources.StringTable.Get(16594);
             runToolButton.Size = new global::System.Drawing.Size(52, 22);
             runToolButton.Text = StringResources.StringTable.Get(11482);
             runToolButton.Click += new global::System.EventHandler(RunToolButton_Click);
 
-            pauseToolButton.Image = (global::System.Drawing.Image)global::litstudio.Properties.Resources.暂停;
+            pauseToolButton.Image = global::litstudio.Properties.Resources.暂停;
             pauseToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
-            pauseToolButton.Name = (string)GetText(16610);
+            pauseToolButton.Name = GetText(16610);
             pauseToolButton.Size = new global::System.Drawing.Size(52, 22);
             pauseToolButton.Text = StringResources.StringTable.Get(10834);
             pauseToolButton.Click += new global::System.EventHandler(PauseToolButton_Click);
 
-            stopToolButton.Image = (global::System.Drawing.Image)global::litstudio.Properties.Resources.停止;
+            stopToolButton.Image = global::litstudio.Properties.Resources.停止;
             stopToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
             stopToolButton.Name = StringResources.StringTable.Get(16630);
             stopToolButton.Size = new global::System.Drawing.Size(52, 22);
             stopToolButton.Text = StringResources.StringTable.Get(11474);
             stopToolButton.Click += new global::System.EventHandler(StopToolButton_Click);
 
-            toolSeparator2.Name = (string)GetText(16648);
+            toolSeparator2.Name = GetText(16648);
             toolSeparator2.Size = new global::System.Drawing.Size(6, 25);
 
             variablesToolButton.Image = global::litstudio.Properties.Resources.变量;
             variablesToolButton.ImageTransparentColor = global::System.Drawing.Color.Magenta;
             variablesToolButton.Name = StringResources.StringTable.Get(16672);
             variablesToolButton.Size = new global::System.Drawing.Size(52, 22);
-            variablesToolButton.Text = (string)GetText(16698);
+            variablesToolButton.Text = GetText(16698);
             variablesToolButton.Click += new global::System.EventHandler(VariablesToolButton_Click);
 
             eighthToolButton.Image = (global::System.Drawing.Image)resources.GetObject(StringResources.StringTable.Get(16706));
@@ -515,12 +515,12 @@ namespace ActivityDesigner
             trayMenuItem1.Text = StringResources.StringTable.Get(16896);
             trayMenuItem1.Click += new global::System.EventHandler(TrayMenuItem1_Click);
 
-            traySeparator.Name = (string)GetText(16912);
+            traySeparator.Name = GetText(16912);
             traySeparator.Size = new global::System.Drawing.Size(113, 6);
 
             trayMenuItem2.Name = StringResources.StringTable.Get(16952);
             trayMenuItem2.Size = new global::System.Drawing.Size(116, 22);
-            trayMenuItem2.Text = (string)GetText(14608);
+            trayMenuItem2.Text = GetText(14608);
             trayMenuItem2.Click += new global::System.EventHandler(FileMenuItem9_Click);
 
             timer.Enabled = true;
@@ -537,7 +537,7 @@ namespace ActivityDesigner
             this.DoubleBuffered = true;
             this.KeyPreview = true;
             this.MainMenuStrip = menuStrip;
-            this.Name = (string)GetText(16974);
+            this.Name = GetText(16974);
             this.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = StringResources.StringTable.Get(16996);
             this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(ActivityDesignerForm_FormClosing);
