@@ -149,8 +149,8 @@ namespace Forms.Options {
 		/// "Accept" with key "accept" overwrites that row rather than adding a duplicate.
 		/// </summary>
 		private void SyncListRows(ListView listView) {
-			string key = insertTextB.Text.Trim();
-			string value = insertTextA.Text;
+			string key = keyTextBox.Text.Trim();
+			string value = valueTextBox.Text;
 			ListViewItem found = null;
 			foreach (ListViewItem item in listView.Items) {
 				if (listView.Columns.Count == 3) {
@@ -191,18 +191,18 @@ namespace Forms.Options {
 			contentPanel.Parent.Controls.Remove(contentPanel);
 		}
 		private void OnValueLinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			InsertVarName.InsertTextBox(insertTextA, insertVarLinkLabel.Text);
+			InsertVarName.InsertTextBox(valueTextBox, insertVarLinkLabel.Text);
 		}
 		private void OnNewMenuClick(object sender, EventArgs e) {
 			ListView listView = contextMenu.Tag as ListView;
-			insertTextA.ResetText();
+			valueTextBox.ResetText();
 			innerSplit.Panel2.Controls.Add(contentPanel);
 			contentPanel.BringToFront();
 			checkColumnCheckBox.Checked = false;
 			// The check box appears only for the three-column form-data list, where it marks the
 			// row as a file field.
 			checkColumnCheckBox.Visible = listView.Columns.Count == 3;
-			insertTextB.ResetText();
+			keyTextBox.ResetText();
 		}
 		private void OnEditMenuClick(object sender, EventArgs e) {
 			ListView listView = contextMenu.Tag as ListView;
@@ -212,12 +212,12 @@ namespace Forms.Options {
 			innerSplit.Panel2.Controls.Add(contentPanel);
 			contentPanel.BringToFront();
 			if (listView.Columns.Count == 3) {
-				insertTextB.Text = listView.SelectedItems[0].SubItems[1].Text;
-				insertTextA.Text = listView.SelectedItems[0].SubItems[2].Text;
+				keyTextBox.Text = listView.SelectedItems[0].SubItems[1].Text;
+				valueTextBox.Text = listView.SelectedItems[0].SubItems[2].Text;
 			}
 			else {
-				insertTextB.Text = listView.SelectedItems[0].Text;
-				insertTextA.Text = listView.SelectedItems[0].SubItems[1].Text;
+				keyTextBox.Text = listView.SelectedItems[0].Text;
+				valueTextBox.Text = listView.SelectedItems[0].SubItems[1].Text;
 			}
 			checkColumnCheckBox.Visible = listView.Columns.Count == 3;
 		}

@@ -90,8 +90,8 @@ namespace Forms.Options
         private LinkLabel insertVarLinkLabel;
         private InsertVarName insertNameA;
         private InsertVarName insertNameB;
-        private TextBox insertTextA;
-        private TextBox insertTextB;
+        private TextBox valueTextBox;
+        private TextBox keyTextBox;
         private Label lastLabelA;
         private Label lastLabelB;
         private ToolStripMenuItem toVariablesMenuItem;
@@ -124,8 +124,8 @@ namespace Forms.Options
             responseHeaderSelector.ShowVarName(true, false, false, false);
             fourthInsertName.ShowVarName(true, false, true, fourthTextBox);
             fifthInsertName.ShowVarName(true, false, true, binaryFilePathTextBox);
-            insertNameB.ShowVarName(true, false, true, insertTextB);
-            insertNameA.ShowVarName(true, false, true, insertTextA);
+            insertNameB.ShowVarName(true, false, true, keyTextBox);
+            insertNameA.ShowVarName(true, false, true, valueTextBox);
             sixthInsertName.ShowVarName(true, false, true, attachPathTextBox);
 
             // The content panel is taken off the last tab before the tab itself is removed, so the
