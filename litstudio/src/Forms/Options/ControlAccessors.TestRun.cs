@@ -19,132 +19,132 @@ namespace Forms.Options {
         /// wrong type throws InvalidCastException, and a null receiver throws
         /// NullReferenceException.
         /// </summary>
-        internal static int GetTabSelectedIndex(object a) {
-            return ((TabControl)a).SelectedIndex;
+        internal static int GetTabSelectedIndex(object tabControl) {
+            return ((TabControl)tabControl).SelectedIndex;
         }
-        internal static bool GetIsChecked(object a) {
-            return ((CheckBox)a).Checked;
+        internal static bool GetIsChecked(object checkBox) {
+            return ((CheckBox)checkBox).Checked;
         }
-        internal static int GetSelectedItemCount(object a) {
-            return ((ListView.SelectedListViewItemCollection)a).Count;
+        internal static int GetSelectedItemCount(object selectedItems) {
+            return ((ListView.SelectedListViewItemCollection)selectedItems).Count;
         }
-        internal static object GetSelectedItems(object a) {
-            return ((ListView)a).SelectedItems;
+        internal static object GetSelectedItems(object listView) {
+            return ((ListView)listView).SelectedItems;
         }
-        internal static void SetToolStripItemEnabled(object a, bool c) {
-            ((ToolStripItem)a).Enabled = c;
+        internal static void SetToolStripItemEnabled(object item, bool enabled) {
+            ((ToolStripItem)item).Enabled = enabled;
         }
-        internal static object GetSelectedTab(object a) {
-            return ((TabControl)a).SelectedTab;
+        internal static object GetSelectedTab(object tabControl) {
+            return ((TabControl)tabControl).SelectedTab;
         }
-        internal static void SetToolStripItemVisible(object a, bool c) {
-            ((ToolStripItem)a).Visible = c;
+        internal static void SetToolStripItemVisible(object item, bool visible) {
+            ((ToolStripItem)item).Visible = visible;
         }
-        internal static object GetControlText(object a) {
-            return ((Control)a).Text;
+        internal static object GetControlText(object control) {
+            return ((Control)control).Text;
         }
-        internal static bool StringEquals(object a, object c, StringComparison e) {
-            return ((string)a).Equals((string)c, e);
+        internal static bool StringEquals(object text, object other, StringComparison comparison) {
+            return ((string)text).Equals((string)other, comparison);
         }
-        internal static void SetSubItemText(object a, object c) {
-            ((ListViewItem.ListViewSubItem)a).Text = (string)c;
+        internal static void SetSubItemText(object subItem, object text) {
+            ((ListViewItem.ListViewSubItem)subItem).Text = (string)text;
         }
-        internal static object GetColumns(object a) {
-            return ((ListView)a).Columns;
+        internal static object GetColumns(object listView) {
+            return ((ListView)listView).Columns;
         }
-        internal static object AddListViewItem(object a, object c) {
-            return ((ListView.ListViewItemCollection)a).Add((ListViewItem)c);
+        internal static object AddListViewItem(object items, object item) {
+            return ((ListView.ListViewItemCollection)items).Add((ListViewItem)item);
         }
-        internal static object GetParentControl(object a) {
-            return ((Control)a).Parent;
+        internal static object GetParentControl(object control) {
+            return ((Control)control).Parent;
         }
-        internal static void RemoveControl(object a, object c) {
-            ((Control.ControlCollection)a).Remove((Control)c);
+        internal static void RemoveControl(object controls, object control) {
+            ((Control.ControlCollection)controls).Remove((Control)control);
         }
-        internal static void ClearTextBox(object a) {
-            ((TextBoxBase)a).Clear();
+        internal static void ClearTextBox(object textBox) {
+            ((TextBoxBase)textBox).Clear();
         }
-        internal static int GetColumnCount(object a) {
-            return ((ListView.ColumnHeaderCollection)a).Count;
+        internal static int GetColumnCount(object columns) {
+            return ((ListView.ColumnHeaderCollection)columns).Count;
         }
-        internal static void SetControlVisible(object a, bool c) {
-            ((Control)a).Visible = c;
+        internal static void SetControlVisible(object control, bool visible) {
+            ((Control)control).Visible = visible;
         }
-        internal static object GetControlTag(object a) {
-            return ((Control)a).Tag;
+        internal static object GetControlTag(object control) {
+            return ((Control)control).Tag;
         }
         /// <summary>
         /// The index must be within 0 to Count-1 of the selection, otherwise this throws.
         /// </summary>
-        internal static object GetSelectedItemAt(object a, int c) {
-            return ((ListView.SelectedListViewItemCollection)a)[c];
+        internal static object GetSelectedItemAt(object selectedItems, int index) {
+            return ((ListView.SelectedListViewItemCollection)selectedItems)[index];
         }
-        internal static object InsertListViewItem(object a, int c, object e) {
-            return ((ListView.ListViewItemCollection)a).Insert(c, (ListViewItem)e);
+        internal static object InsertListViewItem(object items, int index, object item) {
+            return ((ListView.ListViewItemCollection)items).Insert(index, (ListViewItem)item);
         }
-        internal static object SplitString(object a, object c) {
-            return ((string)a).Split((char[])c);
+        internal static object SplitString(object text, object separators) {
+            return ((string)text).Split((char[])separators);
         }
-        internal static object TrimString(object a) {
-            return ((string)a).Trim();
+        internal static object TrimString(object text) {
+            return ((string)text).Trim();
         }
-        internal static object JoinStrings(object a, object c) {
-            return string.Join((string)a, (string[])c);
+        internal static object JoinStrings(object separator, object values) {
+            return string.Join((string)separator, (string[])values);
         }
-        internal static object TrimStartChars(object a, object c) {
-            return ((string)a).TrimStart((char[])c);
+        internal static object TrimStartChars(object text, object trimChars) {
+            return ((string)text).TrimStart((char[])trimChars);
         }
-        internal static bool StringEndsWith(object a, object c) {
-            return ((string)a).EndsWith((string)c);
+        internal static bool StringEndsWith(object text, object suffix) {
+            return ((string)text).EndsWith((string)suffix);
         }
-        internal static object GetItems(object a) {
-            return ((ListView)a).Items;
+        internal static object GetItems(object listView) {
+            return ((ListView)listView).Items;
         }
-        internal static int GetStringLength(object a) {
-            return ((string)a).Length;
+        internal static int GetStringLength(object text) {
+            return ((string)text).Length;
         }
         /// <summary>
         /// Substring throws when the start or length runs past the string, for example Substring(3,
         /// 5) on a 6-character string.
         /// </summary>
-        internal static object SubstringOf(object a, int c, int e) {
-            return ((string)a).Substring(c, e);
+        internal static object SubstringOf(object text, int startIndex, int length) {
+            return ((string)text).Substring(startIndex, length);
         }
-        internal static object UrlDecodeString(object a, object c) {
-            return HttpUtility.UrlDecode((string)a, (Encoding)c);
+        internal static object UrlDecodeString(object text, object encoding) {
+            return HttpUtility.UrlDecode((string)text, (Encoding)encoding);
         }
         internal static object OrdinalIgnoreCaseComparer() {
             return StringComparer.OrdinalIgnoreCase;
         }
-        internal static object GetMatchGroups(object a) {
-            return ((Match)a).Groups;
+        internal static object GetMatchGroups(object match) {
+            return ((Match)match).Groups;
         }
-        internal static object GetGroupAt(object a, int c) {
-            return ((GroupCollection)a)[c];
+        internal static object GetGroupAt(object groups, int index) {
+            return ((GroupCollection)groups)[index];
         }
-        internal static object ReplaceString(object a, object c, object e) {
-            return ((string)a).Replace((string)c, (string)e);
+        internal static object ReplaceString(object text, object oldValue, object newValue) {
+            return ((string)text).Replace((string)oldValue, (string)newValue);
         }
         /// <summary>
         /// Unlike the other string helpers, this one accepts null and returns true for it.
         /// </summary>
-        internal static bool IsNullOrEmptyString(object a) {
-            return string.IsNullOrEmpty((string)a);
+        internal static bool IsNullOrEmptyString(object text) {
+            return string.IsNullOrEmpty((string)text);
         }
-        internal static void DisposeObject(object a) {
-            ((IDisposable)a).Dispose();
+        internal static void DisposeObject(object target) {
+            ((IDisposable)target).Dispose();
         }
-        internal static int GetSubItemCount(object a) {
-            return ((ListViewItem.ListViewSubItemCollection)a).Count;
+        internal static int GetSubItemCount(object subItems) {
+            return ((ListViewItem.ListViewSubItemCollection)subItems).Count;
         }
-        internal static bool ContextContainsString(object a, object c) {
-            return ((ActivityContext)a).ContainsStr((string)c);
+        internal static bool ContextContainsString(object context, object name) {
+            return ((ActivityContext)context).ContainsStr((string)name);
         }
-        internal static void SetVariableName(object a, object c) {
-            ((Variable)a).Name = (string)c;
+        internal static void SetVariableName(object variable, object name) {
+            ((Variable)variable).Name = (string)name;
         }
-        internal static bool StringsEqual(object a, object c) {
-            return (string)a == (string)c;
+        internal static bool StringsEqual(object text, object other) {
+            return (string)text == (string)other;
         }
         /// <summary>
         /// Runs one test of a web-request step off the UI thread and hands control back to the
