@@ -16,7 +16,7 @@ namespace Forms.Options {
 			saveToVarSelector.VarName = httpActivity.SaveToVarName;
 			tbActivityName.Text = httpActivity.Name;
 			allowRedirectCheckBox.Checked = httpActivity.AllowAutoRedirect;
-			limitNumeric.Value = (decimal)httpActivity.TimeOutSecond;
+			limitNumeric.Value = httpActivity.TimeOutSecond;
 			postTableSelector.VarName = httpActivity.PostTableVar;
 			fourthComboBox.Text = httpActivity.RawType;
 			binaryFilePathTextBox.Text = httpActivity.BinaryFilePath;
