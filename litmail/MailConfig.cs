@@ -49,7 +49,7 @@ namespace litmail
         /// <summary>
         /// 按名称取邮箱配置，没有时返回 null
         /// </summary>
-        public static MailConfig GetSqlDBConfig(ActivityContext context, string name)
+        public static MailConfig GetMailConfig(ActivityContext context, string name)
         {
             return GetMailConfigs(context).Find(c => c.Name == name);
         }

@@ -49,8 +49,8 @@ namespace tests
             {
                 Ui.Run(() => Fill(dialog, "box", 0, "995", true, "587", false, true));
                 Ui.Run(() => Ui.Get<Button>(dialog, "saveButton").PerformClick());
-                Assert.Equal("995", MailConfig.GetSqlDBConfig(project.GetContext(), "box").Pop3IMAPPort);
-                Assert.Null(MailConfig.GetSqlDBConfig(project.GetContext(), "other"));
+                Assert.Equal("995", MailConfig.GetMailConfig(project.GetContext(), "box").Pop3IMAPPort);
+                Assert.Null(MailConfig.GetMailConfig(project.GetContext(), "other"));
                 Assert.Equal("16864", TestAccount(dialog));
 
                 // Saving under the same name replaces the account; IMAP over STARTTLS, SMTP over SSL.
@@ -62,7 +62,7 @@ namespace tests
 
                 // The account is kept in the saved project.
                 Project reopened = Project.GetProject(project.ToJson());
-                Assert.Equal("465", MailConfig.GetSqlDBConfig(reopened.GetContext(), "box").SMTPPort);
+                Assert.Equal("465", MailConfig.GetMailConfig(reopened.GetContext(), "box").SMTPPort);
 
                 // A wrong password: the SMTP server's refusal is shown.
                 Ui.Run(() => Ui.Get<TextBox>(dialog, "passwordTextBox").Text = "wrong");
@@ -75,7 +75,7 @@ namespace tests
                     Ui.Call(dialog, "DeleteLinkLabel_LinkClicked", null, null);
                     Assert.Empty(Ui.Get<ListBox>(dialog, "configListBox").Items);
                 });
-                Assert.Null(MailConfig.GetSqlDBConfig(Project.GetProject(project.ToJson()).GetContext(), "box"));
+                Assert.Null(MailConfig.GetMailConfig(Project.GetProject(project.ToJson()).GetContext(), "box"));
             }
             finally
             {

@@ -118,12 +118,12 @@ namespace MailConfigurator
 			{
 				return;
 			}
-			litmail.MailConfig sqlDBConfig = litmail.MailConfig.GetSqlDBConfig(litsdk.API.GetDesignActivityContext(), this.configListBox.Text);
-			if (sqlDBConfig == null)
+			litmail.MailConfig mailConfig = litmail.MailConfig.GetMailConfig(litsdk.API.GetDesignActivityContext(), this.configListBox.Text);
+			if (mailConfig == null)
 			{
 				return;
 			}
-			this.ShowMailConfig(sqlDBConfig);
+			this.ShowMailConfig(mailConfig);
 		}
 
 		private void LoadLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
