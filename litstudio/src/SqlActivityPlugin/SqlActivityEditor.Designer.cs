@@ -107,7 +107,7 @@ namespace SqlActivityPlugin
             this.tbSql.Name = "tbSql";
             this.tbSql.Size = new System.Drawing.Size(411, 131);
             this.tbSql.TabIndex = 2;
-            this.tbSql.TextChanged += new System.EventHandler(this.tbIPv4_TextChanged);
+            this.tbSql.TextChanged += new System.EventHandler(this.tbSql_TextChanged);
             // 
             // insertVarName
             // 

@@ -17,7 +17,7 @@ namespace SqlActivityPlugin
             this.SaveActivity = new Action(SaveActivityData);
         }
 
-        private void tbIPv4_TextChanged(object sender, EventArgs e)
+        private void tbSql_TextChanged(object sender, EventArgs e)
         {
             // Only a statement starting with SELECT after trimming, in any case, enables the
             // result variable.

@@ -63,7 +63,7 @@ namespace PhoneInfo.Activities
                     continue;
                 }
 
-                radioButton.CheckedChanged += this.MailActivityNameChange;
+                radioButton.CheckedChanged += this.InfoTypeCheckedChanged;
             }
 
             this.SaveActivity = this.SaveToActivity;
@@ -74,7 +74,7 @@ namespace PhoneInfo.Activities
         /// reads current state rather than the sender. Tell and Contact get one variable mode;
         /// anything else, including nothing checked, gets the other.
         /// </summary>
-        private void MailActivityNameChange(object sender, EventArgs e)
+        private void InfoTypeCheckedChanged(object sender, EventArgs e)
         {
             if (!this.rbTell.Checked && !this.rbContact.Checked)
             {
