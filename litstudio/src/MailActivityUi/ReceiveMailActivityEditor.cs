@@ -87,11 +87,11 @@ namespace MailActivityUi
             var context = litsdk.API.GetDesignActivityContext();
             // Configs are serialized before and after the modal dialog, so the list reloads only
             // when their content differs.
-            var o1 = Newtonsoft.Json.JsonConvert.SerializeObject(litmail.MailConfig.GetMailConfigs(context));
+            var before = Newtonsoft.Json.JsonConvert.SerializeObject(litmail.MailConfig.GetMailConfigs(context));
             using var form = new MailConfigurator.MailSettingsForm();
             form.ShowDialog();
-            var o2 = Newtonsoft.Json.JsonConvert.SerializeObject(litmail.MailConfig.GetMailConfigs(context));
-            if (o1 != o2)
+            var after = Newtonsoft.Json.JsonConvert.SerializeObject(litmail.MailConfig.GetMailConfigs(context));
+            if (before != after)
             {
                 //重新加载配置
                 ReloadConfigs();

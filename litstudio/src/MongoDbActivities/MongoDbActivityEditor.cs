@@ -27,11 +27,11 @@ namespace MongoDbActivities
             }
         }
 
-        public override void SetActivity(Activity m)
+        public override void SetActivity(Activity act)
         {
-            // m must be a MongoDBActivity. Any other type leaves activity null, and the next line
+            // act must be a MongoDBActivity. Any other type leaves activity null, and the next line
             // then throws.
-            activity = m as MongoDBActivity;
+            activity = act as MongoDBActivity;
 
             veSaveVarName.VarName = activity.SaveVarName;
             this.tbActivityName.Text = activity.Name;

@@ -44,11 +44,11 @@ namespace ScreenShotPlugin
         public override string ActivityType =>
             "TAKE_PHONE_SCREENSHOT";
 
-        public override void SetActivity(Activity m)
+        public override void SetActivity(Activity activity)
         {
             // The argument must be a ScreenShotActivity, or the next line throws on a null
             // activity.
-            this.activity = m as ScreenShotActivity;
+            this.activity = activity as ScreenShotActivity;
             // The format must match "PNG", "JPEG" or "BMP" exactly; any other value leaves every
             // format button as it was.
             string imageFormat = this.activity.ImageFormat;
@@ -88,19 +88,19 @@ namespace ScreenShotPlugin
             this.locateElementControl.SetElementData(this.activity.ElementData);
         }
 
-        private void OnScreenShotTypeCheckedChanged(object m, EventArgs o)
+        private void OnScreenShotTypeCheckedChanged(object sender, EventArgs e)
         {
             // The element locator is only editable when an area screenshot is chosen.
             this.locateElementControl.Enabled = this.rbScreenShotArea.Checked;
         }
 
-        protected override void Dispose(bool m)
+        protected override void Dispose(bool disposing)
         {
-            if (m && (this.components != null))
+            if (disposing && (this.components != null))
             {
                 this.components.Dispose();
             }
-            base.Dispose(m);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -26,11 +26,11 @@ namespace SheetActivityUI
             get { return "op_sheet"; }
         }
 
-        public override void SetActivity(Activity m)
+        public override void SetActivity(Activity activity)
         {
-            // m must be a SheetActivity. Any other type leaves sa null, and the next line throws
+            // activity must be a SheetActivity. Any other type leaves sa null, and the next line throws
             // NullReferenceException.
-            sa = m as SheetActivity;
+            sa = activity as SheetActivity;
             this.tbExcelName.Text = sa.ExcelName;
             // A SheetType with no case here leaves the radio buttons as they already were.
             switch (sa.SheetType)
