@@ -206,10 +206,9 @@ namespace MailConfigurator
 		{
 			if (disposing)
 			{
-				IContainer container = this.components;
-				if (container != null)
+				if (this.components != null)
 				{
-					container.Dispose();
+					this.components.Dispose();
 				}
 			}
 			base.Dispose(disposing);

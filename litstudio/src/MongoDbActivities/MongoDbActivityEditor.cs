@@ -134,7 +134,7 @@ namespace MongoDbActivities
 
         private void linkLabel1_Click(object sender, EventArgs e)
         {
-            this.veServerConn.Text = (string)linkLabel1.Text;
+            this.veServerConn.Text = linkLabel1.Text;
         }
     }
 }

@@ -67,7 +67,7 @@ namespace PhoneClickActivityUI
 			this.tbPosY.Text = this.clickActivity.ClickPosY;
 			// NumericUpDown throws if Sleep is outside 0 to 1000000.
 			this.nudSleep.Value = this.clickActivity.Sleep;
-			this.tbActivityName.Text = ((Activity)this.clickActivity).Name;
+			this.tbActivityName.Text = this.clickActivity.Name;
 		}
 
 		/// <summary>
@@ -336,7 +336,7 @@ namespace PhoneClickActivityUI
 			this.clickActivity.ClickPosX = this.tbPosX.Text;
 			this.clickActivity.ClickPosY = this.tbPosY.Text;
 			this.clickActivity.Sleep = (int)this.nudSleep.Value;
-			((Activity)this.clickActivity).Name = this.tbActivityName.Text;
+			this.clickActivity.Name = this.tbActivityName.Text;
 		}
 
 		private ClickActivity clickActivity;

@@ -120,7 +120,7 @@ namespace SendMailPlugin
 
         private void Save_SendMailActivity()
         {
-            m_actSendMail.ConfigName = (string)this.cbxSMTP.Text;
+            m_actSendMail.ConfigName = this.cbxSMTP.Text;
             m_actSendMail.MailTo = this.txtTo.Text.Trim();
             m_actSendMail.Subject = this.txtSubject.Text.Trim();
             m_actSendMail.Body = this.txtBody.Text.Trim();

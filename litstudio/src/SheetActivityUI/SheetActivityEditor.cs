@@ -56,7 +56,7 @@ namespace SheetActivityUI
             this.tbSheetName.Text = sa.SheetName;
             this.chkSwitchAfterChange.Checked = sa.SwitchAfterChange;
 
-            this.tbActivityName.Text = ((Activity)sa).Name;
+            this.tbActivityName.Text = sa.Name;
         }
 
         protected override void Dispose(bool disposing)
@@ -283,7 +283,7 @@ namespace SheetActivityUI
             sa.SheetName = tbSheetName.Text;
             sa.SwitchAfterChange = chkSwitchAfterChange.Checked;
 
-            ((Activity)sa).Name = tbActivityName.Text;
+            sa.Name = tbActivityName.Text;
         }
 
         private System.Windows.Forms.Label lblActivityName;

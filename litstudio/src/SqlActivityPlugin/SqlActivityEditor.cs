@@ -21,7 +21,7 @@ namespace SqlActivityPlugin
         {
             // Only a statement starting with SELECT after trimming, in any case, enables the
             // result variable.
-            selectVarName3.Enabled = ((string)tbSql.Text.Trim()).StartsWith("SELECT", StringComparison.CurrentCultureIgnoreCase);
+            selectVarName3.Enabled = tbSql.Text.Trim().StartsWith("SELECT", StringComparison.CurrentCultureIgnoreCase);
         }
 
 
@@ -144,9 +144,9 @@ namespace SqlActivityPlugin
         /// </summary>
         private void linkInsertFormatVar_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var config = SqlDBActivity.GetSqlDBConfigs(API.GetDesignActivityContext()).Find(c => c.Name == (string)cbDbType.Text);
+            var config = SqlDBActivity.GetSqlDBConfigs(API.GetDesignActivityContext()).Find(c => c.Name == cbDbType.Text);
             if (cbDbType.SelectedIndex == -1 || config == null) {
-                System.Windows.Forms.MessageBox.Show((string)"请先选择数据库连接");
+                System.Windows.Forms.MessageBox.Show("请先选择数据库连接");
                 return;
             }
             string sql = "";
