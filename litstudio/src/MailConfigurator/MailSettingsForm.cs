@@ -173,10 +173,10 @@ namespace MailConfigurator
 			}
 			List<litmail.MailConfig> mailConfigs = litmail.MailConfig.GetMailConfigs(litsdk.API.GetDesignActivityContext());
 			// Matches by exact name and removes only the first match.
-			int num = mailConfigs.FindIndex((litmail.MailConfig t) => t.Name == this.configListBox.Text);
-			if (num > -1)
+			int index = mailConfigs.FindIndex((litmail.MailConfig t) => t.Name == this.configListBox.Text);
+			if (index > -1)
 			{
-				mailConfigs.RemoveAt(num);
+				mailConfigs.RemoveAt(index);
 			}
 			this.LoadConfigList();
 		}
